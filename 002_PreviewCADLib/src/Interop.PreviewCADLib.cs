@@ -32,6 +32,9 @@ namespace PreviewCADLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
+
+        [DispId(1)]
+        string FullFileName { get; set; }
     }
 
     [ComImport()]
@@ -43,5 +46,30 @@ namespace PreviewCADLib {
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+
+        [DispId(1)]
+        public virtual extern string FullFileName {
+            [MethodImpl(MethodImplOptions.InternalCall)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] set;
+        }
+    }
+
+    [ComImport()]
+    [Guid("B1CAA56B-1F02-40B4-860A-E67A15AAB318")]
+    [CoClass(typeof(PreviewCADClass))]
+    public interface PreviewCAD : _DPreviewCAD, _DPreviewCADEvents_Event {
+    }
+
+    [ComImport()]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("09CB664A-4DC9-41BD-967C-86A5185D2D76")]
+    public interface _DPreviewCADEvents {
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DPreviewCADEvents), typeof(_DPreviewCADEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DPreviewCADEvents_Event {
     }
 }

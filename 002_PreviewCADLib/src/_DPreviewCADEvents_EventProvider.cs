@@ -27,7 +27,7 @@ namespace PreviewCADLib
 
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseSinks();
             // Keeps the finalizer from releasing the listeners a second time.
             GC.SuppressFinalize(this);
         }
