@@ -2,22 +2,6 @@
 
 namespace Ralvador.Tech.CAF.ChangeHole {
 	partial class MainForm {
-		/// <summary>
-		/// 必要なデザイナー変数です。
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
-		/// <summary>
-		/// 使用中のリソースをすべてクリーンアップします。
-		/// </summary>
-		/// <param name="disposing">マネージ リソースを破棄する場合は true を、破棄しない場合は false です。</param>
-		protected override void Dispose(bool disposing) {
-			if (disposing && (components != null)) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		#region Windows フォーム デザイナで生成されたコード
 
 		/// <summary>

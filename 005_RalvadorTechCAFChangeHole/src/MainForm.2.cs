@@ -1886,6 +1886,10 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						{
 							decimal.TryParse(holeParams["HoleDeep"].ToString(), out paramValue);
 						}
+						else if (holeParams["HoleDepth"] != null)
+						{
+							decimal.TryParse(holeParams["HoleDepth"].ToString(), out paramValue);
+						}
 						else
 						{
 							paramValue = 0;

@@ -5,8 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Ralvador.Tech.CAF.Common;
-using Ralvador.Tech.MW.Graph;
-using Ralvador.Tech.MW.CadConst;
+using static Ralvador.Tech.MW.CadConst;
 using System.Data.OleDb;
 
 namespace Ralvador.Tech.CAF.ChangeHole
@@ -85,10 +84,10 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboNHHoleDepthMethod.Items.Clear();
             cboNHHoleDepthMethod.Items.Add(Lang.Blind);
             cboNHHoleDepthMethod.Items.Add(Lang.Through);
-            // The next-surface mode is only offered when the CAD type is not IMAOCAD. Index 2
+            // The next-surface mode is only offered when the CAD type is not Inventor. Index 2
             // therefore exists in the depth combos only on other CAD types, and the handlers' case
             // 2 is reached only there.
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
             }
@@ -196,7 +195,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             // The thread-part depth and the counterbore-part depth must offer the same modes in
             // the same order. cboTHDepth_SelectedValueChanged copies its index straight into
             // cboTHDepthBT.
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboTHDepth.Items.Add(Lang.NextSurface);
             }
@@ -206,7 +205,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboTHDepthBT.Items.Clear();
             cboTHDepthBT.Items.Add(Lang.Blind);
             cboTHDepthBT.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboTHDepthBT.Items.Add(Lang.NextSurface);
             }
@@ -306,7 +305,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboCBHDepthUH.Items.Clear();
             cboCBHDepthUH.Items.Add(Lang.Blind);
             cboCBHDepthUH.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboCBHDepthUH.Items.Add(Lang.NextSurface);
             }
@@ -402,7 +401,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboPHDepth.Items.Clear();
             cboPHDepth.Items.Add(Lang.Blind);
             cboPHDepth.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboPHDepth.Items.Add(Lang.NextSurface);
             }
@@ -467,7 +466,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboPTBTDepth.Items.Clear();
             cboPTBTDepth.Items.Add(Lang.Blind);
             cboPTBTDepth.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboPTBTDepth.Items.Add(Lang.NextSurface);
             }
@@ -571,7 +570,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboCBTHThreadDepth.Items.Add(Lang.Through);
             // The thread-depth and counterbore-depth combos here follow the same mode order as the
             // other tabs: blind, through, then next surface.
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboCBTHThreadDepth.Items.Add(Lang.NextSurface);
             }
@@ -581,7 +580,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             cboCBTHBTDepth.Items.Clear();
             cboCBTHBTDepth.Items.Add(Lang.Blind);
             cboCBTHBTDepth.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.IMAOCAD)
+            if (Uty.App.CadType != CadType.Inventor)
             {
                 cboCBTHBTDepth.Items.Add(Lang.NextSurface);
             }

@@ -31,17 +31,17 @@ namespace Ralvador.Tech.CAF.ChangeHole
 			switch (holeType )
 			{
 				case 0:		// 止め穴
-					hParam.HoleType = CadConst.HoleType.HoleTypeThrough;
+					hParam.HoleType = CadConst.HoleType.Tap;
 
 					// Only "ISO" and "ANSI", compared without regard to case, set StandardType,
 					// and any other text leaves the value HoleParams started with.
 					switch((cboTHStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -155,15 +155,15 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					hParam.Color = lblTHHoleColorValue.BackColor;
 					break;
 				case 1:		// 座繰り付止め穴
-					hParam.HoleType = CadConst.HoleType.HoleTypeThroughCounterbore;
+					hParam.HoleType = CadConst.HoleType.CounterTap;
 
 					switch ((cboCBTHStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -301,15 +301,15 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					hParam.Color = lblCBTHHoleColorValue.BackColor;
 					break;
 				case 2:		// 加工穴
-					hParam.HoleType = CadConst.HoleType.HoleTypeNormal;
+					hParam.HoleType = CadConst.HoleType.Normal;
 
 					switch ((cboNHStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -382,15 +382,15 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					hParam.Color = lblNHHoleColorValue.BackColor;
 					break;
 				case 3:		// 座繰り穴
-					hParam.HoleType = CadConst.HoleType.HoleTypeInternalCounterbore;
+					hParam.HoleType = CadConst.HoleType.Counter;
 
 					switch ((cboCBHStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -495,15 +495,15 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					break;
 
 				case 4:		// プレートタップ穴
-					hParam.HoleType = CadConst.HoleType.HoleTypePlateTap;
+					hParam.HoleType = CadConst.HoleType.PipeTap;
 
 					switch ((cboPTStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -599,15 +599,15 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					hParam.Color = lblPTHoleColorValue.BackColor;
 					break;
 				case 5:		// プレート穴
-					hParam.HoleType = CadConst.HoleType.HoleTypePlateHole;
+					hParam.HoleType = CadConst.HoleType.Plate;
 
 					switch ((cboPHStandard.SelectedItem as string).ToUpper())
 					{
 						case "ISO":
-							hParam.StandardType = CadConst.StandardType.StandardTypeISOTap;
+							hParam.StandardType = CadConst.StandardType.Iso;
 							break;
 						case "ANSI":
-							hParam.StandardType = CadConst.StandardType.StandardTypeANSITap;
+							hParam.StandardType = CadConst.StandardType.AnsiInch;
 							break;
 					}
 					// パラメータを格納
@@ -683,8 +683,8 @@ namespace Ralvador.Tech.CAF.ChangeHole
 			}
 			// Only part and sheet-metal documents are accepted, and both this failure and a
 			// missing document show the same message.
-			if (doc.DocumentType != CadConst.DocumentType.DocumentTypePart &&
-				doc.DocumentType != CadConst.DocumentType.DocumentTypeSheetMetal)
+			if (doc.DocumentType != CadConst.DocumentType.Part &&
+				doc.DocumentType != CadConst.DocumentType.Part)
 			{
 				MessageBox.Show(this, Lang.Message8, "RALVADOR CAD.CAF");
 				Application.DoEvents();
@@ -722,8 +722,8 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					}
 				}
 
-                // Both the attribute naming and the colour are skipped for the Cmatic CAD type.
-                if (Common.Uty.App.CadType != CadConst.CadType.CadTypeCmatic)
+                // Both the attribute naming and the colour are skipped for the Inventor CAD type.
+                if (Common.Uty.App.CadType != CadConst.CadType.Inventor)
                 {
                     if (!string.IsNullOrEmpty(strAttribBaseName))
                     {
@@ -741,7 +741,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                     }
                 }
 
-                if (Common.Uty.App.CadType != CadConst.CadType.CadTypeCmatic)
+                if (Common.Uty.App.CadType != CadConst.CadType.Inventor)
                 {
                     hole.Color = hParam.Color;
                 }

@@ -28,7 +28,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             // called.
             switch (holeParams.HoleType)
             {
-                case CadConst.HoleType.Hole:
+                case CadConst.HoleType.Normal:
                     holeCaption = "HOLE";
                     hole.Size = CadUty.MmString(holeParams.Diameter);
                     hole.Depth = CadUty.MmString(holeParams.Depth);
@@ -57,7 +57,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                     hole.Chamfer = CadUty.MmString(topChamfer1);
                     break;
 
-                case CadConst.HoleType.CounterBore:
+                case CadConst.HoleType.Counter:
                     holeCaption = "COUNTER_HOLE";
                     hole.Size = CadUty.MmString(holeParams.Diameter);
                     // Unlike the HOLE case, the depth here goes through CadMath.Val after scaling
@@ -90,7 +90,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                     }
                     break;
 
-                case CadConst.HoleType.CsBoreTap:
+                case CadConst.HoleType.CounterTap:
                     holeCaption = "COUNTER_TAP";
                     // This case takes the tap name from TapSize. The TAP case takes it from Size.
                     hole.TapName = holeParams.TapSize;
@@ -130,7 +130,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                     }
                     break;
 
-                case CadConst.HoleType.Castout:
+                case CadConst.HoleType.PipeTap:
                     holeCaption = "PIPE";
                     hole.Size = CadMath.Val(holeParams.Diameter * 1000).ToString();
                     hole.Depth = CadMath.Val(holeParams.Depth).ToString();
@@ -151,9 +151,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                     hole.Chamfer = (CadMath.Val(holeParams.UpperChamferDiameter - holeParams.TapDiameter) / 2 * 1000).ToString();
                     break;
 
-                // The PLATE caption is paired with CadConst.HoleType.Counter. The caption text and
-                // the enum name differ, so match on the enum.
-                case CadConst.HoleType.Counter:
+                case CadConst.HoleType.Plate:
                     holeCaption = "PLATE";
                     hole.Size = CadMath.Val(holeParams.Diameter * 1000).ToString();
                     hole.Depth = CadMath.Val(holeParams.Depth * 1000).ToString();

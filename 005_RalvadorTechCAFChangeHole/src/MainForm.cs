@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ralvador.Tech.CAF.Common;
-using Ralvador.Tech.CAF.Common.Res;
-using Ralvador.Tech.CAF.Common.Uty;
-using Ralvador.Tech.CAF.DataModels;
+using static Ralvador.Tech.CAF.Common.Uty;
 using Ralvador.Tech.MW;
 
 namespace Ralvador.Tech.CAF.ChangeHole
@@ -1192,7 +1190,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             btnTHChangeHoleColor.Text = Lang.Change;
 
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 // App.CadType is read only once, when the form is built. If the type changes while
                 // this form is open, these controls are not shown again.
@@ -1237,7 +1235,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblCBTHHoleColor.Text = Lang.HoleColor;
             btnCBTHChangeHoleColor.Text = Lang.Change;
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 // For 2D only the colour label, its value label and the change button are hidden
                 // on this tab. The thread comment text box stays visible.
@@ -1266,7 +1264,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblNHHoleColor.Text = Lang.HoleColor;
             btnNHChangeHoleColor.Text = Lang.Change;
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 lblNHHoleColor.Visible = false;
                 lblNHHoleColorValue.Visible = false;
@@ -1299,7 +1297,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblCBHHoleColor.Text = Lang.HoleColor;
             btnCBHChangeHoleColor.Text = Lang.Change;
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 lblCBHHoleColor.Visible = false;
                 lblCBHHoleColorValue.Visible = false;
@@ -1328,7 +1326,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblPTHoleColor.Text = Lang.HoleColor;
             btnPTChangeHoleColor.Text = Lang.Change;
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 // This matches the through hole tab: in 2D the thread annotation and the hole
                 // colour controls are hidden together.
@@ -1356,7 +1354,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblPHEmbed.Text = Lang.PHEmbed;
 			// Here the 2D case disables the embed fields rather than hiding them, so they keep
 			// their place in the layout and still show their value, but the user cannot edit it.
-			if (App.CadType == CadConst.CadType.Dwg)
+			if (App.CadType == CadConst.CadType.Inventor)
 			{
 				//─２次元の場合は埋込量が使えない
 				lblPHEmbed.Enabled = false;
@@ -1374,7 +1372,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblPHHoleColor.Text = Lang.HoleColor;
             btnPHChangeHoleColor.Text = Lang.Change;
             // DWGによっては使用不可能な機能の非表示
-            if (App.CadType == CadConst.CadType.Dwg)
+            if (App.CadType == CadConst.CadType.Inventor)
             {
                 // As on the other tabs, all three colour controls are hidden together, so no
                 // change button is left without the value it edits.

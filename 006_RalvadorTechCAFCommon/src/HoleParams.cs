@@ -1,14 +1,15 @@
 using Ralvador.Tech.MW;
 using System.Drawing;
 
-namespace Ralvador.Tech.CAF.RefHole
+// Shared by 005, 011 and 012: in Ralvador.Tech.CAF, so that each of their namespaces finds it.
+namespace Ralvador.Tech.CAF
 {
     /// <summary>
     /// Parameters handed to hole creation. Numeric fields use double and default to 0, unlike the
     /// decimal fields with -1 defaults in InputParam, so values must be converted when copied
     /// across.
     /// </summary>
-    internal class HoleParams
+    public class HoleParams
     {
         #region Data Members
 

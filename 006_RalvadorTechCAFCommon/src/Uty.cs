@@ -220,17 +220,17 @@ namespace Ralvador.Tech.CAF.Common {
                 // parameter to its new name and deletes the old one; a missing old parameter
                 // throws on the null result.
                 attr.GetParamByName("Hole").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.HOLE.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Normal.ToString());
                 ConvertHoleDepth(attr, feat);
             }
             else if (featureName == "AccuracyHole") {
                 attr.GetParamByName("AccuracyHole").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.HOLE.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Normal.ToString());
                 ConvertHoleDepth(attr, feat);
             }
             else if (featureName == "Tap") {
                 attr.GetParamByName("Tap").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.TAP.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Tap.ToString());
                 // The value is read before the delete on the next line; swapping the two would
                 // read a deleted parameter.
                 attr.AddParam("HoleDia", attr.GetParamByName("Hole").Value);
@@ -239,17 +239,17 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "CBore") {
                 attr.GetParamByName("CBore").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Counter.ToString());
                 ConvertHoleDepth(attr, feat);
             }
             else if (featureName == "CBoreUpAccuracy") {
                 attr.GetParamByName("CBoreUpAccuracy").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Counter.ToString());
                 ConvertHoleDepth(attr, feat);
             }
             else if (featureName == "CBoreUnderAccuracy") {
                 attr.GetParamByName("CBoreUnderAccuracy").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Counter.ToString());
                 attr.AddParam("Accuracy", attr.GetParamByName("CHoleAccuracy").Value);
                 attr.GetParamByName("CHoleAccuracy").Delete();
                 attr.AddParam("Max", attr.GetParamByName("CHoleMax").Value);
@@ -260,7 +260,7 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "CBoreAccuracy") {
                 attr.GetParamByName("CBoreAccuracy").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Counter.ToString());
                 attr.AddParam("Accuracy", attr.GetParamByName("CHoleAccuracy").Value);
                 attr.GetParamByName("CHoleAccuracy").Delete();
                 attr.AddParam("Max", attr.GetParamByName("CHoleMax").Value);
@@ -271,7 +271,7 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "PlateHole") {
                 attr.GetParamByName("PlateHole").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.BP.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.Plate.ToString());
                 attr.AddParam("TapSize", attr.GetParamByName("PlateName").Value);
                 attr.GetParamByName("PlateName").Delete();
                 attr.AddParam("HoleDia", attr.GetParamByName("PlateDia").Value);
@@ -282,7 +282,7 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "PipeHole") {
                 attr.GetParamByName("PipeHole").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.PT.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.PipeTap.ToString());
                 attr.AddParam("TapSize", attr.GetParamByName("PipeName").Value);
                 attr.GetParamByName("PipeName").Delete();
                 attr.AddParam("TapDeep", attr.GetParamByName("PipeDeep").Value);
@@ -293,7 +293,7 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "TCBore") {
                 attr.GetParamByName("TCBore").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER_TAP.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.CounterTap.ToString());
                 attr.AddParam("HoleDia", attr.GetParamByName("Hole").Value);
                 attr.GetParamByName("Hole").Delete();
                 attr.AddParam("CBoreDia", attr.GetParamByName("BoreDia").Value);
@@ -304,7 +304,7 @@ namespace Ralvador.Tech.CAF.Common {
             }
             else if (featureName == "TCBoreAccuracy") {
                 attr.GetParamByName("TCBoreAccuracy").Delete();
-                attr.AddParam("HoleType", CadConst.HoleType.COUNTER_TAP.ToString());
+                attr.AddParam("HoleType", CadConst.HoleType.CounterTap.ToString());
                 attr.AddParam("HoleDia", attr.GetParamByName("Hole").Value);
                 attr.GetParamByName("Hole").Delete();
                 attr.AddParam("CBoreDia", attr.GetParamByName("BoreDia").Value);

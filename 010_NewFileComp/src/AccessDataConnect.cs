@@ -71,7 +71,7 @@ namespace NewFileComp
             // The lookup methods open the database shared and read-write with no password. The
             // file must accept that, or OpenDatabase fails.
             Database objDatabase = objWorkspace.OpenDatabase(databaseName, Unassigned, false, Unassigned);       // open a databese object
-            Recordset objRecord = objDatabase.OpenRecordset("ADJUST_LIMIT", RecordsetTypeEnum.dbOpenTable, Unassigned, Unassigned);             // make a Recordset object 
+            Recordset objRecord = objDatabase.OpenRecordset("ADJUST_LIMIT", RecordsetTypeEnum.dbOpenDynaset, Unassigned, Unassigned);             // make a Recordset object 
 
             // sort data
             string strSrhCond = "PART_CODE = '" + escapeValue(partCode) + "'" + " AND " + "PLACE_CODE = '" + escapeValue(placeCode) + "'";
@@ -105,8 +105,8 @@ namespace NewFileComp
             errFlag = false;
             Workspace objWorkspace = objDbEng.Workspaces[0];            // make WorkSpace object
             Database objDatabase = objWorkspace.OpenDatabase(databaseName, Unassigned, false, Unassigned);       // open a databese object
-            Recordset objRecord = objDatabase.OpenRecordset("CAD_FILE", RecordsetTypeEnum.dbOpenTable, Unassigned, Unassigned);             // make a Recordset object 
-            Recordset objRecord2 = objDatabase.OpenRecordset("PART", RecordsetTypeEnum.dbOpenTable, Unassigned, Unassigned);       // make a Recordset object 
+            Recordset objRecord = objDatabase.OpenRecordset("CAD_FILE", RecordsetTypeEnum.dbOpenDynaset, Unassigned, Unassigned);             // make a Recordset object 
+            Recordset objRecord2 = objDatabase.OpenRecordset("PART", RecordsetTypeEnum.dbOpenDynaset, Unassigned, Unassigned);       // make a Recordset object 
 
             // sort data
             string strSrhCond = "FILE_NAME = '" + escapeValue(fileName) + "'";
@@ -145,7 +145,7 @@ namespace NewFileComp
             errFlag = false;
             Workspace objWorkspace = objDbEng.Workspaces[0];            // make WorkSpace object
             Database objDatabase = objWorkspace.OpenDatabase(databaseName, Unassigned, false, Unassigned);       // open a databese object
-            Recordset objRecord = objDatabase.OpenRecordset("CATEGORY", RecordsetTypeEnum.dbOpenTable, Unassigned, Unassigned);             // make a Recordset object 
+            Recordset objRecord = objDatabase.OpenRecordset("CATEGORY", RecordsetTypeEnum.dbOpenDynaset, Unassigned, Unassigned);             // make a Recordset object 
 
             // sort data
             string strSrhCond = "CATEGORY_CODE = '" + escapeValue(categoryCode) + "'";
@@ -171,7 +171,7 @@ namespace NewFileComp
             errFlag = false;
             Workspace objWorkspace = objDbEng.Workspaces[0];            // make WorkSpace object
             Database objDatabase = objWorkspace.OpenDatabase(databaseName, Unassigned, false, Unassigned);       // open a databese object
-            Recordset objRecord = objDatabase.OpenRecordset(tableName, RecordsetTypeEnum.dbOpenTable, Unassigned, Unassigned);             // make a Recordset object 
+            Recordset objRecord = objDatabase.OpenRecordset(tableName, RecordsetTypeEnum.dbOpenDynaset, Unassigned, Unassigned);             // make a Recordset object 
 
             // sort data
             string strSrhCond = keyField + " = '" + escapeValue(setString) + "'";

@@ -6,7 +6,7 @@ using Ralvador.Tech.CAF.Common;
 namespace Ralvador.Tech.CAF.RecogFeature
 {
 	/// <summary>
-	/// This dialog walks the active drawing's features and gives each hole without attributes a
+	/// This dialog walks the active part's features and gives each hole without attributes a
 	/// hole attribute, a numbered name and a type colour. Tapped, counter-tapped and pipe holes are
 	/// confirmed in a dialog first.
 	/// </summary>
@@ -145,9 +145,9 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 Application.DoEvents();
                 return;
             }
-            // Only DRAWING documents are processed. A missing document and any other type get the
+            // Only part documents are processed. A missing document and any other type get the
             // same message.
-            if (doc.DocumentType != CadConst.DocumentType.DRAWING)
+            if (doc.DocumentType != CadConst.DocumentType.Part)
             {
                 MessageBox.Show(this, Lang.Message23, "RALVADOR CAD.CAF");
                 Application.DoEvents();
@@ -208,7 +208,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     HoleParams holeParams = new HoleParams();
                     decimal d_format = 0;
                     // 標準穴
-                    CadConst.HoleType p_type = CadConst.HoleType.COUNTER_HOLE;
+                    CadConst.HoleType p_type = CadConst.HoleType.Counter;
                     string s_standard = string.Empty;
                     string s_tapSize = string.Empty;
                     double holeDia = 0;
@@ -253,7 +253,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     // with zero sizes is still added, and the hole is still named and coloured.
                     if (hash["HoleType"].ToString() == "Normal")
                     {
-                        p_type = CadConst.HoleType.NORMAL_HOLE;
+                        p_type = CadConst.HoleType.Normal;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -270,10 +270,10 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         // HoleParams has it. The other branches map such values to JIS instead.
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         }else if (s_standard == "ANSIINCH")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -296,6 +296,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         // HoleDia "6.6" becomes 0.0066.
                         holeDia = Convert.ToDouble(d_format) / 1000;
                         holeParams.Diameter = holeDia;
+                        // SolidWorks writes the depth of a simple hole as HoleDepth.
+                        if (hash["HoleDeep"] == null) hash["HoleDeep"] = hash["HoleDepth"];
                         if (hash["HoleDeep"] == null)
                         {
                             d_format = 0;
@@ -421,7 +423,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         holeParams.Color = IniFile.CreateHole_NormalHoleColor;
 
                     }else if(hash["HoleType"].ToString() == "Tap"){
-                        p_type = CadConst.HoleType.TAP;
+                        p_type = CadConst.HoleType.Tap;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -434,11 +436,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         // Standard.
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         } else if (s_standard == "ANSIINCH"){
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         } else {
-                            holeParams.StandardType = CadConst.StandardType.JIS;
+                            holeParams.StandardType = CadConst.StandardType.Other;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -621,7 +623,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             holeParams = AppGlobal.holeParams;
                         }
                     }else if (hash["HoleType"].ToString() == "Counter"){
-                        p_type = CadConst.HoleType.COUNTER_HOLE;
+                        p_type = CadConst.HoleType.Counter;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -635,11 +637,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         }
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         } else if (s_standard == "ANSIINCH"){
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         } else {
-                            holeParams.StandardType = CadConst.StandardType.JIS;
+                            holeParams.StandardType = CadConst.StandardType.Other;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -802,7 +804,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     }
                     else if (hash["HoleType"].ToString() == "CounterTap")
                     {
-                        p_type = CadConst.HoleType.COUNTER_TAP;
+                        p_type = CadConst.HoleType.CounterTap;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -816,11 +818,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         }
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         } else if (s_standard == "ANSIINCH"){
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         } else {
-                            holeParams.StandardType = CadConst.StandardType.JIS;
+                            holeParams.StandardType = CadConst.StandardType.Other;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -1033,7 +1035,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         }
                     }else if (hash["HoleType"].ToString() == "Plate")
                     {
-                        p_type = CadConst.HoleType.PLATE;
+                        p_type = CadConst.HoleType.Plate;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -1047,11 +1049,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         }
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         } else if (s_standard == "ANSIINCH"){
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         } else {
-                            holeParams.StandardType = CadConst.StandardType.JIS;
+                            holeParams.StandardType = CadConst.StandardType.Other;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -1175,7 +1177,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     }
                     else if (hash["HoleType"].ToString() == "PipeTap")
                     {
-                        p_type = CadConst.HoleType.PIPE;
+                        p_type = CadConst.HoleType.PipeTap;
                         holeParams.HoleType = p_type;
                         if(hash["Standard"] == null)
                         {
@@ -1189,11 +1191,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         }
                         if (s_standard == "ISO")
                         {
-                            holeParams.StandardType = CadConst.StandardType.ISO_METRIC;
+                            holeParams.StandardType = CadConst.StandardType.Iso;
                         } else if (s_standard == "ANSIINCH"){
-                            holeParams.StandardType = CadConst.StandardType.ANSI;
+                            holeParams.StandardType = CadConst.StandardType.AnsiInch;
                         } else {
-                            holeParams.StandardType = CadConst.StandardType.JIS;
+                            holeParams.StandardType = CadConst.StandardType.Other;
                         }
                         if(hash["TapSize"] == null)
                         {
@@ -1213,6 +1215,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         // attribute case writes as PipeDia, PipePitch and PipeDeep.
                         normalTapTypeMemb_tapDia = Convert.ToDouble(d_format) / 1000;
                         holeParams.TapDiameter = normalTapTypeMemb_tapDia;
+                        // SolidWorks writes the pitch of every hole as TapPitch.
+                        if (hash["PipePitch"] == null) hash["PipePitch"] = hash["TapPitch"];
                         if (hash["PipePitch"] == null)
                         {
                             d_format = 0;
@@ -1381,7 +1385,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     // are still 0 or empty.
                     switch (p_type)  // paramForm_holeParams_holeType
                     {
-                        case CadConst.HoleType.NORMAL_HOLE: // 0 標準穴 ""
+                        case CadConst.HoleType.Normal: // 0 標準穴 ""
                             // 精密止り穴/精密貫通穴
                             if (p_regenerate)
                             {
@@ -1448,7 +1452,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                                 attrib.AddParam("Inuki", CadUty.MmString(befoDia));
                             }
                             break;
-                        case CadConst.HoleType.TAP:  // 1
+                        case CadConst.HoleType.Tap:  // 1
                             // ﾌﾗﾝｼﾞﾀｯﾌﾟ穴形状の属性情報を追加する
                             attrib.AddParam("Tap", "");
                             attrib.AddParam("Standard", s_standard.ToString());
@@ -1487,7 +1491,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             attrib.AddParam("HoleTxt", normalTapTypeMemb_regTapHole ? "1" : "0");
                             break;
 
-                        case CadConst.HoleType.COUNTER_HOLE: // 2
+                        case CadConst.HoleType.Counter: // 2
                             if (cBoreSketchTypeMemb_regCBoreTol && p_regenerate != false)
                             {
                                 // 精密止り皿穴/精密貫通皿穴形状の属性情報を追加する
@@ -1625,7 +1629,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             }
                             break;
 
-                        case CadConst.HoleType.COUNTER_TAP: // 3
+                        case CadConst.HoleType.CounterTap: // 3
                             // 沈めﾀｯﾌﾟ穴形状の属性情報を追加する
                             if (cBoreGlafTapTypeMemb_regCBoreTol)
                             {
@@ -1712,7 +1716,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             }
                             break;
 
-                        case CadConst.HoleType.PLATE: // 4
+                        case CadConst.HoleType.Plate: // 4
                             // ﾌﾟﾚｰﾄ穴形状の属性情報を追加する
                             attrib.AddParam("PlateHole", "");
                             attrib.AddParam("Standard", s_standard.ToString());
@@ -1747,7 +1751,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             attrib.AddParam("Inuki", CadUty.MmString(befoDia));
                             break;
 
-                        case CadConst.HoleType.PIPE: // 5
+                        case CadConst.HoleType.PipeTap: // 5
                             // ﾊﾟｲﾌﾟ穴形状の属性情報を追加する
                             attrib.AddParam("PipeHole", "");
                             attrib.AddParam("Standard", s_standard.ToString());
@@ -1806,7 +1810,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 						}
 					}
 					// RalvadorCAD3の場合は、属性の名称変更は行わない
-					if (Uty.App.CadType != CadConst.CadType.RalvadorCAD3){
+					if (Uty.App.CadType != CadConst.CadType.Inventor){
 						if (s_makeName != string.Empty){
 							BraraTiaAttribute[] attr_array = feature.GetAttributes();
 							if (attr_array != null){
@@ -1820,7 +1824,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					// For RalvadorCAD3 the feature keeps its current colour. For other CAD types
 					// it gets the colour chosen for the hole type, or the one left in holeParams
 					// after the dialog.
-					if (Uty.App.CadType != CadConst.CadType.RalvadorCAD3){
+					if (Uty.App.CadType != CadConst.CadType.Inventor){
 						feature.Color = holeParams.Color;
 					}
 					// This is the one step for a processed hole. Together with the two skips
@@ -1856,7 +1860,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
 			switch (holeParams.HoleType)
 			{
-				case CadConst.HoleType.NORMAL_HOLE:
+				case CadConst.HoleType.Normal:
 					typeName = "HOLE";
 					//
 					desc.Size  = CadUty.MmString(holeParams.Diameter);
@@ -1877,7 +1881,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     desc.Chamfer = CadUty.MmString(chamfer);
 					break;
 
-				case CadConst.HoleType.COUNTER_HOLE:
+				case CadConst.HoleType.Counter:
 					typeName = "COUNTER_HOLE";
 					//
 					desc.Size = CadUty.MmString(holeParams.Diameter);
@@ -1911,7 +1915,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					}
 					break;
 
-				case CadConst.HoleType.COUNTER_TAP:
+				case CadConst.HoleType.CounterTap:
 					typeName = "COUNTER_TAP";
 					//
 					desc.TapName = holeParams.TapSize;
@@ -1959,7 +1963,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					}
 					break;
 
-				case CadConst.HoleType.PIPE:
+				case CadConst.HoleType.PipeTap:
 					typeName = "PIPE";
 					//
 					var val18 = CadMath.Val(holeParams.Diameter * 1000);
@@ -1991,7 +1995,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     desc.Chamfer = val25.ToString();
 					break;
 
-				case CadConst.HoleType.PLATE:
+				case CadConst.HoleType.Plate:
 					typeName = "PLATE";
 					//
 					var val26 = CadMath.Val(holeParams.Diameter * 1000);
@@ -2005,7 +2009,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					desc.Chamfer = CadUty.MmString(chamfer1);
 					break;
 
-				case CadConst.HoleType.TAP:
+				case CadConst.HoleType.Tap:
 					typeName = "TAP";
 					//
 					var val28 = CadMath.Val(holeParams.Diameter * 1000);

@@ -45,7 +45,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.btnCBTHChangeHoleColor.Text = Lang.Change;
             // Under CADKEY the colour controls are hidden, but the label still holds the ini
             // colour and btnOK still copies it.
-            if (Uty.App.CadType == CadConst.CadType.CADKEY)
+            if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 this.lblCBTHHoleColor.Visible = false;
                 this.lblCBTHHoleColorValue.Visible = false;
@@ -81,10 +81,10 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.SetupTabPageCounterBoreTappedHole();
             HoleParams holeParams = AppGlobal.holeParams;
             //規格
-            if (holeParams.StandardType == CadConst.StandardType.ISO)
+            if (holeParams.StandardType == CadConst.StandardType.Iso)
                 this.cboCBTHStandard.SelectedItem = "ISO";
-            else if (holeParams.StandardType == CadConst.StandardType.INCH)
-                this.cboCBTHStandard.SelectedItem = "ANSIINCH";
+            else if (holeParams.StandardType == CadConst.StandardType.AnsiInch)
+                this.cboCBTHStandard.SelectedItem = "ANSI";
             //座繰り穴サイズ
             this.cboCBTHCBSize.SelectedItem = holeParams.CounterSize.ToString();
             //座繰り穴直径
@@ -260,7 +260,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             // the first two entries exist.
             this.cboCBTHThreadDepth.Items.Add(Lang.Blind);
             this.cboCBTHThreadDepth.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadConst.CadType.CADKEY) {
+            if (Uty.App.CadType != CadConst.CadType.Inventor) {
                 this.cboCBTHThreadDepth.Items.Add(Lang.NextSurface);
             }
             this.cboCBTHThreadDepth.SelectedIndex = 0;
@@ -269,7 +269,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             // Must keep the same order as the thread depth list.
             this.cboCBTHBTDepth.Items.Add(Lang.Blind);
             this.cboCBTHBTDepth.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadConst.CadType.CADKEY) {
+            if (Uty.App.CadType != CadConst.CadType.Inventor) {
                 this.cboCBTHBTDepth.Items.Add(Lang.NextSurface);
             }
             this.cboCBTHBTDepth.SelectedIndex = 0;
@@ -316,17 +316,17 @@ namespace Ralvador.Tech.CAF.RecogFeature
             // written keep their new values.
             HoleParams holeParams = AppGlobal.holeParams;
             //穴の種類
-            holeParams.HoleType = CadConst.HoleType.CounterTappedHole;
+            holeParams.HoleType = CadConst.HoleType.CounterTap;
             //規格
             string selectedItem = ((string)this.cboCBTHStandard.SelectedItem).ToUpper();
             // Only ISO and ANSI map to a standard type. Any other name leaves StandardType as it
             // was.
             switch (selectedItem) {
                 case ("ISO"):
-                    holeParams.StandardType = CadConst.StandardType.ISO;
+                    holeParams.StandardType = CadConst.StandardType.Iso;
                     break;
                 case ("ANSI"):
-                    holeParams.StandardType = CadConst.StandardType.INCH;
+                    holeParams.StandardType = CadConst.StandardType.AnsiInch;
                     break;
                 default:
                     break;

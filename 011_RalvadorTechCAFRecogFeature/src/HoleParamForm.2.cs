@@ -363,6 +363,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// <param name="e">null。</param>
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            _close = true;
             Close();
         }
 

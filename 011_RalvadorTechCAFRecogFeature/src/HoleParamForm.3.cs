@@ -693,7 +693,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
 			switch(holeParams.HoleType)
 			{
-				case CadConst.HoleType.HOLE_NORMAL:
+				case CadConst.HoleType.Normal:
 					type = "HOLE";
 					sHole.Size = CadUty.MmString(holeParams.Diameter);
 					sHole.Depth = CadUty.MmString(holeParams.Depth);
@@ -717,7 +717,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					sHole.Chamfer = CadUty.MmString(sSize);
 					break;
 
-				case CadConst.HoleType.HOLE_COUNTER:
+				case CadConst.HoleType.Counter:
 					type = "COUNTER_HOLE";
 					sHole.Size = CadUty.MmString(holeParams.Diameter);
 					double counterDepth = CadMath.Val(holeParams.Depth * 1000.0);
@@ -749,7 +749,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					}
 					break;
 
-				case CadConst.HoleType.HOLE_COUNTER_TAP:
+				case CadConst.HoleType.CounterTap:
 					type = "COUNTER_TAP";
 					sHole.TapName = holeParams.TapSize;
 					double pitch = CadMath.Val(holeParams.Pitch * 1000.0);
@@ -792,7 +792,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					}
 					break;
 
-				case CadConst.HoleType.HOLE_PIPETAP:
+				case CadConst.HoleType.PipeTap:
 					type = "PIPE";
 					double diameter = CadMath.Val(holeParams.Diameter * 1000.0);
 					sHole.Size = diameter.ToString();
@@ -818,7 +818,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					sHole.Chamfer = size2.ToString();
 					break;
 
-				case CadConst.HoleType.HOLE_PLATE:
+				case CadConst.HoleType.Plate:
 					type = "PLATE";
 					double diameter2 = CadMath.Val(holeParams.Diameter * 1000.0);
 					sHole.Size = diameter2.ToString();
@@ -834,7 +834,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					sHole.Chamfer = CadUty.MmString(plateSize);
 					break;
 
-				case CadConst.HoleType.HOLE_TAP:
+				case CadConst.HoleType.Tap:
 					type = "TAP";
 					double diameter3 = CadMath.Val(holeParams.Diameter * 1000.0);
 					sHole.Size = diameter3.ToString();

@@ -28,16 +28,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
             switch (TabIndex)
             {
                 case 0:                         //タップ
-                    sHoleParams.HoleType = CadConst.HoleType.TAPERED;
+                    sHoleParams.HoleType = CadConst.HoleType.Tap;
 
                     //規格
                     switch(((string)cboTHStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -159,16 +159,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                     break;
                 case 1:                         //カウンターボア・タップ
-                    sHoleParams.HoleType = CadConst.HoleType.CTAPERED;
+                    sHoleParams.HoleType = CadConst.HoleType.CounterTap;
 
                     //規格
                     switch (((string)cboCBTHStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -321,16 +321,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                     break;
                 case 2:                         //ノーマル
-                    sHoleParams.HoleType = CadConst.HoleType.NORMAL;
+                    sHoleParams.HoleType = CadConst.HoleType.Normal;
 
                     //規格
                     switch (((string)cboNHStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -414,16 +414,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                     break;
                 case 3:                         //カウンターボア
-                    sHoleParams.HoleType = CadConst.HoleType.CCBORE;
+                    sHoleParams.HoleType = CadConst.HoleType.Counter;
 
                     //規格
                     switch (((string)cboCBHStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -545,16 +545,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                     break;
                 case 4:                         //パイプタップ
-                    sHoleParams.HoleType = CadConst.HoleType.PIPETAP;
+                    sHoleParams.HoleType = CadConst.HoleType.PipeTap;
 
                     //規格
                     switch (((string)cboPTStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -658,16 +658,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                     break;
                 case 5:                         //プレート部
-                    sHoleParams.HoleType = CadConst.HoleType.PLATE;
+                    sHoleParams.HoleType = CadConst.HoleType.Plate;
 
                     //規格
                     switch (((string)cboPHStandard.SelectedItem).ToUpper())
                     {
                         case "ISO":
-                            sHoleParams.StandardType = CadConst.StandardType.ISO;
+                            sHoleParams.StandardType = CadConst.StandardType.Iso;
                             break;
                         case "ANSI":
-                            sHoleParams.StandardType = CadConst.StandardType.ANSI;
+                            sHoleParams.StandardType = CadConst.StandardType.AnsiInch;
                             break;
                     }
 
@@ -748,7 +748,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 Application.DoEvents();
                 return;
             }
-            if (Doc.DocumentType != CadConst.DocumentType.PART)
+            if (Doc.DocumentType != CadConst.DocumentType.Part)
             {
                 MessageBox.Show(this, "部品ドキュメントを開いてください。", "RALVADOR CAD.CAF");
                 Application.DoEvents();
@@ -885,7 +885,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 }
 
                 //属性名
-                if (Uty.App.CadType != CadConst.CadType.TRIAL)
+                if (Uty.App.CadType != CadConst.CadType.Inventor)
                 {
                     if (!string.IsNullOrEmpty(FeatureName))
                     {
@@ -901,7 +901,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
                 // Trial mode also keeps the default colour. Otherwise the colour comes from the
                 // colour label of the chosen tab.
-                if (Uty.App.CadType != CadConst.CadType.TRIAL)
+                if (Uty.App.CadType != CadConst.CadType.Inventor)
                 {
                     stFeature.Color = sHoleParams.Color;
                 }
@@ -914,6 +914,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
             // The dialog closes only after a full run. Every failed check above returns before
             // this line.
+            _close = true;
             Close();
         }
     }

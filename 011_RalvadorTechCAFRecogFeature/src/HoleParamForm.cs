@@ -20,6 +20,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
 	/// </summary>
 	public partial class HoleParamForm : Form
 	{
+		private bool _close = false;   // ユーザーによるフォームの閉じる操作で、終了させないためのフラグ
+
 		/// <summary>
 		/// コンストラクタ.
 		/// </summary>
@@ -50,7 +52,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblTHHoleColor.Text = Lang.HoleColor;
 			this.btnTHChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblTHThread.Visible = false;
 				this.cboTHThread.Visible = false;
@@ -80,7 +82,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblCBTHHoleColor.Text = Lang.HoleColor;
 			this.btnCBTHChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblCBTHHoleColor.Visible = false;
 				this.lblCBTHHoleColorValue.Visible = false;
@@ -101,7 +103,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblNHHoleColor.Text = Lang.HoleColor;
 			this.btnNHChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblNHHoleColor.Visible = false;
 				this.lblNHHoleColorValue.Visible = false;
@@ -126,7 +128,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblCBHHoleColor.Text = Lang.HoleColor;
 			this.btnCBHChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblCBHHoleColor.Visible = false;
 				this.lblCBHHoleColorValue.Visible = false;
@@ -149,7 +151,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPTHoleColor.Text = Lang.HoleColor;
 			this.btnPTChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblPTThread.Visible = false;
 				this.cboPTThread.Visible = false;
@@ -165,7 +167,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPHAngle.Text = Lang.PHAngle;
 			this.lblPHDiameter.Text = Lang.PHDiameter;
 			this.lblPHEmbed.Text = Lang.PHEmbed;
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				// For SC3 the embed setting is disabled rather than hidden, so its value stays
 				// visible but cannot be changed.
@@ -179,7 +181,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPHHoleColor.Text = Lang.HoleColor;
 			this.btnPHChangeHoleColor.Text = Lang.Change;
 			//SC-3の場合、下記を非表示とする
-			if (Uty.App.CadType == CadType.SC3)
+			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblPHHoleColor.Visible = false;
 				this.lblPHHoleColorValue.Visible = false;
@@ -222,10 +224,10 @@ namespace Ralvador.Tech.CAF.RecogFeature
 		/// </summary>
 		private void HoleParamForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// A close started by the user is cancelled, so the form stays open and keeps its
-			// state; closes from other reasons, such as the owner or the application closing, go
-			// ahead.
-			if (e.CloseReason == CloseReason.UserClosing)
+			// A close started by the user is cancelled unless btnCancel or btnStart has set _close,
+			// so the form stays open and keeps its state; closes from other reasons, such as the
+			// owner or the application closing, go ahead.
+			if (!_close && e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 			}
@@ -307,7 +309,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			// The index order is fixed: 0 is Blind and 1 is Through, and 2 is NextSurface only
 			// when the CAD is not SC3. Code that reads the index must allow for index 2 being
 			// absent.
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
@@ -420,7 +422,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboTHDepth.Items.Clear();
 			cboTHDepth.Items.Add(Lang.Blind);
 			cboTHDepth.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboTHDepth.Items.Add(Lang.NextSurface);
@@ -433,7 +435,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboTHDepthBT.Items.Clear();
 			cboTHDepthBT.Items.Add(Lang.Blind);
 			cboTHDepthBT.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboTHDepthBT.Items.Add(Lang.NextSurface);
@@ -547,7 +549,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboCBHDepthUH.Items.Clear();
 			cboCBHDepthUH.Items.Add(Lang.Blind);
 			cboCBHDepthUH.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboCBHDepthUH.Items.Add(Lang.NextSurface);
@@ -657,7 +659,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboPHDepth.Items.Clear();
 			cboPHDepth.Items.Add(Lang.Blind);
 			cboPHDepth.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboPHDepth.Items.Add(Lang.NextSurface);
@@ -728,7 +730,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboPTBTDepth.Items.Clear();
 			cboPTBTDepth.Items.Add(Lang.Blind);
 			cboPTBTDepth.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				cboPTBTDepth.Items.Add(Lang.NextSurface);
@@ -846,7 +848,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.cboCBTHThreadDepth.Items.Clear();
 			this.cboCBTHThreadDepth.Items.Add(Lang.Blind);
 			this.cboCBTHThreadDepth.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				this.cboCBTHThreadDepth.Items.Add(Lang.NextSurface);
@@ -859,7 +861,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.cboCBTHBTDepth.Items.Clear();
 			this.cboCBTHBTDepth.Items.Add(Lang.Blind);
 			this.cboCBTHBTDepth.Items.Add(Lang.Through);
-			if (Uty.App.CadType != CadType.SC3)
+			if (Uty.App.CadType != CadType.Inventor)
 			{
 				//Open In All Layers
 				this.cboCBTHBTDepth.Items.Add(Lang.NextSurface);

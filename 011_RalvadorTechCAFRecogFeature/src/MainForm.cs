@@ -151,7 +151,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         private void button1_Click(object sender, EventArgs e)
         {
             // CADの判定
-            if (Uty.App.CadType == MW.CadConst.CadType.IronCAD)
+            if (Uty.App.CadType == MW.CadConst.CadType.SolidWorks)
             {
                 // 現在開いている最前面の図面を取得
                 MW.BraraTiaDocument dc = Uty.ActiveDocument;
@@ -169,7 +169,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 {
                 }
             }
-            else if (Uty.App.CadType == MW.CadConst.CadType.Creo)
+            else if (Uty.App.CadType == MW.CadConst.CadType.Inventor)
             {
                 // 現在開いている最前面の図面を取得
                 MW.BraraTiaDocument dc = Uty.ActiveDocument;

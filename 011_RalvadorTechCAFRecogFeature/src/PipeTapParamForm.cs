@@ -54,7 +54,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
 			// On CADIANOL the thread and colour controls are hidden. OK still saves their current
 			// values: the thread index set in Load and the colour from the INI file.
-			if (Uty.App.CadType == CadConst.CadType.CADIANOL)
+			if (Uty.App.CadType == CadConst.CadType.Inventor)
 			{
 				this.lblPTThread.Visible = false;
 				this.cboPTThread.Visible = false;
@@ -77,13 +77,13 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			HoleParams holeParams = AppGlobal.holeParams;
 			// Setting the standard fires cboPTStandard_SelectedValueChanged, which refills the
 			// size list. It must therefore come before the size is selected.
-			if (holeParams.StandardType == CadConst.StandardType.ISO)
+			if (holeParams.StandardType == CadConst.StandardType.Iso)
 			{
 				cboPTStandard.SelectedItem = "ISO";
 			}
-			else if (holeParams.StandardType == CadConst.StandardType.ANSIINCH)
+			else if (holeParams.StandardType == CadConst.StandardType.AnsiInch)
 			{
-				cboPTStandard.SelectedItem = "ANSIINCH";
+				cboPTStandard.SelectedItem = "ANSI";
 			}
 			try
 			{
@@ -272,7 +272,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.cboPTBTDepth.Items.Add( Lang.Blind);
 			this.cboPTBTDepth.Items.Add( Lang.Through);
 			// "Next surface" exists only outside CADIANOL, so index 2 is valid only there.
-			if( Uty.App.CadType != CadConst.CadType.CADIANOL )
+			if( Uty.App.CadType != CadConst.CadType.Inventor )
 			{
 				this.cboPTBTDepth.Items.Add( Lang.NextSurface);
 			}
@@ -313,7 +313,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			HoleParams holeParams = new HoleParams();
 
 			// 穴タイプ( 管用ネジ)
-			holeParams.HoleType = CadConst.HoleType.PipeTapped;
+			holeParams.HoleType = CadConst.HoleType.PipeTap;
 
 			// 規格
 			switch( ( ( string)this.cboPTStandard.SelectedItem).ToUpper())
@@ -321,10 +321,10 @@ namespace Ralvador.Tech.CAF.RecogFeature
 				// The comparison ignores case. Any other text leaves StandardType at the
 				// HoleParams default.
 				case "ISO":
-					holeParams.StandardType = CadConst.StandardType.ISO;
+					holeParams.StandardType = CadConst.StandardType.Iso;
 					break;
 				case "ANSI":
-					holeParams.StandardType = CadConst.StandardType.ANSIINCH;
+					holeParams.StandardType = CadConst.StandardType.AnsiInch;
 					break;
 			}
 			// ネジサイズ

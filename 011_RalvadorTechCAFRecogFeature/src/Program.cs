@@ -35,8 +35,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
             }
 
             // An STL document being edited is refused with the same message as any other
-            // non-drawing type.
-            if (document.DocumentType == CadConst.DocumentType.cadStl && document.IsEditing)
+            // non-part type.
+            if (document.DocumentType == CadConst.DocumentType.Other && document.IsEditing)
             {
                 MessageBox.Show(Lang.Message25, @"RALVADOR CAD.CAF");
                 // Pumps pending messages so the dialog closes before the process exits.
@@ -45,7 +45,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 return;
             }
 
-            if (document.DocumentType != CadConst.DocumentType.cadDwg)
+            if (document.DocumentType != CadConst.DocumentType.Part)
             {
                 MessageBox.Show(Lang.Message25, @"RALVADOR CAD.CAF");
                 Application.DoEvents();

@@ -288,7 +288,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 return;
             }
             BraraTiaEdge cadEdge = selectedObjects[num] as BraraTiaEdge;
-            if (cadEdge.CurveType != CadConst.CurveType.Arc)
+            if (cadEdge.CurveType != CadConst.CurveType.Circle)
             {
                 MessageBox.Show(this, Lang.Message20, "RALVADOR CAD.CAF");
                 Application.DoEvents();

@@ -1,5 +1,4 @@
 using Ralvador.Tech.CAF.Common;
-using Ralvador.Tech.CAF.Common.Enum;
 using Ralvador.Tech.MW;
 using System;
 using System.Collections.Generic;
@@ -703,7 +702,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
       // The AC CAD type hides the thread and colour inputs. SetupTabPageTappedHole also leaves the
       // "next surface" depth item out for it.
-      if (Uty.App.CadType == CadConst.CadType.AC)
+      if (Uty.App.CadType == CadConst.CadType.Inventor)
       {
         lblTHThread.Visible = false;
         cboTHThread.Visible = false;
@@ -727,13 +726,13 @@ namespace Ralvador.Tech.CAF.RecogFeature
       // ネジ穴情報の領域を参照する
       HoleParams th = AppGlobal.holeParams;
       //規格
-      if (th.StandardType == CadConst.StandardType.ISO)
+      if (th.StandardType == CadConst.StandardType.Iso)
       {
         cboTHStandard.SelectedItem = "ISO";
       }
-      else if (th.StandardType == CadConst.StandardType.ANSI)
+      else if (th.StandardType == CadConst.StandardType.AnsiInch)
       {
-        cboTHStandard.SelectedItem = "ANSIINCH";
+        cboTHStandard.SelectedItem = "ANSI";
       }
       //ネジサイズ
       cboTHSize.SelectedItem = th.TapSize.ToString();
@@ -914,7 +913,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
       cboTHDepth.Items.Clear();
       cboTHDepth.Items.Add(Lang.Blind);         //止まり
       cboTHDepth.Items.Add(Lang.Through);       //貫通
-      if (Uty.App.CadType != CadConst.CadType.AC)
+      if (Uty.App.CadType != CadConst.CadType.Inventor)
       {
         cboTHDepth.Items.Add(Lang.NextSurface); //次の面
       }
@@ -923,7 +922,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
       cboTHDepthBT.Items.Clear();
       cboTHDepthBT.Items.Add(Lang.Blind);         //止まり
       cboTHDepthBT.Items.Add(Lang.Through);       //貫通
-      if (Uty.App.CadType != CadConst.CadType.AC)
+      if (Uty.App.CadType != CadConst.CadType.Inventor)
       {
         cboTHDepthBT.Items.Add(Lang.NextSurface); //次の面
       }
@@ -1192,16 +1191,16 @@ namespace Ralvador.Tech.CAF.RecogFeature
       HoleParams th = new HoleParams();
 
       //穴のタイプ
-      th.HoleType = CadConst.HoleType.TAPPED_HOLE;
+      th.HoleType = CadConst.HoleType.Tap;
 
       //規格
       switch (((String)cboTHStandard.SelectedItem).ToUpper())
       {
         case "ISO":
-          th.StandardType = CadConst.StandardType.ISO;
+          th.StandardType = CadConst.StandardType.Iso;
           break;
         case "ANSI":
-          th.StandardType = CadConst.StandardType.ANSI;
+          th.StandardType = CadConst.StandardType.AnsiInch;
           break;
       }
       if (cboTHSize.SelectedIndex < 0)

@@ -112,7 +112,7 @@ namespace Ralvador.Tech.CAF.RefHole
             btnCBHChangeHoleColor.Text = Lang.Change;
 
             //MW3Dのときは穴の色変更を使用できないようにする
-            if (Uty.App.CadType == CadConst.CadType.MW3D)
+            if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 // Only the controls are hidden. The label still holds the ini default colour,
                 // which btnSet_Click stores.
@@ -164,7 +164,7 @@ namespace Ralvador.Tech.CAF.RefHole
             btnNHChangeHoleColor.Text = Lang.Change;
 
             //MW3Dのときは穴の色変更を使用できないようにする
-            if (Uty.App.CadType == CadConst.CadType.MW3D)
+            if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 // As on the counterbore tab, the hidden label's colour is still stored.
                 lblNHHoleColor.Visible = false;
@@ -852,7 +852,7 @@ namespace Ralvador.Tech.CAF.RefHole
             cboNHHoleDepthMethod.Items.Add(Lang.Through);
 
             //MW3Dでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
-            if (Uty.App.CadType != CadConst.CadType.MW3D)
+            if (Uty.App.CadType != CadConst.CadType.Inventor)
             {
                 cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
                 // Setting the index raises SelectedValueChanged, which disables the depth input
@@ -1018,7 +1018,7 @@ namespace Ralvador.Tech.CAF.RefHole
             cboCBHDepthUH.Items.Add(Lang.Through);
 
             //MW3Dでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
-            if (Uty.App.CadType != CadConst.CadType.MW3D)
+            if (Uty.App.CadType != CadConst.CadType.Inventor)
             {
                 cboCBHDepthUH.Items.Add(Lang.NextSurface);
                 // Raises cboCBHDepthUH_SelectedValueChanged, which disables the depth input for

@@ -75,7 +75,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     //部品名の編集
                     string markedCompName = comps[j].Component.Name;
-                    if (Uty.App.CadType == CadConst.CadType.IntelliCAD)
+                    if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
                         // For IntelliCAD the index is appended as "Name<Index>", because the name
                         // alone may not identify the component. dgvList_CellContentClick splits
@@ -129,7 +129,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 holeForm.ComponentName = compNameSep[0];
                 // Names are suffixed only for IntelliCAD, so for AutoCAD there is no index to
                 // parse and 0 is used.
-                if (Uty.App.CadType == CadConst.CadType.AutoCAD)
+                if (Uty.App.CadType == CadConst.CadType.Inventor)
                 {
                     holeForm.ComponentNameIndex = 0;
                 }
@@ -177,7 +177,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 if (!AppGlobal.Components[i].InputParamFilled)
                 {
                     string markedCompName = AppGlobal.Components[i].Component.Name;
-                    if (Uty.App.CadType == CadConst.CadType.IntelliCAD)
+                    if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
                         markedCompName = markedCompName + "<" + AppGlobal.Components[i].Component.Index.ToString() + ">";
                     }
@@ -208,12 +208,12 @@ namespace Ralvador.Tech.CAF.RefHole
                 {
                     //座繰り穴
                     case 0:
-                        holeParamsArray[i].HoleType = CadConst.HoleType.COUNTER_HOLE;
+                        holeParamsArray[i].HoleType = CadConst.HoleType.Counter;
                         // A standard other than ISO or ANSI leaves StandardType at its default.
                         switch (inputParam.Standard.ToUpper())
                         {
-                            case "ISO": holeParamsArray[i].StandardType = CadConst.StandardType.ISO;break;
-                            case "ANSI": holeParamsArray[i].StandardType = CadConst.StandardType.ANSI;break;
+                            case "ISO": holeParamsArray[i].StandardType = CadConst.StandardType.Iso;break;
+                            case "ANSI": holeParamsArray[i].StandardType = CadConst.StandardType.AnsiInch;break;
                         }
                         holeParamsArray[i].Size = inputParam.TapSize;
                         // The counterbore uses the same size designation as the hole.
@@ -279,11 +279,11 @@ namespace Ralvador.Tech.CAF.RefHole
                         break;
                     //ねじ穴
                     case 1:
-                        holeParamsArray[i].HoleType = CadConst.HoleType.HOLE;
+                        holeParamsArray[i].HoleType = CadConst.HoleType.Normal;
                         switch (inputParam.Standard.ToUpper())
                         {
-                            case "ISO": holeParamsArray[i].StandardType = CadConst.StandardType.ISO; break;
-                            case "ANSI": holeParamsArray[i].StandardType = CadConst.StandardType.ANSI; break;
+                            case "ISO": holeParamsArray[i].StandardType = CadConst.StandardType.Iso; break;
+                            case "ANSI": holeParamsArray[i].StandardType = CadConst.StandardType.AnsiInch; break;
                         }
                         holeParamsArray[i].Size = inputParam.TapSize;
                         holeParamsArray[i].TapSize = inputParam.TapSize;
@@ -370,7 +370,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 for (j = 0; j < centerPointsArray[i].Count; j++)
                 {
                     Ralvador.Tech.MW.BraraTiaSketchPoint point = sketch.CreatePoint(centerPointsArray[i][j]);
-                    point.AddConstraint(null, CadConst.ConstraintType.coinci);
+                    point.AddConstraint(null, CadConst.ConstraintType.Coincident);
                 }
                 // The sketch must be closed before its points can drive CreateHoles.
                 sketch.ExitEdit();
@@ -407,7 +407,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     }
 
                     //穴の特徴元属性をそろえておく
-                    if (Uty.App.CadType != CadConst.CadType.AutoCAD)
+                    if (Uty.App.CadType != CadConst.CadType.Inventor)
                     {
                         if (!string.IsNullOrEmpty(featureNameSetted))
                         {
@@ -417,7 +417,7 @@ namespace Ralvador.Tech.CAF.RefHole
                         }
                     }
 
-                    if (Uty.App.CadType != CadConst.CadType.AutoCAD)
+                    if (Uty.App.CadType != CadConst.CadType.Inventor)
                     {
                         feature.Color = holeParamsArray[i].Color;
                     }
@@ -448,7 +448,7 @@ namespace Ralvador.Tech.CAF.RefHole
             
             switch (holeParams.HoleType)
             {
-                case CadConst.HoleType.HOLE:
+                case CadConst.HoleType.Normal:
                     #region 穴
 
                     featureName = "HOLE";
@@ -477,7 +477,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     #endregion 穴
 
-                case CadConst.HoleType.COUNTER_HOLE:
+                case CadConst.HoleType.Counter:
                     #region 座繰り穴
 
                     featureName = "COUNTER_HOLE";
@@ -513,7 +513,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     #endregion 座繰り穴
 
-                case CadConst.HoleType.COUNTER_TAP:
+                case CadConst.HoleType.CounterTap:
                     #region 座繰りタップ
 
                     featureName = "COUNTER_TAP";
@@ -550,7 +550,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     #endregion 座繰りタップ
 
-                case CadConst.HoleType.PIPE:
+                case CadConst.HoleType.PipeTap:
                     #region パイプ
 
                     featureName = "PIPE";
@@ -578,7 +578,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     #endregion パイプ
 
-                case CadConst.HoleType.PLATE:
+                case CadConst.HoleType.Plate:
                     #region 板金穴
 
                     featureName = "PLATE";
@@ -594,7 +594,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     #endregion 板金穴
 
-                case CadConst.HoleType.TAP:
+                case CadConst.HoleType.Tap:
                     #region タップ
 
                     featureName = "TAP";

@@ -11,7 +11,7 @@ using System.Reflection;
 using System.Resources;
 
 using Ralvador.Tech.MW;
-using Ralvador.Tech.MW.CadConst;
+using static Ralvador.Tech.MW.CadConst;
 using Ralvador.Tech.CAF.Common;
 
 namespace Ralvador.Tech.CAF.RefHole
@@ -83,7 +83,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
 
             // CFromではLabelは非表示
-            if (Uty.App.CadType == CadType.cftCFORM)
+            if (Uty.App.CadType == CadType.Inventor)
             {
                 // For CFORM the colour controls are only hidden. btnSet still saves the label's
                 // BackColor, which the setup fills from the ini default.
@@ -114,7 +114,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.btnNHChangeHoleColor.Text = Lang.Change;
 
             // CFromではLabelは非表示
-            if (Uty.App.CadType == CadType.cftCFORM)
+            if (Uty.App.CadType == CadType.Inventor)
             {
                 this.lblNHHoleColor.Visible = false;
                 this.lblNHHoleColorValue.Visible = false;
@@ -705,7 +705,7 @@ namespace Ralvador.Tech.CAF.RefHole
             // Through, 2 NextSurface. CFORM has no NextSurface, so only 0 and 1 exist there.
             this.cboNHHoleDepthMethod.Items.Add(Lang.Blind);
             this.cboNHHoleDepthMethod.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.cftCFORM)				// CFormではNextSrufaceは不可
+            if (Uty.App.CadType != CadType.Inventor)				// CFormではNextSrufaceは不可
             {
                 this.cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
             }
@@ -870,7 +870,7 @@ namespace Ralvador.Tech.CAF.RefHole
 			this.cboCBHDepthUH.Items.Clear();
 			this.cboCBHDepthUH.Items.Add(Lang.Blind);
 			this.cboCBHDepthUH.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.cftCFORM)				// CFormではNextSrufaceは不可
+            if (Uty.App.CadType != CadType.Inventor)				// CFormではNextSrufaceは不可
             {
                 this.cboCBHDepthUH.Items.Add(Lang.NextSurface);
                  

@@ -115,7 +115,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     this.dgvList.Rows[rowIndex].DefaultCellStyle = style;
                     // 部品名
                     string compName = refs[j].Component.Name;
-                    if (Uty.App.CadType == CadConst.CadType.ProE)
+                    if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
                         // The "<index>" suffix tells apart ProE instances of the same part. It is
                         // parsed back when the row's button is clicked.
@@ -187,7 +187,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
             switch (holeParams.HoleType)
             {
-                case CadConst.HoleType.Cylinder:	// 円筒穴
+                case CadConst.HoleType.Normal:	// 円筒穴
                     partName = "HOLE";
                     holeDesc.Size = (holeParams.Diameter * 1000.0).ToString();
                     double dep1 = CadMath.Val(holeParams.Depth * 1000.0);
@@ -214,7 +214,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDesc.Chamfer = ch1.ToString();
                     break;
 
-                case CadConst.HoleType.CounterBore: // 座ぐり穴
+                case CadConst.HoleType.Counter: // 座ぐり穴
                     partName = "COUNTER_HOLE";
                     double siz2 = holeParams.Diameter * 1000.0;
                     holeDesc.Size = siz2.ToString();
@@ -289,7 +289,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     }
                     break;
 
-                case CadConst.HoleType.Pipe:
+                case CadConst.HoleType.PipeTap:
                     partName = "PIPE";
                     double siz6 = holeParams.Diameter * 1000.0;
                     holeDesc.Size = siz6.ToString();
@@ -314,7 +314,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDesc.Chamfer = ch6.ToString();
                     break;
 
-                case CadConst.HoleType.UnderCutCylinder:
+                case CadConst.HoleType.Plate:
                     partName = "PLATE";
                     double siz8 = CadMath.Val(holeParams.Diameter * 1000.0);
                     holeDesc.Size = siz8.ToString();
@@ -330,7 +330,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDesc.Chamfer = CadUty.MmString(ch8);
                     break;
 
-                case CadConst.HoleType.Tapping:  // タップ穴
+                case CadConst.HoleType.Tap:  // タップ穴
                     partName = "TAP";
                     double siz9 = CadMath.Val(holeParams.Diameter * 1000.0);
                     holeDesc.Size = siz9.ToString();
@@ -388,7 +388,7 @@ namespace Ralvador.Tech.CAF.RefHole
             // the load step must keep writing it as "name<index>".
             nameArray = compName.Split('<', '>');
             holeForm.ComponentName = nameArray[0];
-            if (Uty.App.CadType == CadConst.CadType.SolidWorks)
+            if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 holeForm.ComponentNameIndex = 0;
             }
@@ -442,7 +442,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 if (AppGlobal.Components[i].InputParamFilled == false)
                 {
                     name = AppGlobal.Components[i].Component.Name;
-                    if (Uty.App.CadType == CadConst.CadType.ProE)
+                    if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
                         name += "<" + AppGlobal.Components[i].Component.Index.ToString() + ">";
                     }
@@ -470,16 +470,16 @@ namespace Ralvador.Tech.CAF.RefHole
                 {
                     // 座ぐり穴
                     case 0:
-                        holeParamArray[i].HoleType = CadConst.HoleType.CounterBore;
+                        holeParamArray[i].HoleType = CadConst.HoleType.Counter;
                         // A standard other than ISO or ANSI, in any letter case, leaves
                         // StandardType unassigned.
                         switch (inputParam.Standard.ToUpper())
                         {
                             case "ISO":
-                                holeParamArray[i].StandardType = CadConst.StandardType.ISO;
+                                holeParamArray[i].StandardType = CadConst.StandardType.Iso;
                                 break;
                             case "ANSI":
-                                holeParamArray[i].StandardType = CadConst.StandardType.ANSI;
+                                holeParamArray[i].StandardType = CadConst.StandardType.AnsiInch;
                                 break;
                         }
                         holeParamArray[i].Size = inputParam.TapSize;
@@ -568,14 +568,14 @@ namespace Ralvador.Tech.CAF.RefHole
                         break;
                     // 穴を開ける
                     case 1:
-                        holeParamArray[i].HoleType = CadConst.HoleType.Cylinder;
+                        holeParamArray[i].HoleType = CadConst.HoleType.Normal;
                         switch (inputParam.Standard.ToUpper())
                         {
                             case "ISO":
-                                holeParamArray[i].StandardType = CadConst.StandardType.ISO;
+                                holeParamArray[i].StandardType = CadConst.StandardType.Iso;
                                 break;
                             case "ANSI":
-                                holeParamArray[i].StandardType = CadConst.StandardType.ANSI;
+                                holeParamArray[i].StandardType = CadConst.StandardType.AnsiInch;
                                 break;
                         }
                         holeParamArray[i].Size = inputParam.TapSize;

@@ -33,8 +33,8 @@ namespace Ralvador.Tech.CAF.RefHole {
             BraraTiaDocument doc = Uty.ActiveDocument;
             if (doc == null) return;
 
-            // 部品ドキュメントでなければ帰る
-            if (doc.DocumentType != CadConst.DocumentType.Part) return;
+            // アセンブリドキュメントでなければ帰る
+            if (doc.DocumentType != CadConst.DocumentType.Assembly) return;
 
             // These two calls must precede creating any form, so they stay ahead of SelectForm.
             Application.EnableVisualStyles();

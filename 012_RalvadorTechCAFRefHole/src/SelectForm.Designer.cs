@@ -221,7 +221,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.Location = IniFile.RefHole_FormLocation;
 
             if (Uty.ActiveDocument != null) {
-                Uty.ActiveDocument.SelectionMode = CadConst.SelectionModeType.FaceMode;
+                Uty.ActiveDocument.SelectionMode = CadConst.SelectionModeType.EdgeAndFace;
                 AppGlobal.ActiveDocument = Uty.ActiveDocument;
                 AppGlobal.ActiveDocument.StartInteractiveSelect();
             }
@@ -540,7 +540,7 @@ namespace Ralvador.Tech.CAF.RefHole
             CadPoint p1 = face.Component.GetPartPoint(p0);
             CadVector dir0 = face.Normal;
             CadVector dir1 = face.Component.GetPartVector(dir0);
-            dir1.Reverse();
+            dir1 = dir1.Reverse();
 
             string configName = face.Component.ReferencedConfigurationName;
 

@@ -6,8 +6,8 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Ralvador.Tech.CAF.Common;
-using Ralvador.Tech.CAF.Common.Uty;
-using Ralvador.Tech.MW.CadConst;
+using static Ralvador.Tech.CAF.Common.Uty;
+using static Ralvador.Tech.MW.CadConst;
 
 namespace Ralvador.Tech.CAF.RefHole
 {
@@ -46,7 +46,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
             // AutoCAD gets no thread annotation and no hole-colour choice. The colour shown is
             // still the IniFile default, and btnSet_Click still stores it.
-            if (App.CadType == CadType.AutoCAD)
+            if (App.CadType == CadType.Inventor)
             {
                 lblTHThread.Visible = false;
                 cboTHThread.Visible = false;
@@ -362,7 +362,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.cboTHDepth.Items.Clear();
             this.cboTHDepth.Items.Add(Lang.Blind);
             this.cboTHDepth.Items.Add(Lang.Through);
-            if (App.CadType != CadType.AutoCAD)
+            if (App.CadType != CadType.Inventor)
             {
                 this.cboTHDepth.Items.Add(Lang.NextSurface);
             }
@@ -374,7 +374,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.cboTHDepthBT.Items.Clear();
             this.cboTHDepthBT.Items.Add(Lang.Blind);
             this.cboTHDepthBT.Items.Add(Lang.Through);
-            if (App.CadType != CadType.AutoCAD)
+            if (App.CadType != CadType.Inventor)
             {
                 this.cboTHDepthBT.Items.Add(Lang.NextSurface);
             }

@@ -155,10 +155,10 @@ namespace Ralvador.Tech.CAF.RefHole
                 switch (inputParam.Standard.ToUpper())
                 {
                     case "ISO":
-                        holeParams[i].StandardType = MW.CadConst.StandardType.ISO;
+                        holeParams[i].StandardType = MW.CadConst.StandardType.Iso;
                         break;
                     case "ANSI":
-                        holeParams[i].StandardType = MW.CadConst.StandardType.ANSI;
+                        holeParams[i].StandardType = MW.CadConst.StandardType.AnsiInch;
                         break;
                 }
 
@@ -355,7 +355,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
             switch (holeParams.HoleType)
             {
-                case MW.CadConst.HoleType.Hole:
+                case MW.CadConst.HoleType.Normal:
 
                     holeType = "HOLE";
 
@@ -392,7 +392,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDescription.Chamfer = chamferTop.ToString();
                     break;
 
-                case MW.CadConst.HoleType.CounterHole:
+                case MW.CadConst.HoleType.Counter:
 
                     holeType = "COUNTER_HOLE";
 
@@ -503,7 +503,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                     break;
 
-                case MW.CadConst.HoleType.Pipe:
+                case MW.CadConst.HoleType.PipeTap:
 
                     holeType = "PIPE";
 
@@ -588,7 +588,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDescription.TapPitch = pitchTap.ToString();
 
                     // ねじ深さ
-                    double dep = MW.CadMath.Val(holeParams.TapDepth * 1000);
+                    dep = MW.CadMath.Val(holeParams.TapDepth * 1000);
                     // In the tap branch the sentinel depths are written as numbers, not blanked.
                     holeDescription.TapDepth = dep.ToString();
 

@@ -3,7 +3,7 @@ namespace Ralvador.Tech.MW
     /// <summary>
     /// 属性のインターフェースです。
     /// </summary>
-    public interface BraraTiaAttribute
+    public interface BraraTiaAttribute : BraraTiaObject
     {
         /// <summary>
         /// The name identifies the attribute in GetAttributeByName on the owning feature.

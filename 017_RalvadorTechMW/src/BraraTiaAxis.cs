@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// 軸線オブジェクトを表すインターフェースです。
     /// </summary>
     [Guid("7EAD0E65-B5F1-4114-9483-770F5D6A885D")]
-    public interface BraraTiaAxis
+    public interface BraraTiaAxis : BraraTiaObject
     {
 
         #region IAxis プロパティ

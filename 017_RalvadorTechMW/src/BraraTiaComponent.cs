@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// 部品、アセンブリ、コンポーネントのインターフェースです。
     /// </summary>
     [Guid("04588168-F6A7-49f3-9798-0C8AB59CD718")]
-    public interface BraraTiaComponent
+    public interface BraraTiaComponent : BraraTiaObject
     {
         #region プロパティ
 

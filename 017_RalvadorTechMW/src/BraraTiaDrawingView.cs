@@ -1,6 +1,6 @@
 namespace Ralvador.Tech.MW
 {
-    public interface BraraTiaDrawingView
+    public interface BraraTiaDrawingView : BraraTiaObject
     {
 
         /// <summary>

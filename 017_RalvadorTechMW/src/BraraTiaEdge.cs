@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// エッジを表すインターフェースです。
     /// </summary>
     [Guid("6422B236-82C1-46c1-AD5D-C181CE571905")]
-    public interface BraraTiaEdge
+    public interface BraraTiaEdge : BraraTiaObject
     {
         /// <summary>
         /// 選択状態を取得・設定します。

@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// 面を表すインターフェースです。
     /// </summary>
     [Guid("683ED9C7-95D6-4ceb-8E50-23B114B2CE69")]
-    public interface BraraTiaFace
+    public interface BraraTiaFace : BraraTiaObject
     {
         /// <summary>
         /// 選択状態を取得・設定します。

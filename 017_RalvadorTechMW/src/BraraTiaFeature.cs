@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// フィーチャーを表すインターフェースです
     /// </summary>
     [Guid("C0342C49-D5A6-4bef-A2F2-F66A90C2C8A3")]
-    public interface BraraTiaFeature
+    public interface BraraTiaFeature : BraraTiaObject
     {
         #region プロパティ
 

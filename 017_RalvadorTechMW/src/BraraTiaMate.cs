@@ -3,7 +3,7 @@ namespace Ralvador.Tech.MW
     /// <summary>
     /// 部品拘束を表すインターフェースです。
     /// </summary>
-    public interface BraraTiaMate
+    public interface BraraTiaMate : BraraTiaObject
     {
         /// <summary>
         /// 拘束の名前を返します。

@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// 平面を表すインターフェースです。
     /// </summary>    
     [Guid("11CDDF9B-2D11-4ba8-9897-3BA5898D7BF1")]
-    public interface BraraTiaPlane
+    public interface BraraTiaPlane : BraraTiaObject
     {
 
         /// <summary>

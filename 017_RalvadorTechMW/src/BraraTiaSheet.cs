@@ -4,7 +4,7 @@ namespace Ralvador.Tech.MW
     /// A drawing sheet. The names of its notes and views are used by the lookup methods, and
     /// SetScale takes the scale as a ratio, for example 1 and 2 for half size.
     /// </summary>
-    public interface BraraTiaSheet
+    public interface BraraTiaSheet : BraraTiaObject
     {
 
         string Name { get; set; }

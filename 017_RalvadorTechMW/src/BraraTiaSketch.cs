@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// スケッチを表すインターフェースです
     /// </summary>
     [Guid("F736D087-717F-400f-9C90-F4772D230066")]
-    public interface BraraTiaSketch
+    public interface BraraTiaSketch : BraraTiaObject
     {
 
         #region プロパティ

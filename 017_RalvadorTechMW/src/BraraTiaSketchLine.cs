@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// スケッチ線を表すインターフェースです。
     /// </summary>
     [Guid("20C98A59-488C-49c1-84E5-CD8C27B5F42B")]
-    public interface BraraTiaSketchLine
+    public interface BraraTiaSketchLine : BraraTiaObject
     {
         /// <summary>
         /// 選択状態を取得・設定します。

@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// スケッチポイントを表すインターフェースです。
     /// </summary>
     [Guid("E7F18E96-B097-472d-A918-9F28C097825F")]
-    public interface BraraTiaSketchPoint
+    public interface BraraTiaSketchPoint : BraraTiaObject
     {
         /// <summary>
         /// 選択状態を取得・設定します。

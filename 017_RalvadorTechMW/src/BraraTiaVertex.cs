@@ -7,7 +7,7 @@ namespace Ralvador.Tech.MW
     /// 頂点オブジェクトを表すインターフェースです。
     /// </summary>
     [Guid("7E0901F3-067D-4182-ADC2-7E7BD0B44BEE")]
-    public interface BraraTiaVertex
+    public interface BraraTiaVertex : BraraTiaObject
     {
 
         /// <summary>

@@ -282,7 +282,7 @@ namespace Ralvador.Tech.MW
 		{
 			return new CadConst.HoleType[]
 			{
-				CadConst.HoleType.None,
+				CadConst.HoleType.Normal,
 				CadConst.HoleType.Tap,
 				CadConst.HoleType.Counter,
 				CadConst.HoleType.CounterTap,

@@ -180,9 +180,9 @@ namespace Ralvador.Tech.MW
 				// The data is filled through a ref Array with exactly three elements for X, Y and
 				// Z.
 				unitVector.GetUnitVectorData(ref points);
-				double[] resultCol = { InvUty.CentimeterToMeter((double)points.GetValue(0)), 
-						                InvUty.CentimeterToMeter((double)points.GetValue(1)), 
-						                InvUty.CentimeterToMeter((double)points.GetValue(2)) };
+				double[] resultCol = { (double)points.GetValue(0), 
+						                (double)points.GetValue(1), 
+						                (double)points.GetValue(2) };
 
 				return new CadVector(resultCol);
 			}

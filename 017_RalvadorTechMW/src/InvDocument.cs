@@ -1444,7 +1444,7 @@ namespace Ralvador.Tech.MW
             double r = InvUty.MeterToCentimeter(radius);
 
             Inventor.Face invFace = ((InvFace)face).NativeFace;
-            double[] faceNormal = face.Normal;
+            CadVector faceNormal = face.Normal;
 
             Inventor.PartDocument partDoc = (Inventor.PartDocument)this._doc;
 

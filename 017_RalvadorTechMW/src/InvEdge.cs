@@ -156,9 +156,9 @@ namespace Ralvador.Tech.MW
                 {
                     return null;
                 }
-                double x = InvUty.CentimeterToMeter(vertices[1].X - vertices[0].X);
-                double y = InvUty.CentimeterToMeter(vertices[1].Y - vertices[0].Y);
-                double z = InvUty.CentimeterToMeter(vertices[1].Z - vertices[0].Z);
+                double x = vertices[1].X - vertices[0].X;
+                double y = vertices[1].Y - vertices[0].Y;
+                double z = vertices[1].Z - vertices[0].Z;
 
                 return new CadVector(x, y, z);
             }
@@ -355,9 +355,6 @@ namespace Ralvador.Tech.MW
             radius = InvUty.CentimeterToMeter(invRadius);
             origin = cadOrigin;
             vector = cadVector;
-            vector.X = x;
-            vector.Y = y;
-            vector.Z = z;
 
             return true;
         }

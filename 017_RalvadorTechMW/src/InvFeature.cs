@@ -475,7 +475,7 @@ namespace Ralvador.Tech.MW {
             for (int i = 0; i < forder.Length; ++i) {
                 // Returns the first planar face that touches the matched edge, or null when no
                 // edge or plane is found.
-                if (forder[i].Type == CadConst.FigureType.Plane) {
+                if (forder[i].Type == CadConst.FaceType.Plane) {
                     selFace = forder[i];
                     break;
                 }

@@ -1756,7 +1756,7 @@ namespace Ralvador.Tech.MW
 			for (int i = 0; i < srcLines.Length; ++i)
 			{
 				InvSketchLine srcLine = (InvSketchLine)srcLines[i];
-				if (srcLine.CurveType == CadConst.CurveType.Line)
+				if (srcLine.CurveType == CadConst.CurveType.StraightLine)
 				{
 					// Only straight lines are copied, using their first two sketch points. Circles
 					// and arcs are skipped, and infinite lines keep that flag.

@@ -1,7 +1,6 @@
 using System;
 using Inv = Inventor;
 
-using Sw = SldWorks;
 using Inventor;
 
 namespace Ralvador.Tech.MW

@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Ralvador.Tech.MW;
+using Xunit;
+
+namespace Ralvador.Tech.Tests.Inventor
+{
+    /// <summary>
+    /// The MW Inventor side as the programs join it: CadUty.PrepareMW with the Inventor settings,
+    /// on copies of the stand-in sample assembly (the plate with its hole and two blocks).
+    /// </summary>
+    [Collection("CAD stand-in")]
+    public class InventorTests : IDisposable
+    {
+        static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CadUty).Assembly.Location), ".."));
+        readonly string dir = Path.Combine(Path.GetTempPath(), "inv-tests-" + Guid.NewGuid().ToString("N"));
+        string Assembly => Path.Combine(dir, "InvAssembly.iam");
+
+        public InventorTests()
+        {
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Path.Combine(root, "stubs", "samples"), "Inv*"))
+                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+        }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        static double[] Mm(CadPoint p) { return new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v * 1000, 6)).ToArray(); }
+        static double[] Mm(CadVector v) { return Mm(new CadPoint(v.X, v.Y, v.Z)); }
+
+        /// <summary>Starts the CAD with the documents open, as a command program does from IMAOMW.INI.</summary>
+        BraraTiaApp Start(params string[] selection)
+        {
+            File.WriteAllLines(Assembly + ".selection", selection);
+            string[] ini = File.ReadAllLines(Path.Combine(root, "config", "IMAOMW.Inventor.INI"));
+            Func<string, string> key = k => ini.First(l => l.StartsWith(k + "=")).Substring(k.Length + 1);
+            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Assembly);
+            BraraTiaApp app = CadUty.PrepareMW(key("AppName"), key("ClassName"));
+            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
+            return app;
+        }
+
+        [Fact]
+        public void ComponentMovedBySettingItsTransformIsSavedAndReopened()
+        {
+            BraraTiaApp app = Start();
+            Assert.Equal(CadConst.CadType.Inventor, app.CadType);
+            BraraTiaDocument doc = app.ActiveDocument;
+            Assert.Equal(new[] { "InvPlate:1", "InvBlock:1", "InvBlock:2" }, doc.AsAssemblyDocument.GetComponents(false).Select(c => c.Name));
+
+            BraraTiaComponent block = doc.AsAssemblyDocument.GetComponentByName("InvBlock:2", 0);
+            CadTransform t = block.Transform;
+            t[3, 0] += 0.01;
+            block.Transform = t;
+            doc.Save();
+
+            block = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvBlock:2", 0);
+            Assert.Equal(0.1, block.Origin.X, 9);
+            Assert.Equal(0.01, block.Origin.Y, 9);
+            Assert.Equal(-1.0, block.YVector.X, 9);
+        }
+
+        [Fact]
+        public void RotatingAComponentTurnsItsAxesAboutItsOrigin()
+        {
+            BraraTiaDocument doc = Start().ActiveDocument;
+            BraraTiaComponent block = doc.AsAssemblyDocument.GetComponentByName("InvBlock:1", 0);
+            block.Rotate(block.Origin, new CadVector(0, 0, 1), Math.PI / 2);
+            Assert.Equal(new double[] { 0, 1000, 0 }, Mm(block.XVector));
+            Assert.Equal(new double[] { 50, 5, 10 }, Mm(block.Origin));
+            doc.Close();
+        }
+
+        [Fact]
+        public void SelectedHoleEdgeAndAxisGiveAssemblyGeometryAndUnitDirections()
+        {
+            BraraTiaObject[] items = Start("InvBlock:1/E1", "InvPlate:1/E13", "Z Axis").ActiveDocument.GetSelectedObjects();
+            Assert.Equal("InvBlock:1", ((BraraTiaEdge)items[0]).Component.Name);
+            Assert.Equal(new double[] { 40, 0, 0 }, Mm(((BraraTiaEdge)items[0]).Vector));
+
+            CadPoint origin = null;
+            CadVector normal = null;
+            double radius = 0;
+            Assert.True(((BraraTiaEdge)items[1]).GetCircleParams(ref origin, ref normal, ref radius));
+            Assert.Equal(new double[] { 20, 30, 10 }, Mm(origin));
+            Assert.Equal(new double[] { 0, 0, 1000 }, Mm(normal));
+            Assert.Equal(0.005, radius, 9);
+
+            CadVector axis = ((BraraTiaAxis)items[2]).Vector;
+            Assert.Equal(new double[] { 0, 0, 1000 }, Mm(axis));
+        }
+
+        [Fact]
+        public void InteractiveSelectRecordsFacesPickedWhileItRuns()
+        {
+            BraraTiaDocument doc = Start("InvBlock:1").ActiveDocument;
+            doc.StartInteractiveSelect();
+            File.AppendAllText(Assembly + ".selection", "InvPlate:1/F1\t2,1,1\n");
+            Thread.Sleep(1500);
+            doc.StopInteractiveSelect();
+
+            BraraTiaObject picked = Assert.Single(doc.GetSelectedObjects());
+            Assert.Equal(CadConst.ObjectType.Face, picked.ObjectType);
+            CadPoint point = Assert.Single(doc.GetPoints());
+            Assert.Equal(new double[] { 20, 10, 10 }, Mm(point));
+
+            doc.StartInteractiveSelect();
+            doc.StopInteractiveSelect();
+            Assert.Null(doc.GetPoints());
+        }
+
+        [Fact]
+        public void AttributeParamsKeepTheirOrderAndTheFirstOfANameWins()
+        {
+            BraraTiaDocument part = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvPlate:1", 0).SelfDocument;
+            BraraTiaFeature hole = (BraraTiaFeature)part.GetObjectByName("Hole1", CadConst.ObjectType.Feature);
+            Assert.Throws<ApplicationException>(() => hole.AddAttribute("Hole"));
+
+            BraraTiaAttribute attr = hole.AddAttribute("Tap");
+            attr.AddParam("Tap", "");
+            attr.AddParam("CBoreAccuracy", "H7");
+            attr.AddParam("CBoreAccuracy", "H8");
+            Assert.Equal(new[] { "Tap", "CBoreAccuracy", "CBoreAccuracy" }, attr.GetParams().Select(p => p.Name));
+            Assert.Equal("H7", attr.GetParamValueByName("CBoreAccuracy"));
+            Assert.Equal("", attr.GetParamValueByName("Missing"));
+
+            attr.GetParamByName("CBoreAccuracy").Value = "H9";
+            Assert.Equal(new[] { "H8", "H9" }, hole.GetAttributeByName("Tap").GetParams().Skip(1).Select(p => p.Value));
+            Assert.Equal("10", hole.GetAttributeByName("Hole").GetParamValueByName("HoleDia"));
+            part.Close();
+        }
+
+        [Fact]
+        public void PointsCreatedOnAFaceSketchAreUserPointsAndTakeOnlyConstraintsTheyCanHold()
+        {
+            BraraTiaDocument part = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvPlate:1", 0).SelfDocument;
+            BraraTiaFace top = part.GetSelfComponent().GetFaces(false).First(f => f.Normal.Z == 1);
+            BraraTiaSketch sketch = top.InsertSketch();
+            BraraTiaSketchPoint point = sketch.CreatePoint(new CadPoint(0.05, 0.02, 0.01));
+            Assert.Single(sketch.GetUserPoints());
+
+            point.AddConstraint(null, CadConst.ConstraintType.Coincident);
+            Assert.Null(point.GetConstraints());
+            point.AddConstraint(null, CadConst.ConstraintType.Fixed);
+            Assert.Equal(CadConst.ConstraintType.Fixed, Assert.Single(point.GetConstraints()).Type);
+            part.Close();
+        }
+    }
+}
