@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Ralvador.Tech.MW;
 using Ralvador.Tech.CAF.Common;
+using Ralvador.Tech.CAF.RotateComp;
 
 namespace Ralvador.Tech.CAF.MoveComp
 {
@@ -110,7 +111,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 			// 選択モードの変更
 			if (Uty.ActiveDocument != null)
 			{
-				Uty.ActiveDocument.SelectionMode = CadConst.SelectionModeType.smComponent;
+				Uty.ActiveDocument.SelectionMode = CadConst.SelectionModeType.Component;
 			}
 		}	
 	
@@ -336,11 +337,11 @@ namespace Ralvador.Tech.CAF.MoveComp
 			// fields unchanged.
 			switch (selectedObjects[0].ObjectType)
 			{
-				case CadConst.ObjectType.otEdge:
+				case CadConst.ObjectType.Edge:
 				{
 					BraraTiaEdge edge = selectedObjects[0] as BraraTiaEdge;
 					// 円の場合は中心点
-					if (edge.CurveType == CadConst.CurveType.ctCircle)
+					if (edge.CurveType == CadConst.CurveType.Circle)
 					{
 						CadPoint centerPoint = new CadPoint(0, 0, 0);
 						CadVector normalVector = new CadVector(0, 0, 0);	// 使わないが、操作に使うので…
@@ -353,7 +354,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 					}
 				}
 					break;
-				case CadConst.ObjectType.otVertex:
+				case CadConst.ObjectType.Vertex:
 				{
 					// 頂点
 					BraraTiaVertex vertex = selectedObjects[0] as BraraTiaVertex;
@@ -613,7 +614,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 				string componentName = this._selectedComponents[i].Name;
 				// In CATIA mode the Index is shown after the name, because the name alone can
 				// repeat; the duplicate check above uses the same name and Index pair.
-				if (Uty.App.CadType == CadConst.CadType.ctCatia)
+				if (Uty.App.CadType == CadConst.CadType.SolidWorks)
 				{
 					componentName = componentName + "<" + this._selectedComponents[i].Index.ToString() + ">";
 				}
@@ -689,28 +690,28 @@ namespace Ralvador.Tech.CAF.MoveComp
 				// types are skipped.
 				switch (selectedObjects[i].ObjectType)
 				{
-					case CadConst.ObjectType.otFace:
+					case CadConst.ObjectType.Face:
 					{
 						BraraTiaFace face = selectedObjects[i] as BraraTiaFace;
 						AddComponent(face.Component);
 						isSelectedComponent = true;
 					}
 						break;
-					case CadConst.ObjectType.otEdge:
+					case CadConst.ObjectType.Edge:
 					{
 						BraraTiaEdge edge = selectedObjects[i] as BraraTiaEdge;
 						AddComponent(edge.Component);
 						isSelectedComponent = true;
 					}
 						break;
-					case CadConst.ObjectType.otVertex:
+					case CadConst.ObjectType.Vertex:
 					{
 						BraraTiaVertex vertex = selectedObjects[i] as BraraTiaVertex;
 						AddComponent(vertex.Component);
 						isSelectedComponent = true;
 					}
 						break;
-					case CadConst.ObjectType.otComponent:
+					case CadConst.ObjectType.Component:
 					{
 						BraraTiaComponent component = selectedObjects[i] as BraraTiaComponent;
 						AddComponent(component);
@@ -1213,7 +1214,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 			// 
 			this.toolStripButtonUndo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 			this.toolStripButtonUndo.Enabled = false;
-			this.toolStripButtonUndo.Image = Ralvador.Tech.CAF.MoveComp.Properties.Resources.Edit_Undo;
+			this.toolStripButtonUndo.Image = Ralvador.Tech.CAF.RotateComp.Properties.Resources.Edit_Undo;
 			this.toolStripButtonUndo.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonUndo.Name = "toolStripButtonUndo";
 			this.toolStripButtonUndo.Size = new System.Drawing.Size(23, 22);
@@ -1224,7 +1225,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 			// 
 			this.toolStripButtonRedo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 			this.toolStripButtonRedo.Enabled = false;
-			this.toolStripButtonRedo.Image = Ralvador.Tech.CAF.MoveComp.Properties.Resources.Edit_Redo;
+			this.toolStripButtonRedo.Image = Ralvador.Tech.CAF.RotateComp.Properties.Resources.Edit_Redo;
 			this.toolStripButtonRedo.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonRedo.Name = "toolStripButtonRedo";
 			this.toolStripButtonRedo.Size = new System.Drawing.Size(23, 22);

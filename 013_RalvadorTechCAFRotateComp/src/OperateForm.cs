@@ -329,16 +329,16 @@ namespace Ralvador.Tech.CAF.RotateComp
             // and any other type leaves f false.
             switch (objs[0].ObjectType)
             {
-                case CadConst.ObjectType.CAD_EDGE:
+                case CadConst.ObjectType.Edge:
                     var edge = objs[0] as BraraTiaEdge;
-                    if (edge.CurveType == CadConst.CurveType.CAD_CURVE_LINE)
+                    if (edge.CurveType == CadConst.CurveType.StraightLine)
                     {
                         this._edge = edge;
                         this._axis = null;
                         f = true;
                     }
                     break;
-                case CadConst.ObjectType.CAD_AXIS:
+                case CadConst.ObjectType.Axis:
                     this._axis = objs[0] as BraraTiaAxis;
                     this._edge = null;
                     // The vector and point of a picked axis are cached here, while an edge's
@@ -361,6 +361,7 @@ namespace Ralvador.Tech.CAF.RotateComp
             }
 
             this.DisplaySelecteAxisName();
+            this.btnRotate.Enabled = this._selectedComponents.Count > 0;
         }
 
         /// <summary>
@@ -545,7 +546,7 @@ namespace Ralvador.Tech.CAF.RotateComp
             {
                 // A picked face, edge or vertex stands for the part that owns it. Other object
                 // types are skipped.
-                if (objs[i].ObjectType == CadConst.ObjectType.CAD_FACE)
+                if (objs[i].ObjectType == CadConst.ObjectType.Face)
                 {
                     var face = objs[i] as BraraTiaFace;
                     this.AddComponentToList(face.Component);
@@ -553,7 +554,7 @@ namespace Ralvador.Tech.CAF.RotateComp
                     continue;
                 }
 
-                if (objs[i].ObjectType == CadConst.ObjectType.CAD_EDGE)
+                if (objs[i].ObjectType == CadConst.ObjectType.Edge)
                 {
                     var edge = objs[i] as BraraTiaEdge;
                     this.AddComponentToList(edge.Component);
@@ -561,7 +562,7 @@ namespace Ralvador.Tech.CAF.RotateComp
                     continue;
                 }
 
-                if (objs[i].ObjectType == CadConst.ObjectType.CAD_VERTEX)
+                if (objs[i].ObjectType == CadConst.ObjectType.Vertex)
                 {
                     var vertex = objs[i] as BraraTiaVertex;
                     this.AddComponentToList(vertex.Component);
@@ -569,7 +570,7 @@ namespace Ralvador.Tech.CAF.RotateComp
                     continue;
                 }
 
-                if (objs[i].ObjectType == CadConst.ObjectType.CAD_COMPONENT)
+                if (objs[i].ObjectType == CadConst.ObjectType.Component)
                 {
                     var component = objs[i] as BraraTiaComponent;
                     this.AddComponentToList(component);
@@ -659,7 +660,7 @@ namespace Ralvador.Tech.CAF.RotateComp
             {
                 var item = this._selectedComponents[i].Name;
                 // Only for Inventor is the Index appended, e.g. "Bolt<2>".
-                if (Uty.App.CadType == CadConst.CadType.CAD_INVENTOR)
+                if (Uty.App.CadType == CadConst.CadType.Inventor)
                 {
                     item = item + "<" + this._selectedComponents[i].Index.ToString() + ">";
                 }

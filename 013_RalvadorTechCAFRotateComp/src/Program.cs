@@ -36,7 +36,7 @@ namespace Ralvador.Tech.CAF.RotateComp
             	return;
             }
             
-            if(document.DocumentType != MW.CadConst.DocumentType.Library)
+            if(document.DocumentType != MW.CadConst.DocumentType.Assembly)
             {
             	return;
             }

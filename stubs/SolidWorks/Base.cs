@@ -46,6 +46,8 @@ namespace SldWorks
         internal T Ref<T>(string key) where T : DocObject { return See(Doc.Find(Get(key)) as T); }
         internal object[] Refs(string key) { return L(key).Select(n => (object)See(Doc.Find(n))).Where(o => o != null).ToArray(); }
         internal virtual int SelType { get { return 0; } }
+        internal virtual void OnClone() { }
+        internal DocObject CloneFor(ComponentObj occ) { DocObject p = (DocObject)MemberwiseClone(); p.Occ = occ; p.Native = this; p.OnClone(); return p; }
 
         public bool DeSelect() { SelDoc.SetSelected(this, false, true, null); return true; }
         public object GetComponent() { return Occ; }
