@@ -248,7 +248,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 // empty-part-number check below), but its quantity still serves as the multiplier.
                 // origRows[(rowIndex - 1) - 1] is the row just above, because origRows is indexed
                 // from the first data row.
-                if (origRow.ItemNumber == "" && origRows[(rowIndex - 1) - 1].ItemNumber != "")
+                if (rowIndex > 1 && origRow.ItemNumber == "" && origRows[(rowIndex - 1) - 1].ItemNumber != "")
                 {
                     //行がない場合
                     origRows[(rowIndex - 1) - 1].IsSubAssembly = true;
@@ -257,7 +257,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 // A row whose PartNameWhiteSpaceLength is non-zero and larger than the row above
                 // it makes the row above a subassembly. That row is blanked the same way, so it
                 // contributes only its quantity.
-                if (origRow.PartNameWhiteSpaceLength != 0 && origRow.PartNameWhiteSpaceLength > origRows[(rowIndex - 1) - 1].PartNameWhiteSpaceLength)
+                if (rowIndex > 1 && origRow.PartNameWhiteSpaceLength != 0 && origRow.PartNameWhiteSpaceLength > origRows[(rowIndex - 1) - 1].PartNameWhiteSpaceLength)
                 {
                     origRows[(rowIndex - 1) - 1].IsSubAssembly = true;
                     origRows[(rowIndex - 1) - 1].PartName = "";
@@ -480,11 +480,6 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             // Table cells are addressed by the format index ic, not by a running count of used
             // columns. Column ic of the table always belongs to format ic.
-            for (int ic = 0; ic < bomColumnFormats.UsedColumnCount - 1; ic++)
-            {
-                tableAnnotation.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
-            }
-
             ModelView modelView = modelDoc.IActiveView;
             // Redrawing is suspended while cells are filled to avoid a repaint after each change.
             // It is switched back on before the form closes.
@@ -847,17 +842,11 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 tableAnnotation2.SetColumnWidth(0, bomFieldName_PART_NUMBER.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 0, bomFieldName_PART_NUMBER.DisplayName);
 
-                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
-
                 tableAnnotation2.SetColumnWidth(1, bomFieldName_PART_NAME.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 1, bomFieldName_PART_NAME.DisplayName);
 
-                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
-
                 tableAnnotation2.SetColumnWidth(2, bomFieldName_PART_COUNT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 2, bomFieldName_PART_COUNT.DisplayName);
-
-                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
 
                 tableAnnotation2.SetColumnWidth(3, bomFieldName_COMMENT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 3, bomFieldName_COMMENT.DisplayName);
@@ -942,8 +931,8 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
         private void SetCellHorizontalAlignment(int row, int column, int align, TableAnnotation tableAnnotation)
         {
-            // 0 means left and 1 means right. Every other value, including out-of-range ones,
-            // means center.
+            // 0 means left and 1 means center. Every other value, including out-of-range ones,
+            // means right.
             int actAlignment = 1;
 
             if (align == 0)
@@ -952,11 +941,11 @@ namespace Ralvador.Tech.CAF.CreateBOM
             }
             else if (align == 1)
             {
-                actAlignment = (int)swTextJustification_e.swTextJustificationRight;
+                actAlignment = (int)swTextJustification_e.swTextJustificationCenter;
             }
             else
             {
-                actAlignment = (int)swTextJustification_e.swTextJustificationCenter;
+                actAlignment = (int)swTextJustification_e.swTextJustificationRight;
             }
             tableAnnotation.set_CellTextHorizontalJustification(row, column, actAlignment);
         }
@@ -975,9 +964,9 @@ namespace Ralvador.Tech.CAF.CreateBOM
             SldWorks.SldWorks app = null;
             try
             {
-                // Looks up a running SOLIDWORKS instance. GetActiveObject throws when none is
-                // registered, and that case is returned as null.
-                app = Marshal.GetActiveObject("SldWorks.Application") as SldWorks.SldWorks;
+                // The SOLIDWORKS instance that MW's SwApp wraps, started by Uty.IsCadPrepared from the
+                // [CADCONNECT] settings. Without one the lookup throws, and that case is returned as null.
+                app = Uty.App.GetType().GetProperty("App", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null, null) as SldWorks.SldWorks;
             }
             catch
             {

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Ralvador.Tech.CAF.Common;
-using Ralvador.Tech.CAF.Common.Uty;
+using static Ralvador.Tech.CAF.Common.Uty;
 
 namespace Ralvador.Tech.CAF.DeleteFromDB
 {

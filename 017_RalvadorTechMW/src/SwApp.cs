@@ -261,7 +261,7 @@ namespace Ralvador.Tech.MW
         {
             return new CadConst.HoleType[]
                 {
-                    CadConst.HoleType.Hole,
+                    CadConst.HoleType.Normal,
                     CadConst.HoleType.Tap,
                     CadConst.HoleType.Counter,
                     CadConst.HoleType.CounterTap,

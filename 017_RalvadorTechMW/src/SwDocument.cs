@@ -253,9 +253,9 @@ namespace Ralvador.Tech.MW
         {
             SwConst.swSelectType_e st = SwUty.GetSwObjectType(objectType);
 
-            // Part, edge and vertex lookups go through PartDoc.GetEntityByName and give null for
+            // Face, edge and vertex lookups go through PartDoc.GetEntityByName and give null for
             // any other document type.
-            if (objectType == CadConst.ObjectType.Part ||
+            if (objectType == CadConst.ObjectType.Face ||
                 objectType == CadConst.ObjectType.Edge ||
                 objectType == CadConst.ObjectType.Vertex)
             {

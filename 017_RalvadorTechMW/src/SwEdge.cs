@@ -56,7 +56,7 @@ namespace Ralvador.Tech.MW {
 			get {
 				// Defined only for lines; the direction runs from the start vertex to the end
 				// vertex and is not normalized.
-				if (CurveType != CadConst.CurveType.Line) return null;
+				if (CurveType != CadConst.CurveType.StraightLine) return null;
 				// GetVertices returns null when there are no vertices, which this length check
 				// does not handle.
 				BraraTiaVertex[] vertices = GetVertices();
@@ -120,7 +120,7 @@ namespace Ralvador.Tech.MW {
 			try {
 				cep = (double[])_edge.GetCurveParams();
 				// If GetCurveParams throws, the axis falls back to the X direction.
-				vecWrk = new CadVector(cep[0], data[1], data[2]);
+				vecWrk = new CadVector(data[3], data[4], data[5]);
 			} catch {
 				vecWrk = new CadVector(1, 0, 0);
 			}

@@ -339,19 +339,16 @@ namespace Ralvador.Tech.MW {
 
                     SldWorks.Feature ftr = this._feature.IGetFirstSubFeature() as SldWorks.Feature;                    
                     while (ftr != null) {
-                        ftr = ftr.IGetNextSubFeature() as SldWorks.Feature;
-                        if (ftr == null) {
-                            break;
-                        }
                         string tname = ftr.GetTypeName();
                         if (tname.Equals("Attribute")) {
                             break;
                         }
+                        ftr = ftr.IGetNextSubFeature() as SldWorks.Feature;
                     }
                     
                     
-                    // The wrapper pairs the new attribute with the node the walk stopped on, which
-                    // is null when no later sub-feature was found.
+                    // The wrapper pairs the new attribute with the first attribute node among the
+                    // sub-features.
                     return new SwAttribute(attribute, ftr);
                 }
             }
@@ -838,10 +835,9 @@ namespace Ralvador.Tech.MW {
                         htHoleParam.Add("CBoreDeep", CadUty.MmString(wzHole.CounterBoreDepth));
                         htHoleParam.Add("DrillAngle", CadUty.DegreeString(wzHole.DrillAngle));
                         // The chamfer is stored as the radial step rather than a diameter: (near
-                        // countersink dia minus counterbore dia) / 2. For example, 14 and 10 give
-                        // 2. This case spells the angle key "ChamfeAngUp", unlike the other cases.
+                        // countersink dia minus counterbore dia) / 2. For example, 14 and 10 give 2.
                         htHoleParam.Add("ChamferUp", CadUty.MmString((wzHole.NearCounterSinkDiameter - wzHole.CounterBoreDiameter) / 2));
-                        htHoleParam.Add("ChamfeAngUp", CadUty.DegreeString(wzHole.NearCounterSinkAngle));
+                        htHoleParam.Add("ChamferAngUp", CadUty.DegreeString(wzHole.NearCounterSinkAngle));
 
                         break;
                     }

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using SldWorks = SolidWorks.Interop.sldworks;
-using SwConst = SolidWorks.Interop.swconst;
+using SldWorks;
+using SwConst;
 
 namespace Ralvador.Tech.MW {
     /// <summary>
@@ -78,7 +78,7 @@ namespace Ralvador.Tech.MW {
         /// <returns></returns>
         public CadVector Vector {
             get {
-                if (this.CurveType == CadConst.CurveType.Line) {
+                if (this.CurveType == CadConst.CurveType.StraightLine) {
                     BraraTiaSketchPoint[] pts = this.GetSketchPoints();
                     // The vector runs from the start point to the end point. For example, (0,0,0)
                     // to (3,4,0) gives (3,4,0). Any curve other than a line gives null.
@@ -101,7 +101,7 @@ namespace Ralvador.Tech.MW {
             // Only lines are supported here. Arcs, circles and other curves return null, not an
             // empty array.
             SldWorks.SketchPoint[] points = new SldWorks.SketchPoint[2];
-            if (this.CurveType == CadConst.CurveType.Line) {
+            if (this.CurveType == CadConst.CurveType.StraightLine) {
                 SldWorks.SketchLine line = (SldWorks.SketchLine)this._segment;
                 points[0] = (SldWorks.SketchPoint)line.GetStartPoint2();
                 points[1] = (SldWorks.SketchPoint)line.GetEndPoint2();
@@ -245,7 +245,7 @@ namespace Ralvador.Tech.MW {
         public bool IsInfinite {
             get {
                 bool ret = false;
-                if (this.CurveType == CadConst.CurveType.Line) {
+                if (this.CurveType == CadConst.CurveType.StraightLine) {
                     SldWorks.SketchLine line = (SldWorks.SketchLine)this._segment;
                     ret = line.Infinite;
                 }
@@ -257,7 +257,7 @@ namespace Ralvador.Tech.MW {
         /// Set this line to be infinite. (extent)
         /// </summary>
         public void BeInfinite() {
-            if (this.CurveType == CadConst.CurveType.Line) {
+            if (this.CurveType == CadConst.CurveType.StraightLine) {
                 SldWorks.SketchLine line = (SldWorks.SketchLine)this._segment;
                 line.MakeInfinite();
             }

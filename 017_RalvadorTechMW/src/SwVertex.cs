@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SldWorks = SolidWorks.Interop.sldworks;
-using SwConst = SolidWorks.Interop.swconst;
+using SldWorks;
+using SwConst;
 
 namespace Ralvador.Tech.MW {
     /// <summary>

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using Ralvador.Tech.CAF.ChangeHole;
+using Ralvador.Tech.CAF.Common;
+using Ralvador.Tech.MW;
+using Xunit;
+
+namespace Ralvador.Tech.Tests.ChangeHole
+{
+    /// <summary>
+    /// 005 started by its own Main from bin/ (as the README starts it) on a copy of the sample part with one hole
+    /// selected; the user's part is played on the form once it shows.
+    /// </summary>
+    [Collection("CAD stand-in")]
+    public class ChangeHoleTests : IDisposable
+    {
+        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+        readonly string dir = Path.Combine(Path.GetTempPath(), "changehole-" + Guid.NewGuid().ToString("N"));
+        string Part => Path.Combine(dir, "Plate.SLDPRT");
+
+        public ChangeHoleTests()
+        {
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Plate.SLDPRT"), Part);
+        }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+
+        /// <summary>Runs the program with the hole selected; user acts on the shown form, then it is closed if still open.
+        /// Returns the message boxes shown.</summary>
+        string[] Run(string hole, Action<Form> user)
+        {
+            File.WriteAllText(Part + ".selection", hole + "\n");
+            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Part);
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = bin;
+            try
+            {
+                return Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
+                {
+                    Console.WriteLine("DBG form " + f.GetType() + " " + f.Text + " " + f.Controls.Count);
+                    if (!(f is MainForm)) return DialogResult.OK;
+                    // Later, outside the dialog watcher, so that a message box the form shows is answered too.
+                    f.BeginInvoke(new Action(() => { Console.WriteLine("DBG user"); try { user(f); } catch (Exception e) { Console.WriteLine("DBG " + e); } if (!f.IsDisposed) Application.ExitThread(); Console.WriteLine("DBG closed"); }));
+                    return DialogResult.None;
+                }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
+            }
+        }
+
+        static string[] FeatureNames() { return Uty.ActiveDocument.GetFeatures().Select(f => f.Name).ToArray(); }
+
+        [Fact]
+        public void TappedHoleChangedToAPlainHoleOfAnotherSize()
+        {
+            Assert.Empty(Run("Hole2", f =>
+            {
+                Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
+                Get<ComboBox>(f, "cboNHSize").SelectedItem = "10";
+                Get<NumericUpDown>(f, "nudNHHoleDepth").Value = 20;
+                Get<Button>(f, "btnDone").PerformClick();
+            }));
+
+            Assert.DoesNotContain("Hole2", FeatureNames());
+            BraraTiaFeature hole = Uty.ActiveDocument.GetFeatures().Single(f => f.Name == "10 depth 20 C0.5 1");
+            Assert.Equal("10", hole.GetHoleParams()["HoleDia"]);
+            Assert.Equal(0.08, hole.Sketch.GetUserPoints()[0].Point.X, 9);
+        }
+
+        [Fact]
+        public void HoleWizardDataFillsTheTabOfItsKind()
+        {
+            var tapped = new List<object>();
+            Run("Hole2", f => tapped.AddRange(new object[] { Get<TabControl>(f, "tabHoles").SelectedIndex,
+                Get<ComboBox>(f, "cboTHSize").SelectedItem, Get<NumericUpDown>(f, "nudTHDiameter").Value,
+                Get<NumericUpDown>(f, "nudTHPitch").Value, Get<NumericUpDown>(f, "nudTHDepth").Value,
+                Get<NumericUpDown>(f, "nudTHDiameterBT").Value, Get<NumericUpDown>(f, "nudTHDepthBT").Value }));
+            Assert.Equal(new object[] { 0, "M8", 8m, 1.25m, 6m, 6.8m, 8m }, tapped);
+
+            // A simple hole: the wizard data gives its depth as HoleDepth.
+            File.WriteAllText(Part, File.ReadAllText(Part).Replace("HoleType=swTapBlind", "HoleType=swSimple\tDiameter=0.006\tDepth=0.012"));
+            var simple = new List<object>();
+            Run("Hole2", f => simple.AddRange(new object[] { Get<TabControl>(f, "tabHoles").SelectedIndex,
+                Get<NumericUpDown>(f, "nudNHHoleDiameter").Value, Get<NumericUpDown>(f, "nudNHHoleDepth").Value }));
+            Assert.Equal(new object[] { 2, 6m, 12m }, simple);
+        }
+
+        [Fact]
+        public void DoneWithoutASizeSaysSoAndLeavesTheHole()
+        {
+            string message3 = new ResourceManager("Ralvador.Tech.CAF.RecogFeature.Lang", typeof(MainForm).Assembly).GetString("Message3");
+            Assert.Equal(new[] { message3 }, Run("Hole2", f =>
+            {
+                Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
+                Get<Button>(f, "btnDone").PerformClick();
+            }));
+            Assert.Contains("Hole2", FeatureNames());
+        }
+
+        [Fact]
+        public void ToleranceLimitsComeFromTheDiameterBand()
+        {
+            var max = new List<decimal>();
+            Run("Hole2", f =>
+            {
+                Console.WriteLine("DBG a");
+                if (Environment.GetEnvironmentVariable("PROBE") == "1") return;
+                Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
+                Console.WriteLine("DBG b");
+                Get<ComboBox>(f, "cboNHTolerance").SelectedItem = "H7";
+                Console.WriteLine("DBG c");
+                foreach (decimal d in new[] { 2m, 10m, 10.5m, 50m, 60m })
+                {
+                    Get<NumericUpDown>(f, "nudNHHoleDiameter").Value = d;
+                    max.Add(Get<NumericUpDown>(f, "nudNHTolMax").Value); Console.WriteLine("DBG " + d);
+                }
+            });
+            Assert.Equal(new[] { 0.010m, 0.015m, 0.018m, 0.025m, 0m }, max);
+        }
+    }
+}

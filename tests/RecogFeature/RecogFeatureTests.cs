@@ -1,0 +1,204 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using Ralvador.Tech.CAF.Common;
+using Ralvador.Tech.CAF.RecogFeature;
+using Ralvador.Tech.MW;
+using Xunit;
+
+namespace Ralvador.Tech.Tests.RecogFeature
+{
+    /// <summary>
+    /// 011 started by its own Main from bin/ (as the README starts it) on a copy of the sample part: three 6.6 mm holes
+    /// cut into the top face Face1 (edges Edge5, Edge7, Edge9, walls Face7 to Face9) and three tapped hole features
+    /// without attributes (Hole1 M8, Hole2 Rc1/8, Hole3 1/4-20). The user's clicks are played on each form as it shows.
+    /// </summary>
+    [Collection("CAD stand-in")]
+    public class RecogFeatureTests : IDisposable
+    {
+        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+        static readonly ResourceManager lang = new ResourceManager("Ralvador.Tech.CAF.RecogFeature.Lang", typeof(MainForm).Assembly);
+        readonly string dir = Path.Combine(Path.GetTempPath(), "recogfeature-" + Guid.NewGuid().ToString("N"));
+        string Part => Path.Combine(dir, "RecogPlate.SLDPRT");
+
+        public RecogFeatureTests()
+        {
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "RecogPlate.SLDPRT"), Part);
+        }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+
+        static void Click(Form form, string button) { Get<Button>(form, button).PerformClick(); }
+
+        /// <summary>What the user has clicked in the CAD window.</summary>
+        void Select(string name) { File.WriteAllText(Part + ".selection", name + "\n"); }
+
+        /// <summary>Runs the program on the document; user plays each of its forms once shown (a form left open ends
+        /// the run). Returns the texts of the message boxes, each answered OK.</summary>
+        string[] Run(string document, Action<Form> user)
+        {
+            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", document);
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = bin;
+            try
+            {
+                return Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
+                {
+                    if (f.GetType().Assembly != typeof(MainForm).Assembly) return DialogResult.OK;
+                    f.BeginInvoke(new Action(() => { user(f); if (!f.Modal && !f.IsDisposed) Application.ExitThread(); }));
+                    return DialogResult.None;
+                }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
+            }
+        }
+
+        /// <summary>Main form: simple hole recognition; edge and face form: Edge5 on Face1, then edit, then Next.</summary>
+        void Recognise(Form f, Action<Form> edit, Action<Form> holeParams)
+        {
+            if (f is MainForm)
+            {
+                Get<RadioButton>(f, "rdoRecognizeHoles").Checked = true;
+                Click(f, "btnNext");
+            }
+            else if (f is SelectEdgeForm)
+            {
+                Select("Edge5");
+                Click(f, "btnSelectEdge");
+                Select("Face1");
+                Click(f, "btnSelectFace");
+                edit(f);
+                Click(f, "btnNext");
+            }
+            else if (f is HoleParamForm)
+            {
+                holeParams(f);
+            }
+        }
+
+        /// <summary>Hole parameters: the plain hole tab, size M6 (6.6 mm), through.</summary>
+        static void PlainThroughM6(Form f)
+        {
+            Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
+            Get<ComboBox>(f, "cboNHSize").SelectedItem = "M6";
+            Get<ComboBox>(f, "cboNHHoleDepthMethod").SelectedIndex = 1;
+            Click(f, "btnStart");
+        }
+
+        static BraraTiaFeature[] Holes() { return Uty.ActiveDocument.GetFeatures().Where(h => h.IsHole).ToArray(); }
+
+        static double[] PointsX(BraraTiaFeature hole)
+        {
+            BraraTiaSketch sketch = hole.Sketch;
+            return sketch.GetUserPoints().Select(p => Math.Round(p.Point.Convert(sketch.Transform).X * 1000, 6)).ToArray();
+        }
+
+        [Fact]
+        public void RecognitionMakesOneHoleFeatureAtTheThreeCirclesNamedAndColoured()
+        {
+            Assert.Empty(Run(Part, f => Recognise(f, e => { }, PlainThroughM6)));
+
+            BraraTiaFeature hole = Holes().Single(h => h.Name.StartsWith("3-"));
+            Assert.Equal("3-6.6 C0.5 1", hole.Name);
+            Assert.Equal(new double[] { 20, 50, 80 }, PointsX(hole));
+            Assert.Equal(Color.FromArgb(0, 255, 0), hole.Color);
+        }
+
+        [Fact]
+        public void WrongEdgeAndFaceAreRefusedAndATargetTakenOffTheListIsNotRecognised()
+        {
+            string[] shown = Run(Part, f => Recognise(f, e =>
+            {
+                Select("Edge1");
+                Click(e, "btnSelectEdge");
+                Select("Face7");
+                Click(e, "btnSelectFace");
+                Select("Edge5");
+                Click(e, "btnSelectEdge");
+                Select("Face1");
+                Click(e, "btnSelectFace");
+                ListBox list = Get<ListBox>(e, "lstTargetEdges");
+                list.SelectedIndex = 1;
+                typeof(SelectEdgeForm).GetMethod("lstTargetEdges_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(e, new object[] { list, new KeyEventArgs(Keys.Delete) });
+                Assert.Equal(new[] { "エッジ0", "エッジ2" }, list.Items.Cast<string>());
+            }, PlainThroughM6));
+
+            Assert.Equal(new[] { lang.GetString("Message20"), lang.GetString("Message22") }, shown);
+            BraraTiaFeature hole = Holes().Single(h => h.Name.StartsWith("2-"));
+            Assert.Equal(new double[] { 20, 80 }, PointsX(hole));
+        }
+
+        [Fact]
+        public void HoleParametersRefuseTheCloseBoxAndAStartWithoutSizeButCancelCloses()
+        {
+            bool stayed = false;
+            string[] shown = Run(Part, f => Recognise(f, e => { }, p =>
+            {
+                Get<TabControl>(p, "tabHoles").SelectedIndex = 2;
+                Click(p, "btnStart");
+                p.Close();
+                stayed = p.Visible;
+                Click(p, "btnCancel");
+            }));
+
+            Assert.Equal(new[] { lang.GetString("Message3") }, shown);
+            Assert.True(stayed);
+            Assert.Equal(new[] { "Hole1", "Hole2", "Hole3" }, Holes().Select(h => h.Name));
+        }
+
+        [Fact]
+        public void AttributesNamesAndColoursAreAddedToTheTappedHoleFeatures()
+        {
+            var tapDialogs = new System.Collections.Generic.List<string>();
+            Assert.Empty(Run(Part, f =>
+            {
+                if (f is MainForm)
+                {
+                    Get<RadioButton>(f, "rdoAddAttribute").Checked = true;
+                    Click(f, "btnNext");
+                }
+                else if (f is AddAttributeForm)
+                {
+                    Click(f, "btnStart");
+                }
+                else
+                {
+                    if (f is TapParamForm)
+                        tapDialogs.Add(Get<ComboBox>(f, "cboTHStandard").SelectedItem + " " + Get<ComboBox>(f, "cboTHSize").SelectedItem);
+                    Click(f, "btnOK");
+                }
+            }));
+
+            Assert.Equal(new[] { "ISO M8", "ANSI 1/4-20" }, tapDialogs);
+            BraraTiaFeature[] holes = Holes();
+            Assert.Equal(new[] { "M8x1.25 tap depth 6, drill 6.8 depth 8 C0.5 1", "Rc1/8 tap depth 6, drill 8.4 depth 8 C0.5 1",
+                "1/4-20x1.27 tap depth 6, drill 5.1 depth 8 C0.5 1" }, holes.Select(h => h.Name));
+            foreach (BraraTiaFeature hole in holes)
+                Assert.Equal(hole.Name + "HoleAttrib", hole.GetAttributes().Single().Name);
+            BraraTiaAttribute tap = holes[0].GetAttributes()[0], pipe = holes[1].GetAttributes()[0];
+            Assert.Equal(new[] { "1.25", "8" }, new[] { tap.GetParamValueByName("TapPitch"), tap.GetParamValueByName("HoleDeep") });
+            Assert.Equal("0.907", pipe.GetParamValueByName("PipePitch"));
+            Assert.Equal(new[] { Color.Red, Color.Cyan, Color.Red }.Select(c => c.ToArgb()), holes.Select(h => h.Color.ToArgb()));
+        }
+
+        [Fact]
+        public void ADocumentOtherThanAPartIsRefusedAtStart()
+        {
+            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Block.SLDPRT"), Path.Combine(dir, "Block.SLDPRT"));
+            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Plate.SLDPRT"), Path.Combine(dir, "Plate.SLDPRT"));
+            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Unit.SLDASM"), Path.Combine(dir, "Unit.SLDASM"));
+
+            Assert.Equal(new[] { lang.GetString("Message25") }, Run(Path.Combine(dir, "Unit.SLDASM"), f => { }));
+        }
+    }
+}
