@@ -461,7 +461,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                 string componentFileName = string.Empty;
                 string srcFileFullName = srcDoc.FullFileName;
                 // 複写元ファイルの種類が「パートドキュメント」のとき
-                if (srcDoc.DocumentType == CadConst.DocumentType.PartDoc)
+                if (srcDoc.DocumentType == CadConst.DocumentType.Part)
                 {
                     // Parts are copied to a new numbered file so each inserted component refers to
                     // its own file; assemblies are inserted from the same file.
@@ -478,7 +478,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                          * なし処理で例外処理して以後のデータ処理を可能にする。*/
                     }
                 }
-                else if (srcDoc.DocumentType == CadConst.DocumentType.AssemblyDoc)
+                else if (srcDoc.DocumentType == CadConst.DocumentType.Assembly)
                 {
                     componentFileName = srcFileFullName;
                 }
@@ -899,7 +899,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                         string srcFileFullName = srcDoc.FullFileName;
 
                         // 複写元ファイルの種類が「パートドキュメント」のとき
-                        if (srcDoc.DocumentType == CadConst.DocumentType.PartDoc)
+                        if (srcDoc.DocumentType == CadConst.DocumentType.Part)
                         {
                             // Each copy of a part gets its own numbered file, picked afresh
                             // because the previous copy's file now exists.
@@ -914,7 +914,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                                  * なし処理で例外処理して以後のデータ処理を可能にする。*/
                             }
                         }
-                        else if (srcDoc.DocumentType == CadConst.DocumentType.AssemblyDoc)
+                        else if (srcDoc.DocumentType == CadConst.DocumentType.Assembly)
                         {
                             componentFileName = srcFileFullName;
                         }
@@ -1185,7 +1185,7 @@ namespace Ralvador.Tech.CAF.CopyComp
             {
                 case CadConst.ObjectType.Edge:
                     BraraTiaEdge edge = selectedObject_s[0] as BraraTiaEdge;
-                    if (edge.CurveType == CadConst.CurveType.Line)
+                    if (edge.CurveType == CadConst.CurveType.StraightLine)
                     {
                         this._edge = edge;
                         this._axis = null;
@@ -1327,7 +1327,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                     string componentFileName = string.Empty;
                     string srcFileFullName = srcDoc.FullFileName;
                     // 複写元ファイルの種類が「パートドキュメント」のとき
-                    if (srcDoc.DocumentType == CadConst.DocumentType.PartDoc)
+                    if (srcDoc.DocumentType == CadConst.DocumentType.Part)
                     {
                         // Each rotated copy of a part gets its own numbered file. The name is
                         // chosen again for every copy because the previous copy's file now exists.
@@ -1342,7 +1342,7 @@ namespace Ralvador.Tech.CAF.CopyComp
                              * なし処理で例外処理して以後のデータ処理を可能にする。*/
                         }
                     }
-                    else if (srcDoc.DocumentType == CadConst.DocumentType.AssemblyDoc)
+                    else if (srcDoc.DocumentType == CadConst.DocumentType.Assembly)
                     {
                         componentFileName = srcFileFullName;
                     }

@@ -25,11 +25,11 @@ namespace Ralvador.Tech.CAF.CopyComp
             IniFile.CAFINIFullFileName = Path.Combine(dir, "IMAOCADCAF.INI");
 
             // Each check exits quietly with no window when the CAD system is not ready, no
-            // document is active, or the document is not a drawing.
+            // document is active, or the document is not an assembly.
             if (Uty.IsCadPrepared == false) return;
             BraraTiaDocument doc = Uty.ActiveDocument;
             if (doc == null) return;
-            if (doc.DocumentType != CadConst.DocumentType.DrawingsAndLayout) return;
+            if (doc.DocumentType != CadConst.DocumentType.Assembly) return;
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

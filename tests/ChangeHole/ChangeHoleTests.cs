@@ -38,21 +38,30 @@ namespace Ralvador.Tech.Tests.ChangeHole
         {
             File.WriteAllText(Part + ".selection", hole + "\n");
             Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Part);
-            string cwd = Environment.CurrentDirectory;
+            string cwd = Environment.CurrentDirectory, ini = Path.Combine(bin, "IMAOCADCAF.INI"), shipped = File.ReadAllText(ini);
             Environment.CurrentDirectory = bin;
             try
             {
                 return Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
                 {
-                    Console.WriteLine("DBG form " + f.GetType() + " " + f.Text + " " + f.Controls.Count);
                     if (!(f is MainForm)) return DialogResult.OK;
-                    // Later, outside the dialog watcher, so that a message box the form shows is answered too.
-                    f.BeginInvoke(new Action(() => { Console.WriteLine("DBG user"); try { user(f); } catch (Exception e) { Console.WriteLine("DBG " + e); } if (!f.IsDisposed) Application.ExitThread(); Console.WriteLine("DBG closed"); }));
+                    // Once the form has settled (closing it sooner leaves Mono's loop running), and outside the
+                    // dialog watcher, so that a message box the form shows is answered too.
+                    EventHandler idle = null;
+                    idle = delegate
+                    {
+                        Application.Idle -= idle;
+                        user(f);
+                        if (!f.IsDisposed) f.Close();
+                    };
+                    Application.Idle += idle;
                     return DialogResult.None;
                 }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
             }
             finally
             {
+                // The form saves its position there on closing.
+                File.WriteAllText(ini, shipped);
                 Environment.CurrentDirectory = cwd;
                 Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
             }
@@ -113,16 +122,12 @@ namespace Ralvador.Tech.Tests.ChangeHole
             var max = new List<decimal>();
             Run("Hole2", f =>
             {
-                Console.WriteLine("DBG a");
-                if (Environment.GetEnvironmentVariable("PROBE") == "1") return;
                 Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
-                Console.WriteLine("DBG b");
                 Get<ComboBox>(f, "cboNHTolerance").SelectedItem = "H7";
-                Console.WriteLine("DBG c");
                 foreach (decimal d in new[] { 2m, 10m, 10.5m, 50m, 60m })
                 {
                     Get<NumericUpDown>(f, "nudNHHoleDiameter").Value = d;
-                    max.Add(Get<NumericUpDown>(f, "nudNHTolMax").Value); Console.WriteLine("DBG " + d);
+                    max.Add(Get<NumericUpDown>(f, "nudNHTolMax").Value);
                 }
             });
             Assert.Equal(new[] { 0.010m, 0.015m, 0.018m, 0.025m, 0m }, max);

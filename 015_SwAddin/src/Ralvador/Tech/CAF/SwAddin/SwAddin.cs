@@ -177,8 +177,6 @@ namespace Ralvador.Tech.CAF.SwAddin
                     case "PA":
                         callBack = "UpdateButtonPA";
                         break;
-                    // "B" selects UpdateButtonB, and "N" selects UpdateButtonN, but neither method
-                    // is defined in this class.
                     case "B":
                         callBack = "UpdateButtonB";
                         break;
@@ -583,6 +581,14 @@ namespace Ralvador.Tech.CAF.SwAddin
             // lookup is needed.
             return ButtonEnabled;
         }
+        /// <summary> N ボタン制御 </summary>
+        public int UpdateButtonN()
+        {
+            ModelDoc2 pCurrModel = (ModelDoc2)iSwApp.IActiveDoc2;
+            if (pCurrModel == null)
+                return ButtonEnabled;
+            return ButtonDisabled;
+        }
         /// <summary> P ボタン制御 </summary>
         public int UpdateButtonP()
         {
@@ -638,6 +644,14 @@ namespace Ralvador.Tech.CAF.SwAddin
                 default:
                     return ButtonDisabled;
             }
+        }
+        /// <summary> B ボタン制御 </summary>
+        public int UpdateButtonB()
+        {
+            ModelDoc2 pCurrModel = (ModelDoc2)iSwApp.IActiveDoc2;
+            if (pCurrModel == null)
+                return ButtonDisabled;
+            return ButtonEnabled;
         }
 
         #endregion
