@@ -12,7 +12,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
         public string PartCount = "";
 
         /// <summary>
-        /// 次組合件の行
+        /// Set when the rows below belong to this row: a subassembly.
         /// </summary>
         public bool IsSubAssembly;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -13,8 +14,9 @@ namespace Ralvador.Tech.Tests.RecogFeature
 {
     /// <summary>
     /// 011 started by its own Main from bin/ (as the README starts it) on a copy of the sample part: three 6.6 mm holes
-    /// cut into the top face Face1 (edges Edge5, Edge7, Edge9, walls Face7 to Face9) and three tapped hole features
-    /// without attributes (Hole1 M8, Hole2 Rc1/8, Hole3 1/4-20). The user's clicks are played on each form as it shows.
+    /// cut into the top face Face1 (edges Edge5, Edge7, Edge9, walls Face7 to Face9) and hole wizard features without
+    /// attributes (Hole1 M8, Hole2 Rc1/8 and Hole3 1/4-20 tapped, Hole4 simple). The user's clicks are played on each form
+    /// as it shows.
     /// </summary>
     [Collection("CAD stand-in")]
     public class RecogFeatureTests : IDisposable
@@ -39,21 +41,36 @@ namespace Ralvador.Tech.Tests.RecogFeature
         /// <summary>What the user has clicked in the CAD window.</summary>
         void Select(string name) { File.WriteAllText(Part + ".selection", name + "\n"); }
 
-        /// <summary>Runs the program on the document; user plays each of its forms once shown (a form left open ends
-        /// the run). Returns the texts of the message boxes, each answered OK.</summary>
+        /// <summary>Runs the program on the document; user plays each of its forms once shown, from the message loop
+        /// rather than from a DoEvents inside a handler (a form it leaves open fails the run). Returns the texts of the
+        /// message boxes, each answered OK.</summary>
         string[] Run(string document, Action<Form> user)
         {
             Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", document);
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = bin;
+            Exception failed = null;
             try
             {
-                return Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
+                string[] shown = Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
                 {
                     if (f.GetType().Assembly != typeof(MainForm).Assembly) return DialogResult.OK;
-                    f.BeginInvoke(new Action(() => { user(f); if (!f.Modal && !f.IsDisposed) Application.ExitThread(); }));
+                    var later = new Timer { Interval = 50 };
+                    later.Tick += delegate
+                    {
+                        if (new StackTrace().GetFrames().Any(frame => frame.GetMethod().Name == "DoEvents")) return;
+                        later.Dispose();
+                        try { user(f); }
+                        catch (Exception e) { failed = failed ?? e; }
+                        if (f.Modal || f.IsDisposed) return;
+                        failed = failed ?? new InvalidOperationException(f.Name + " left open");
+                        Application.ExitThread();
+                    };
+                    later.Start();
                     return DialogResult.None;
                 }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
+                if (failed != null) throw failed;
+                return shown;
             }
             finally
             {
@@ -130,7 +147,7 @@ namespace Ralvador.Tech.Tests.RecogFeature
                 list.SelectedIndex = 1;
                 typeof(SelectEdgeForm).GetMethod("lstTargetEdges_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(e, new object[] { list, new KeyEventArgs(Keys.Delete) });
-                Assert.Equal(new[] { "エッジ0", "エッジ2" }, list.Items.Cast<string>());
+                Assert.Equal(new[] { lang.GetString("Edge") + 0, lang.GetString("Edge") + 2 }, list.Items.Cast<string>());
             }, PlainThroughM6));
 
             Assert.Equal(new[] { lang.GetString("Message20"), lang.GetString("Message22") }, shown);
@@ -153,11 +170,11 @@ namespace Ralvador.Tech.Tests.RecogFeature
 
             Assert.Equal(new[] { lang.GetString("Message3") }, shown);
             Assert.True(stayed);
-            Assert.Equal(new[] { "Hole1", "Hole2", "Hole3" }, Holes().Select(h => h.Name));
+            Assert.Equal(new[] { "Hole1", "Hole2", "Hole3", "Hole4" }, Holes().Select(h => h.Name));
         }
 
         [Fact]
-        public void AttributesNamesAndColoursAreAddedToTheTappedHoleFeatures()
+        public void AttributesNamesAndColoursAreAddedToTheHoleFeaturesWithoutAttributes()
         {
             var tapDialogs = new System.Collections.Generic.List<string>();
             Assert.Empty(Run(Part, f =>
@@ -181,22 +198,22 @@ namespace Ralvador.Tech.Tests.RecogFeature
 
             Assert.Equal(new[] { "ISO M8", "ANSI 1/4-20" }, tapDialogs);
             BraraTiaFeature[] holes = Holes();
-            Assert.Equal(new[] { "M8x1.25 tap depth 6, drill 6.8 depth 8 C0.5 1", "Rc1/8 tap depth 6, drill 8.4 depth 8 C0.5 1",
-                "1/4-20x1.27 tap depth 6, drill 5.1 depth 8 C0.5 1" }, holes.Select(h => h.Name));
+            Assert.Equal(new[] { "M8x1.25 tap depth 6, drill 6.8 depth 8 C0.6 1", "Rc1/8 tap depth 6, drill 8.4 depth 8 1",
+                "1/4-20x1.27 tap depth 6, drill 5.1 depth 8 C0.625 1", "5 depth 6 1" }, holes.Select(h => h.Name));
             foreach (BraraTiaFeature hole in holes)
                 Assert.Equal(hole.Name + "HoleAttrib", hole.GetAttributes().Single().Name);
             BraraTiaAttribute tap = holes[0].GetAttributes()[0], pipe = holes[1].GetAttributes()[0];
             Assert.Equal(new[] { "1.25", "8" }, new[] { tap.GetParamValueByName("TapPitch"), tap.GetParamValueByName("HoleDeep") });
             Assert.Equal("0.907", pipe.GetParamValueByName("PipePitch"));
-            Assert.Equal(new[] { Color.Red, Color.Cyan, Color.Red }.Select(c => c.ToArgb()), holes.Select(h => h.Color.ToArgb()));
+            Assert.Equal("6", holes[3].GetAttributes()[0].GetParamValueByName("HoleDeep"));
+            Assert.Equal(new[] { Color.Red, Color.Cyan, Color.Red, Color.Lime }.Select(c => c.ToArgb()), holes.Select(h => h.Color.ToArgb()));
         }
 
         [Fact]
         public void ADocumentOtherThanAPartIsRefusedAtStart()
         {
-            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Block.SLDPRT"), Path.Combine(dir, "Block.SLDPRT"));
-            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Plate.SLDPRT"), Path.Combine(dir, "Plate.SLDPRT"));
-            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Unit.SLDASM"), Path.Combine(dir, "Unit.SLDASM"));
+            foreach (string f in new[] { "Block.SLDPRT", "Plate.SLDPRT", "Unit.SLDASM" })
+                File.Copy(Path.Combine(bin, "..", "stubs", "samples", f), Path.Combine(dir, f));
 
             Assert.Equal(new[] { lang.GetString("Message25") }, Run(Path.Combine(dir, "Unit.SLDASM"), f => { }));
         }
