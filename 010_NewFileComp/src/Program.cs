@@ -12,17 +12,24 @@ namespace NewFileComp
         public static ApplicationContext applicationContext;
 
         /// <summary>
-        /// The new assembly's name is the first argument; it is made in its own folder under [AssyFolder] ADir.
-        /// Exits quietly without a name or when the CAD program is not prepared.
+        /// The new assembly is made in its own folder under [AssyFolder] ADir, named by the first argument or,
+        /// started without one (as the add-in starts it), the first free "Assem" and a number, the way Form2
+        /// numbers its copies. Exits quietly when the CAD program is not prepared.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
             string iniFilePath = Application.StartupPath + @"\IMAOCADCAF.ini";
-            if (args.Length == 0 || cadAccess.cadApplication == null) return;
+            if (cadAccess.cadApplication == null) return;
 
-            NewFileGlobal.assyName = args[0];
-            NewFileGlobal.assyFullPath = INIFile.GetINIString("AssyFolder", "ADir", iniFilePath) + @"\" + args[0];
+            string assyPath = INIFile.GetINIString("AssyFolder", "ADir", iniFilePath) + @"\";
+            string assyName = args.Length > 0 ? args[0] : "";
+            for (int i = 1; assyName == ""; i++)
+            {
+                if (!System.IO.Directory.Exists(assyPath + "Assem" + i.ToString())) assyName = "Assem" + i.ToString();
+            }
+            NewFileGlobal.assyName = assyName;
+            NewFileGlobal.assyFullPath = assyPath + assyName;
             NewFileGlobal.searchPath = INIFile.GetINIString("DataLibrary", "Dir", iniFilePath);
             NewFileGlobal.lastPath = INIFile.GetINIString("LastSelectBase", "FullName", iniFilePath);
 

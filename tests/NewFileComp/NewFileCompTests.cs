@@ -55,13 +55,14 @@ namespace Ralvador.Tech.Tests.NewFileComp
                 if (!(form is Form2)) return DialogResult.OK;
                 // Activated, as when the window manager activates the window: the last base is selected again.
                 if (NewFileGlobal.selectMode != 3) Call(form, "Form2_Activated");
-                shown = new[] { "textBox3", "textBox1", "textBox2" }.Select(t => Get<TextBox>(form, t).Text).ToArray();
+                shown = new[] { "textBox3", "textBox1", "textBox2" }.Select(t => Get<TextBox>(form, t).Text)
+                    .Concat(new[] { ((Control)Get<AxPreviewCADLib.AxPreviewCAD>(form, "axPreviewCAD1").GetOcx()).Text }).ToArray();
                 Call(form, "button4_Click");
                 return DialogResult.None;
             });
 
             Assert.IsType<Form2>(Assert.Single(seen).Form);
-            Assert.Equal(new[] { baseFile, "Standard base, M12 taps", "Base plate" }, shown);
+            Assert.Equal(new[] { baseFile, "Standard base, M12 taps", "Base plate", "BASE-M12.SLDPRT" }, shown);
             string assembly = Path.Combine(dir, "Assemblies", "A100");
             Assert.True(File.Exists(Path.Combine(assembly, "A100.SLDASM")));
             Assert.Equal(File.ReadAllText(baseFile.Replace('\\', '/')), File.ReadAllText(Path.Combine(assembly, "SUB", "BASE-M12 A100_1.SLDPRT")));
