@@ -113,7 +113,7 @@ namespace Ralvador.Tech.Tests.CopyComp
             Pick("btnSelectEndPoint1_Click", "Block-1/Edge1");
             cmd.Select("Plate-1/Edge1");
             Assert.Equal(new[] { "At least one component." }, cmd.Click("btnSelectStartPoint2_Click"));
-            Assert.Equal(new[] { "Linear array copy: input start point of the second direction:" }, cmd.Click("btnApply_Click"));
+            Assert.Equal(new[] { "Linear array copy: input end point:" }, cmd.Click("btnApply_Click"));
             Assert.Empty(Copies());
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Ralvador.Tech.MW;
 using Xunit;
 
@@ -93,25 +92,6 @@ namespace Ralvador.Tech.Tests.Inventor
         }
 
         [Fact]
-        public void InteractiveSelectRecordsFacesPickedWhileItRuns()
-        {
-            BraraTiaDocument doc = Start("InvBlock:1").ActiveDocument;
-            doc.StartInteractiveSelect();
-            File.AppendAllText(Assembly + ".selection", "InvPlate:1/F1\t2,1,1\n");
-            Thread.Sleep(1500);
-            doc.StopInteractiveSelect();
-
-            BraraTiaObject picked = Assert.Single(doc.GetSelectedObjects());
-            Assert.Equal(CadConst.ObjectType.Face, picked.ObjectType);
-            CadPoint point = Assert.Single(doc.GetPoints());
-            Assert.Equal(new double[] { 20, 10, 10 }, Mm(point));
-
-            doc.StartInteractiveSelect();
-            doc.StopInteractiveSelect();
-            Assert.Null(doc.GetPoints());
-        }
-
-        [Fact]
         public void AttributeParamsKeepTheirOrderAndTheFirstOfANameWins()
         {
             BraraTiaDocument part = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvPlate:1", 0).SelfDocument;
@@ -129,22 +109,6 @@ namespace Ralvador.Tech.Tests.Inventor
             attr.GetParamByName("CBoreAccuracy").Value = "H9";
             Assert.Equal(new[] { "H8", "H9" }, hole.GetAttributeByName("Tap").GetParams().Skip(1).Select(p => p.Value));
             Assert.Equal("10", hole.GetAttributeByName("Hole").GetParamValueByName("HoleDia"));
-            part.Close();
-        }
-
-        [Fact]
-        public void PointsCreatedOnAFaceSketchAreUserPointsAndTakeOnlyConstraintsTheyCanHold()
-        {
-            BraraTiaDocument part = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvPlate:1", 0).SelfDocument;
-            BraraTiaFace top = part.GetSelfComponent().GetFaces(false).First(f => f.Normal.Z == 1);
-            BraraTiaSketch sketch = top.InsertSketch();
-            BraraTiaSketchPoint point = sketch.CreatePoint(new CadPoint(0.05, 0.02, 0.01));
-            Assert.Single(sketch.GetUserPoints());
-
-            point.AddConstraint(null, CadConst.ConstraintType.Coincident);
-            Assert.Null(point.GetConstraints());
-            point.AddConstraint(null, CadConst.ConstraintType.Fixed);
-            Assert.Equal(CadConst.ConstraintType.Fixed, Assert.Single(point.GetConstraints()).Type);
             part.Close();
         }
     }

@@ -47,8 +47,8 @@ namespace Ralvador.Tech.Tests.SwAddInSub
             File.WriteAllBytes(Lic, new byte[] { 1, 0 });
             Assert.False(CheckExpecting("Message03"));
 
-            WriteLic(bw => { bw.Write(1); bw.Write(DateTime.Now.AddDays(5).ToBinary()); });
             File.WriteAllText(Serial, "1234567890\n");
+            WriteLic(bw => { bw.Write(1); bw.Write(DateTime.Now.AddDays(-3).ToBinary()); });
             Assert.False(CheckExpecting("Message04"));
         }
 
