@@ -59,10 +59,10 @@ namespace Ralvador.Tech.Tests.SwAddin
         {
             Assert.True((bool)Call("AddMenuAndToolbar"));
 
-            string[] docs = { "A", "A", "A", "D", "NPAD", "P", "P", "P", "NPAD", "A" };
+            string[] docs = { "A", "A", "A", "D", "NPAD", "P", "A", "P", "NPAD", "A" };
             Assert.Equal(docs.Select((d, i) => "StartCommand" + i.ToString("00") + " UpdateButton" + d), sw.ToolbarCommands.Select(c => c[2] + " " + c[3]));
             // Per document type (none, part, assembly, drawing): the commands whose item is enabled there.
-            string[] enabled = { "04 08", "04 05 06 07 08", "00 01 02 04 08 09", "03 04 08" };
+            string[] enabled = { "04 08", "04 05 07 08", "00 01 02 04 06 08 09", "03 04 08" };
             for (int type = 0; type < 4; type++)
             {
                 var items = sw.MenuItems.Where(m => m[0] == type.ToString()).ToList();
