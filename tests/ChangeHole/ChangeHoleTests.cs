@@ -16,55 +16,22 @@ namespace Ralvador.Tech.Tests.ChangeHole
     /// selected; the user's part is played on the form once it shows.
     /// </summary>
     [Collection("CAD stand-in")]
-    public class ChangeHoleTests : IDisposable
+    public class ChangeHoleTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "changehole-" + Guid.NewGuid().ToString("N"));
         string Part => Path.Combine(dir, "Plate.SLDPRT");
 
-        public ChangeHoleTests()
-        {
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "Plate.SLDPRT"), Part);
-        }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+        public ChangeHoleTests() : base("Plate.SLDPRT") { }
 
         /// <summary>Runs the program with the hole selected; user acts on the shown form, then it is closed if still open.
         /// Returns the message boxes shown.</summary>
         string[] Run(string hole, Action<Form> user)
         {
             File.WriteAllText(Part + ".selection", hole + "\n");
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Part);
-            string cwd = Environment.CurrentDirectory, ini = Path.Combine(bin, "IMAOCADCAF.INI"), shipped = File.ReadAllText(ini);
-            Environment.CurrentDirectory = bin;
-            try
+            return Messages(RunProgram(typeof(MainForm).Assembly, Part, f =>
             {
-                return Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
-                {
-                    if (!(f is MainForm)) return DialogResult.OK;
-                    // Once the form has settled (closing it sooner leaves Mono's loop running), and outside the
-                    // dialog watcher, so that a message box the form shows is answered too.
-                    EventHandler idle = null;
-                    idle = delegate
-                    {
-                        Application.Idle -= idle;
-                        user(f);
-                        if (!f.IsDisposed) f.Close();
-                    };
-                    Application.Idle += idle;
-                    return DialogResult.None;
-                }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
-            }
-            finally
-            {
-                // The form saves its position there on closing.
-                File.WriteAllText(ini, shipped);
-                Environment.CurrentDirectory = cwd;
-                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            }
+                user(f);
+                if (!f.IsDisposed) f.Close();
+            }));
         }
 
         static string[] FeatureNames() { return Uty.ActiveDocument.GetFeatures().Select(f => f.Name).ToArray(); }

@@ -14,56 +14,29 @@ namespace Ralvador.Tech.Tests.CreateBOM
     /// plate and two Unit sub-assemblies of a plate and two blocks); the user picks the view and a point on the sheet.
     /// </summary>
     [Collection("CAD stand-in")]
-    public class CreateBOMTests : IDisposable
+    public class CreateBOMTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "createbom-" + Guid.NewGuid().ToString("N"));
         string Drawing => Path.Combine(dir, "Jig.SLDDRW");
 
-        public CreateBOMTests()
-        {
-            Directory.CreateDirectory(dir);
-            foreach (string f in new[] { "Jig.SLDDRW", "Jig.SLDASM", "Unit.SLDASM", "Plate.SLDPRT", "Block.SLDPRT" })
-                File.Copy(Path.Combine(bin, "..", "stubs", "samples", f), Path.Combine(dir, f));
-        }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+        public CreateBOMTests() : base("Jig.SLDDRW", "Jig.SLDASM", "Unit.SLDASM", "Plate.SLDPRT", "Block.SLDPRT") { }
 
         /// <summary>Runs the program on the drawing with the view selected: Select, then the sheet pick (if any) and
         /// Insert. Returns the message boxes shown and the drawing's lines, as saved afterwards.</summary>
         string[] Run(string pick, bool totalList, out string[] drawing)
         {
             File.WriteAllText(Drawing + ".selection", "Drawing View1\n");
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Drawing);
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = bin;
-            try
+            string[] seen = Messages(RunProgram(typeof(MainForm).Assembly, Drawing, f =>
             {
-                string[] seen = Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
-                {
-                    if (!(f is MainForm)) return DialogResult.OK;
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        Get<Button>(f, "btnSelect").PerformClick();
-                        Assert.Equal("Drawing View1", Get<TextBox>(f, "txtDrawingView").Text);
-                        if (pick != null) File.WriteAllText(Drawing + ".selection", "Sheet1\t" + pick + "\n");
-                        Get<CheckBox>(f, "chkOutputTotalList").Checked = totalList;
-                        Get<Button>(f, "btnInsert").PerformClick();
-                        if (!f.IsDisposed) f.Close();
-                    }));
-                    return DialogResult.None;
-                }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
-                Uty.ActiveDocument.Save();
-                drawing = File.ReadAllLines(Drawing);
-                return seen;
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            }
+                Get<Button>(f, "btnSelect").PerformClick();
+                Assert.Equal("Drawing View1", Get<TextBox>(f, "txtDrawingView").Text);
+                if (pick != null) File.WriteAllText(Drawing + ".selection", "Sheet1\t" + pick + "\n");
+                Get<CheckBox>(f, "chkOutputTotalList").Checked = totalList;
+                Get<Button>(f, "btnInsert").PerformClick();
+                if (!f.IsDisposed) f.Close();
+            }));
+            Uty.ActiveDocument.Save();
+            drawing = File.ReadAllLines(Drawing);
+            return seen;
         }
 
         /// <summary>A table line's fields (Key=Value) by key.</summary>
@@ -126,37 +99,29 @@ namespace Ralvador.Tech.Tests.CreateBOM
 
     /// <summary>The column layout ([CreateBOM] Column1..22) edited in TableFormatForm on a copy of the shipped INI.</summary>
     [Collection("Common settings")]
-    public class TableFormatTests : IDisposable
+    public class TableFormatTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
-        readonly string ini = Path.Combine(Path.GetTempPath(), "createbom-" + Guid.NewGuid().ToString("N") + ".INI");
-
         public TableFormatTests()
         {
-            File.Copy(Path.Combine(bin, "IMAOCADCAF.INI"), ini);
-            IniFile.CAFINIFullFileName = ini;
+            IniFile.CAFINIFullFileName = Path.Combine(dir, "IMAOCADCAF.INI");
+            File.Copy(Path.Combine(bin, "IMAOCADCAF.INI"), IniFile.CAFINIFullFileName);
         }
-
-        public void Dispose() { File.Delete(ini); }
-
-        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
 
         /// <summary>Shows TableFormatForm, lets user act on it, then presses OK; EditColumnNameForm is answered by edit.</summary>
         static string[] Edit(Action<Form> user, Func<Form, bool> edit)
         {
-            var messages = new List<string>();
             using (var form = new TableFormatForm())
             {
                 form.Show();
-                messages.AddRange(Dialogs.Run(() => user(form), f =>
+                string[] messages = Messages(Dialogs.Run(() => user(form), f =>
                 {
                     if (!(f is EditColumnNameForm)) return DialogResult.OK;
                     f.BeginInvoke(new Action(() => { if (edit(f) && !f.IsDisposed) Get<Button>(f, "btnOK").PerformClick(); if (!f.IsDisposed) f.Close(); }));
                     return DialogResult.None;
-                }).Where(d => d.Text != "").Select(d => d.Text));
+                }));
                 Get<Button>(form, "btnOK").PerformClick();
+                return messages;
             }
-            return messages.ToArray();
         }
 
         [Fact]

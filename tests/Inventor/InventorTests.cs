@@ -11,35 +11,13 @@ namespace Ralvador.Tech.Tests.Inventor
     /// on copies of the stand-in sample assembly (the plate with its hole and two blocks).
     /// </summary>
     [Collection("CAD stand-in")]
-    public class InventorTests : IDisposable
+    public class InventorTests : SampleFolder
     {
-        static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CadUty).Assembly.Location), ".."));
-        readonly string dir = Path.Combine(Path.GetTempPath(), "inv-tests-" + Guid.NewGuid().ToString("N"));
         string Assembly => Path.Combine(dir, "InvAssembly.iam");
 
-        public InventorTests()
-        {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(root, "stubs", "samples"), "Inv*"))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-        }
+        public InventorTests() : base("Inv*") { }
 
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static double[] Mm(CadPoint p) { return new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v * 1000, 6)).ToArray(); }
-        static double[] Mm(CadVector v) { return Mm(new CadPoint(v.X, v.Y, v.Z)); }
-
-        /// <summary>Starts the CAD with the documents open, as a command program does from IMAOMW.INI.</summary>
-        BraraTiaApp Start(params string[] selection)
-        {
-            File.WriteAllLines(Assembly + ".selection", selection);
-            string[] ini = File.ReadAllLines(Path.Combine(root, "config", "IMAOMW.Inventor.INI"));
-            Func<string, string> key = k => ini.First(l => l.StartsWith(k + "=")).Substring(k.Length + 1);
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Assembly);
-            BraraTiaApp app = CadUty.PrepareMW(key("AppName"), key("ClassName"));
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            return app;
-        }
+        BraraTiaApp Start(params string[] selection) { return StartCad("IMAOMW.Inventor.INI", Assembly, selection); }
 
         [Fact]
         public void ComponentMovedBySettingItsTransformIsSavedAndReopened()

@@ -14,33 +14,26 @@ namespace Ralvador.Tech.Tests.MoveComp
     /// A command form started as its Program starts it (the INI paths, the CAD with a copy of the sample assembly
     /// active), clicked through its own handlers; also used by the RotateComp tests.
     /// </summary>
-    public class CommandForm : IDisposable
+    public class CommandForm : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(Uty).Assembly.Location);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "cmd-tests-" + Guid.NewGuid().ToString("N"));
         readonly string document;
         public readonly Form Form;
 
-        public CommandForm(Func<Form> create)
+        public CommandForm(Func<Form> create) : base("*.SLD*")
         {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, "..", "stubs", "samples"), "*.SLD*"))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             File.Copy(Path.Combine(bin, "IMAOCADCAF.INI"), Path.Combine(dir, "IMAOCADCAF.INI"));
             document = Path.Combine(dir, "Unit.SLDASM");
             Uty.MWINIFullFileName = Path.Combine(bin, "IMAOMW.INI");
             IniFile.CAFINIFullFileName = Path.Combine(dir, "IMAOCADCAF.INI");
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", document);
-            Assert.True(Uty.IsCadPrepared);
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
+            Assert.True(WithDocuments(document, () => Uty.IsCadPrepared));
             Form = create();
             Form.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Form.Dispose();
-            Directory.Delete(dir, true);
+            base.Dispose();
         }
 
         /// <summary>What the user has clicked in the CAD window.</summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,65 +18,20 @@ namespace Ralvador.Tech.Tests.RecogFeature
     /// as it shows.
     /// </summary>
     [Collection("CAD stand-in")]
-    public class RecogFeatureTests : IDisposable
+    public class RecogFeatureTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
         static readonly ResourceManager lang = new ResourceManager("Ralvador.Tech.CAF.RecogFeature.Lang", typeof(MainForm).Assembly);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "recogfeature-" + Guid.NewGuid().ToString("N"));
         string Part => Path.Combine(dir, "RecogPlate.SLDPRT");
 
-        public RecogFeatureTests()
-        {
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(bin, "..", "stubs", "samples", "RecogPlate.SLDPRT"), Part);
-        }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+        public RecogFeatureTests() : base("RecogPlate.SLDPRT") { }
 
         static void Click(Form form, string button) { Get<Button>(form, button).PerformClick(); }
 
         /// <summary>What the user has clicked in the CAD window.</summary>
         void Select(string name) { File.WriteAllText(Part + ".selection", name + "\n"); }
 
-        /// <summary>Runs the program on the document; user plays each of its forms once shown, from the message loop
-        /// rather than from a DoEvents inside a handler (a form it leaves open fails the run). Returns the texts of the
-        /// message boxes, each answered OK.</summary>
-        string[] Run(string document, Action<Form> user)
-        {
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", document);
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = bin;
-            Exception failed = null;
-            try
-            {
-                string[] shown = Dialogs.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), f =>
-                {
-                    if (f.GetType().Assembly != typeof(MainForm).Assembly) return DialogResult.OK;
-                    var later = new Timer { Interval = 50 };
-                    later.Tick += delegate
-                    {
-                        if (new StackTrace().GetFrames().Any(frame => frame.GetMethod().Name == "DoEvents")) return;
-                        later.Dispose();
-                        try { user(f); }
-                        catch (Exception e) { failed = failed ?? e; }
-                        if (f.Modal || f.IsDisposed) return;
-                        failed = failed ?? new InvalidOperationException(f.Name + " left open");
-                        Application.ExitThread();
-                    };
-                    later.Start();
-                    return DialogResult.None;
-                }).Where(d => d.Text != "").Select(d => d.Text).ToArray();
-                if (failed != null) throw failed;
-                return shown;
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            }
-        }
+        /// <summary>Runs the program on the document, user playing each of its forms; the message boxes' texts.</summary>
+        string[] Run(string document, Action<Form> user) { return Messages(RunProgram(typeof(MainForm).Assembly, document, user)); }
 
         /// <summary>Main form: simple hole recognition; edge and face form: Edge5 on Face1, then edit, then Next.</summary>
         void Recognise(Form f, Action<Form> edit, Action<Form> holeParams)

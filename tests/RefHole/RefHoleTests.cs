@@ -15,23 +15,12 @@ namespace Ralvador.Tech.Tests.RefHole
     /// two M5 screws on it and a pin sunk into it. The user's clicks are played on each form it shows.
     /// </summary>
     [Collection("CAD stand-in")]
-    public class RefHoleTests : IDisposable
+    public class RefHoleTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(SelectForm).Assembly.Location);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "refhole-" + Guid.NewGuid().ToString("N"));
         string Asm => Path.Combine(dir, "RefHole.SLDASM");
         const string PlateFace = "RefHolePlate-1/Face1\t0.05,0.01,0.01";
 
-        public RefHoleTests()
-        {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, "..", "stubs", "samples"), "RefHole*"))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-        }
-
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
+        public RefHoleTests() : base("RefHole*") { }
 
         void Select(params string[] names) { File.WriteAllLines(Asm + ".selection", names); }
 
@@ -54,30 +43,8 @@ namespace Ralvador.Tech.Tests.RefHole
             Click(select, "btnNext");
         }
 
-        /// <summary>Runs the program on the document; each form of 012 it shows is handed to user (later, so that the
-        /// dialogs it opens are answered too), message boxes are answered OK. Returns every form shown.</summary>
-        Dialogs.Seen[] Run(string document, Action<Form> user)
-        {
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", document);
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = bin;
-            try
-            {
-                return Dialogs.Run(() => typeof(SelectForm).Assembly.EntryPoint.Invoke(null, null), f =>
-                {
-                    if (f.GetType().Assembly != typeof(SelectForm).Assembly) return DialogResult.OK;
-                    f.BeginInvoke(new Action(() => user(f)));
-                    return DialogResult.None;
-                }).ToArray();
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            }
-        }
-
-        static string[] Messages(Dialogs.Seen[] seen) { return seen.Where(d => d.Text != "").Select(d => d.Text).ToArray(); }
+        /// <summary>Runs the program on the document, each form of 012 it shows handed to user; returns every form shown.</summary>
+        static Dialogs.Seen[] Run(string document, Action<Form> user) { return RunProgram(typeof(SelectForm).Assembly, document, user); }
 
         BraraTiaFeature[] Holes()
         {

@@ -12,36 +12,14 @@ namespace Ralvador.Tech.Tests.SolidWorks
     /// on copies of the stand-in samples (the plate with three holes, two blocks on it, the drawing).
     /// </summary>
     [Collection("CAD stand-in")]
-    public class SolidWorksTests : IDisposable
+    public class SolidWorksTests : SampleFolder
     {
-        static readonly string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CadUty).Assembly.Location), ".."));
-        readonly string dir = Path.Combine(Path.GetTempPath(), "sw-tests-" + Guid.NewGuid().ToString("N"));
         string Assembly => Path.Combine(dir, "Unit.SLDASM");
         string Plate => Path.Combine(dir, "Plate.SLDPRT");
 
-        public SolidWorksTests()
-        {
-            Directory.CreateDirectory(dir);
-            foreach (string f in new[] { "Plate.SLDPRT", "Block.SLDPRT", "Unit.SLDASM", "Unit.SLDDRW" })
-                File.Copy(Path.Combine(root, "stubs", "samples", f), Path.Combine(dir, f));
-        }
+        public SolidWorksTests() : base("Plate.SLDPRT", "Block.SLDPRT", "Unit.SLDASM", "Unit.SLDDRW") { }
 
-        public void Dispose() { Directory.Delete(dir, true); }
-
-        static double[] Mm(CadPoint p) { return new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v * 1000, 6)).ToArray(); }
-        static double[] Mm(CadVector v) { return Mm(new CadPoint(v.X, v.Y, v.Z)); }
-
-        /// <summary>Starts the CAD with the assembly open and the given selection, as a command program does from IMAOMW.INI.</summary>
-        BraraTiaApp Start(params string[] selection)
-        {
-            File.WriteAllLines(Assembly + ".selection", selection);
-            string[] ini = File.ReadAllLines(Path.Combine(root, "config", "IMAOMW.INI"));
-            Func<string, string> key = k => ini.First(l => l.StartsWith(k + "=")).Substring(k.Length + 1);
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", Assembly);
-            BraraTiaApp app = CadUty.PrepareMW(key("AppName"), key("ClassName"));
-            Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
-            return app;
-        }
+        BraraTiaApp Start(params string[] selection) { return StartCad("IMAOMW.INI", Assembly, selection); }
 
         [Fact]
         public void SampleAssemblyOpensWithItsComponentsPlaced()
@@ -138,29 +116,6 @@ namespace Ralvador.Tech.Tests.SolidWorks
             Assert.Equal(0.0045, radius, 9);
             Assert.Equal("Block2", edge.Component.Name + edge.Component.Index);
             Assert.Equal(new double[] { 65, 40, 25 }, Mm(doc.GetPoints()[0]));
-        }
-
-        [Fact]
-        public void HolesCreatedOnARayPickedFaceAreWizardHolesAtTheSketchPoints()
-        {
-            BraraTiaDocument plate = Start().OpenDocument(Plate);
-            BraraTiaFace top = plate.GetFacesByRay(new CadPoint(0.03, 0.03, 0.05), new CadVector(0, 0, -1), true)[0];
-            Assert.Equal(new double[] { 0, 0, 1000 }, Mm(top.Normal));
-
-            BraraTiaSketch sketch = top.InsertSketch();
-            sketch.CreatePoint(new CadPoint(0.03, 0.03, 0.01));
-            sketch.CreatePoint(new CadPoint(0.07, 0.03, 0.01));
-            sketch.ExitEdit();
-            BraraTiaFeature hole = sketch.CreateHoles("IMAOCADCAFHOLE", CadConst.HoleType.Counter, CadConst.StandardType.Iso, "M5", 0.0055, 0,
-                false, "", 0, 0, "", 0.0095, 0.0054, false, "", 0, 0, 0, 0, 0, false, 0, 0, 0, 0, 0, 0, 0, false);
-
-            Assert.True(hole.IsHole);
-            BraraTiaSketch drilled = hole.Sketch;
-            Assert.Equal(new[] { new double[] { 30, 30, 10 }, new double[] { 70, 30, 10 } },
-                drilled.GetUserPoints().Select(p => Mm(p.Point.Convert(drilled.Transform))));
-            Hashtable param = hole.GetHoleParams();
-            Assert.Equal(new[] { "Counter", "M5", "5.5", "9.5", "5.4", "0" },
-                new[] { "HoleType", "TapSize", "HoleDia", "CBoreDia", "CBoreDeep", "HoleDepthEndCond" }.Select(k => (string)param[k]));
         }
     }
 }

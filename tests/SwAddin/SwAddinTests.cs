@@ -17,26 +17,19 @@ namespace Ralvador.Tech.Tests.SwAddin
     /// fields ConnectToSW sets and call its menu code by reflection, as SolidWorks calls the callbacks by name.
     /// </summary>
     [Collection("CAD stand-in")]
-    public class SwAddinTests : IDisposable
+    public class SwAddinTests : SampleFolder
     {
-        static readonly string bin = Path.GetDirectoryName(typeof(AddIn).Assembly.Location);
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "addin-tests-" + Guid.NewGuid().ToString("N"));
         readonly AddIn addin = new AddIn();
         readonly SldWorksClass sw;
 
-        public SwAddinTests()
+        public SwAddinTests() : base("*.SLD*")
         {
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(Path.Combine(bin, "..", "stubs", "samples"), "*.SLD*"))
-                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null);
             sw = new SldWorksClass();
             typeof(AddIn).GetField("iSwApp", Any).SetValue(addin, sw);
             typeof(AddIn).GetField("_addinID", Any).SetValue(addin, 1);
         }
-
-        public void Dispose() { Directory.Delete(dir, true); }
 
         object Call(string method) { return typeof(AddIn).GetMethod(method, Any).Invoke(addin, null); }
 
