@@ -681,7 +681,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				Application.DoEvents();
 				return;
 			}
-			// Only part and sheet-metal documents are accepted, and both this failure and a
+			// Only part documents are accepted, and both this failure and a
 			// missing document show the same message.
 			if (doc.DocumentType != CadConst.DocumentType.Part &&
 				doc.DocumentType != CadConst.DocumentType.Part)

@@ -1189,7 +1189,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblTHHoleColor.Text = Lang.HoleColor;
             btnTHChangeHoleColor.Text = Lang.Change;
 
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 // App.CadType is read only once, when the form is built. If the type changes while
@@ -1234,7 +1234,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblCBTHCastHoleDiameter.Text = Lang.CBTHCloredHoleDiameter;
             lblCBTHHoleColor.Text = Lang.HoleColor;
             btnCBTHChangeHoleColor.Text = Lang.Change;
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 // For 2D only the colour label, its value label and the change button are hidden
@@ -1263,7 +1263,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblNHCastHoleDiameter.Text = Lang.NHCloredHoleDiameter;
             lblNHHoleColor.Text = Lang.HoleColor;
             btnNHChangeHoleColor.Text = Lang.Change;
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 lblNHHoleColor.Visible = false;
@@ -1296,7 +1296,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblCBHCastHoleDiameter.Text = Lang.CBHCloredHoleDiameter;
             lblCBHHoleColor.Text = Lang.HoleColor;
             btnCBHChangeHoleColor.Text = Lang.Change;
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 lblCBHHoleColor.Visible = false;
@@ -1325,7 +1325,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblPTCastHoleDiameter.Text = Lang.PTCloredHoleDiameter;
             lblPTHoleColor.Text = Lang.HoleColor;
             btnPTChangeHoleColor.Text = Lang.Change;
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 // This matches the through hole tab: in 2D the thread annotation and the hole
@@ -1371,7 +1371,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
             lblPHCastHoleDiameter.Text = Lang.PHCloredHoleDiameter;
             lblPHHoleColor.Text = Lang.HoleColor;
             btnPHChangeHoleColor.Text = Lang.Change;
-            // DWGによっては使用不可能な機能の非表示
+            // Inventorによっては使用不可能な機能の非表示
             if (App.CadType == CadConst.CadType.Inventor)
             {
                 // As on the other tabs, all three colour controls are hidden together, so no

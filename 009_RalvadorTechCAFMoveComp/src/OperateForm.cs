@@ -612,7 +612,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 			for (int i = 0; i < this._selectedComponents.Count; i++)
 			{
 				string componentName = this._selectedComponents[i].Name;
-				// In CATIA mode the Index is shown after the name, because the name alone can
+				// In SolidWorks mode the Index is shown after the name, because the name alone can
 				// repeat; the duplicate check above uses the same name and Index pair.
 				if (Uty.App.CadType == CadConst.CadType.SolidWorks)
 				{

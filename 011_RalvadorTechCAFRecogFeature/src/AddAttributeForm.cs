@@ -419,7 +419,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         befoDia = 0;
                         holeParams.BeforehandDiameter = 0;
                         // Each hole type takes its colour from a separate setting. It is applied
-                        // to the feature only when the CAD type is not RalvadorCAD3.
+                        // to the feature only when the CAD type is not Inventor.
                         holeParams.Color = IniFile.CreateHole_NormalHoleColor;
 
                     }else if(hash["HoleType"].ToString() == "Tap"){
@@ -1809,7 +1809,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 							break;
 						}
 					}
-					// RalvadorCAD3の場合は、属性の名称変更は行わない
+					// Inventorの場合は、属性の名称変更は行わない
 					if (Uty.App.CadType != CadConst.CadType.Inventor){
 						if (s_makeName != string.Empty){
 							BraraTiaAttribute[] attr_array = feature.GetAttributes();
@@ -1821,7 +1821,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 							}
 						}
 					}
-					// For RalvadorCAD3 the feature keeps its current colour. For other CAD types
+					// For Inventor the feature keeps its current colour. For other CAD types
 					// it gets the colour chosen for the hole type, or the one left in holeParams
 					// after the dialog.
 					if (Uty.App.CadType != CadConst.CadType.Inventor){

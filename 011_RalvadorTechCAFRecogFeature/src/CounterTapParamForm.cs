@@ -43,7 +43,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.lblCBTHCastHoleDiameter.Text = Lang.CBTHCloredHoleDiameter;
             this.lblCBTHHoleColor.Text = Lang.HoleColor;
             this.btnCBTHChangeHoleColor.Text = Lang.Change;
-            // Under CADKEY the colour controls are hidden, but the label still holds the ini
+            // Under Inventor the colour controls are hidden, but the label still holds the ini
             // colour and btnOK still copies it.
             if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
@@ -118,7 +118,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             //ネジ深さ
             decimal.TryParse (holeParams.TapDepth.ToString(), out outdata);
             // TapDepth encodes the mode. Below 0 means the third list entry, which only exists
-            // when the CAD type is not CADKEY. 0 means through, and above 0 is a blind depth. For
+            // when the CAD type is not Inventor. 0 means through, and above 0 is a blind depth. For
             // entries 1 and 2, cboCBTHThreadDepth_SelectedValueChanged also forces the pilot depth
             // list to the same entry. The pilot depth block below runs afterwards and sets its own
             // entry.
@@ -256,7 +256,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.cboCBTHThreadDepth.Items.Clear();
             // The index order (0 blind, 1 through, 2 next surface) matches TapDepth above 0, 0 and
             // -1 in btnOK and Load. It also matches the pilot depth list, so
-            // cboCBTHThreadDepth_SelectedValueChanged can copy the index across. Under CADKEY only
+            // cboCBTHThreadDepth_SelectedValueChanged can copy the index across. Under Inventor only
             // the first two entries exist.
             this.cboCBTHThreadDepth.Items.Add(Lang.Blind);
             this.cboCBTHThreadDepth.Items.Add(Lang.Through);

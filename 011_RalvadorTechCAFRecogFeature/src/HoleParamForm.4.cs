@@ -899,7 +899,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                     }
                 }
 
-                // Trial mode also keeps the default colour. Otherwise the colour comes from the
+                // Inventor mode also keeps the default colour. Otherwise the colour comes from the
                 // colour label of the chosen tab.
                 if (Uty.App.CadType != CadConst.CadType.Inventor)
                 {

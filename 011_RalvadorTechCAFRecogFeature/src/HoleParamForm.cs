@@ -51,7 +51,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblTHCastHoleDiameter.Text = Lang.THCloredHoleDiameter;
 			this.lblTHHoleColor.Text = Lang.HoleColor;
 			this.btnTHChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblTHThread.Visible = false;
@@ -81,7 +81,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblCBTHCastHoleDiameter.Text = Lang.CBTHCloredHoleDiameter;
 			this.lblCBTHHoleColor.Text = Lang.HoleColor;
 			this.btnCBTHChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblCBTHHoleColor.Visible = false;
@@ -102,7 +102,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblNHCastHoleDiameter.Text = Lang.NHCloredHoleDiameter;
 			this.lblNHHoleColor.Text = Lang.HoleColor;
 			this.btnNHChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblNHHoleColor.Visible = false;
@@ -127,7 +127,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblCBHCastHoleDiameter.Text = Lang.CBHCloredHoleDiameter;
 			this.lblCBHHoleColor.Text = Lang.HoleColor;
 			this.btnCBHChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblCBHHoleColor.Visible = false;
@@ -150,7 +150,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPTCastHoleDiameter.Text = Lang.PTCloredHoleDiameter;
 			this.lblPTHoleColor.Text = Lang.HoleColor;
 			this.btnPTChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblPTThread.Visible = false;
@@ -169,7 +169,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPHEmbed.Text = Lang.PHEmbed;
 			if (Uty.App.CadType == CadType.Inventor)
 			{
-				// For SC3 the embed setting is disabled rather than hidden, so its value stays
+				// For Inventor the embed setting is disabled rather than hidden, so its value stays
 				// visible but cannot be changed.
 				this.lblPHEmbed.Enabled = false;
 				this.nudPHEmbed.Enabled = false;
@@ -180,7 +180,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPHCastHoleDiameter.Text = Lang.PHCloredHoleDiameter;
 			this.lblPHHoleColor.Text = Lang.HoleColor;
 			this.btnPHChangeHoleColor.Text = Lang.Change;
-			//SC-3の場合、下記を非表示とする
+			//Inventorの場合、下記を非表示とする
 			if (Uty.App.CadType == CadType.Inventor)
 			{
 				this.lblPHHoleColor.Visible = false;
@@ -307,7 +307,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			cboNHHoleDepthMethod.Items.Add(Lang.Blind);
 			cboNHHoleDepthMethod.Items.Add(Lang.Through);
 			// The index order is fixed: 0 is Blind and 1 is Through, and 2 is NextSurface only
-			// when the CAD is not SC3. Code that reads the index must allow for index 2 being
+			// when the CAD is not Inventor. Code that reads the index must allow for index 2 being
 			// absent.
 			if (Uty.App.CadType != CadType.Inventor)
 			{
@@ -854,7 +854,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 				this.cboCBTHThreadDepth.Items.Add(Lang.NextSurface);
 			}
 			// The thread depth defaults to Blind, and NextSurface appears only when the CAD is not
-			// SC3.
+			// Inventor.
 			this.cboCBTHThreadDepth.SelectedIndex = 0; // Blind
 
 			// 下底の深さ方法

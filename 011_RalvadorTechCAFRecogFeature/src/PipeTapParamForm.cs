@@ -52,7 +52,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.lblPTHoleColor.Text = Lang.HoleColor;
 			this.btnPTChangeHoleColor.Text = Lang.Change;
 
-			// On CADIANOL the thread and colour controls are hidden. OK still saves their current
+			// On Inventor the thread and colour controls are hidden. OK still saves their current
 			// values: the thread index set in Load and the colour from the INI file.
 			if (Uty.App.CadType == CadConst.CadType.Inventor)
 			{
@@ -271,7 +271,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			this.cboPTBTDepth.Items.Clear();
 			this.cboPTBTDepth.Items.Add( Lang.Blind);
 			this.cboPTBTDepth.Items.Add( Lang.Through);
-			// "Next surface" exists only outside CADIANOL, so index 2 is valid only there.
+			// "Next surface" exists only outside Inventor, so index 2 is valid only there.
 			if( Uty.App.CadType != CadConst.CadType.Inventor )
 			{
 				this.cboPTBTDepth.Items.Add( Lang.NextSurface);

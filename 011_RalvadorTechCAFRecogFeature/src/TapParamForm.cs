@@ -700,7 +700,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
       lblTHHoleColor.Text = Lang.HoleColor;
       btnTHChangeHoleColor.Text = Lang.Change;
 
-      // The AC CAD type hides the thread and colour inputs. SetupTabPageTappedHole also leaves the
+      // The Inventor CAD type hides the thread and colour inputs. SetupTabPageTappedHole also leaves the
       // "next surface" depth item out for it.
       if (Uty.App.CadType == CadConst.CadType.Inventor)
       {

@@ -111,7 +111,7 @@ namespace Ralvador.Tech.CAF.RefHole
             //[座繰り穴_穴の色]ボタンのテキスト
             btnCBHChangeHoleColor.Text = Lang.Change;
 
-            //MW3Dのときは穴の色変更を使用できないようにする
+            //Inventorのときは穴の色変更を使用できないようにする
             if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 // Only the controls are hidden. The label still holds the ini default colour,
@@ -163,7 +163,7 @@ namespace Ralvador.Tech.CAF.RefHole
             //[通し穴_穴の色]ボタンのテキスト
             btnNHChangeHoleColor.Text = Lang.Change;
 
-            //MW3Dのときは穴の色変更を使用できないようにする
+            //Inventorのときは穴の色変更を使用できないようにする
             if (Uty.App.CadType == CadConst.CadType.Inventor)
             {
                 // As on the counterbore tab, the hidden label's colour is still stored.
@@ -851,12 +851,12 @@ namespace Ralvador.Tech.CAF.RefHole
             cboNHHoleDepthMethod.Items.Add(Lang.Blind);
             cboNHHoleDepthMethod.Items.Add(Lang.Through);
 
-            //MW3Dでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
+            //Inventorでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
             if (Uty.App.CadType != CadConst.CadType.Inventor)
             {
                 cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
                 // Setting the index raises SelectedValueChanged, which disables the depth input
-                // for NextSurface. Under MW3D the hole tab starts at Blind (0), while the
+                // for NextSurface. Under Inventor the hole tab starts at Blind (0), while the
                 // counterbore tab starts at Through (1).
                 cboNHHoleDepthMethod.SelectedIndex = 2;
             }
@@ -1017,7 +1017,7 @@ namespace Ralvador.Tech.CAF.RefHole
             cboCBHDepthUH.Items.Add(Lang.Blind);
             cboCBHDepthUH.Items.Add(Lang.Through);
 
-            //MW3Dでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
+            //Inventorでは上下それぞれの接触終端間の距離は求められないので選択肢から除外する
             if (Uty.App.CadType != CadConst.CadType.Inventor)
             {
                 cboCBHDepthUH.Items.Add(Lang.NextSurface);
@@ -1746,7 +1746,7 @@ namespace Ralvador.Tech.CAF.RefHole
                         nudCBHDepth.Value = param.CBoreDepth;                       //座繰り穴深さ(2)
                         nudCBHDiameterUH.Value = param.Diameter;                    //下穴直径(3)
                         // The stored index must be below the item count: three items, or two under
-                        // MW3D. A larger index throws. Setting it also enables or disables the
+                        // Inventor. A larger index throws. Setting it also enables or disables the
                         // depth input through cboCBHDepthUH_SelectedValueChanged.
                         cboCBHDepthUH.SelectedIndex = param.DepthMethod;            //下穴深さ
                         nudCBHDepthUH.Value = param.Depth;                          //下穴深さ

@@ -77,7 +77,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     string markedCompName = comps[j].Component.Name;
                     if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
-                        // For IntelliCAD the index is appended as "Name<Index>", because the name
+                        // For SolidWorks the index is appended as "Name<Index>", because the name
                         // alone may not identify the component. dgvList_CellContentClick splits
                         // this text back apart.
                         markedCompName = markedCompName + "<" + comps[j].Component.Index + ">";
@@ -127,7 +127,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 // first element and the index the second.
                 compNameSep = compNameIndex.Split(new Char[]{'<', '>'});
                 holeForm.ComponentName = compNameSep[0];
-                // Names are suffixed only for IntelliCAD, so for AutoCAD there is no index to
+                // Names are suffixed only for SolidWorks, so for Inventor there is no index to
                 // parse and 0 is used.
                 if (Uty.App.CadType == CadConst.CadType.Inventor)
                 {

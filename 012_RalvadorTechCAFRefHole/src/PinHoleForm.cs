@@ -82,10 +82,10 @@ namespace Ralvador.Tech.CAF.RefHole
             this.btnCBHChangeHoleColor.Text = Lang.Change;
 
 
-            // CFromではLabelは非表示
+            // InventorではLabelは非表示
             if (Uty.App.CadType == CadType.Inventor)
             {
-                // For CFORM the colour controls are only hidden. btnSet still saves the label's
+                // For Inventor the colour controls are only hidden. btnSet still saves the label's
                 // BackColor, which the setup fills from the ini default.
                 this.lblCBHHoleColor.Visible = false;
                 this.lblCBHHoleColorValue.Visible = false;
@@ -113,7 +113,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.lblNHHoleColor.Text = Lang.HoleColor;
             this.btnNHChangeHoleColor.Text = Lang.Change;
 
-            // CFromではLabelは非表示
+            // InventorではLabelは非表示
             if (Uty.App.CadType == CadType.Inventor)
             {
                 this.lblNHHoleColor.Visible = false;
@@ -702,10 +702,10 @@ namespace Ralvador.Tech.CAF.RefHole
 			// cboNHHoleDepthMethodのitem追加
 			this.cboNHHoleDepthMethod.Items.Clear();
             // The item order is saved as DepthMethod and read back as an index: 0 Blind, 1
-            // Through, 2 NextSurface. CFORM has no NextSurface, so only 0 and 1 exist there.
+            // Through, 2 NextSurface. Inventor has no NextSurface, so only 0 and 1 exist there.
             this.cboNHHoleDepthMethod.Items.Add(Lang.Blind);
             this.cboNHHoleDepthMethod.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.Inventor)				// CFormではNextSrufaceは不可
+            if (Uty.App.CadType != CadType.Inventor)				// InventorではNextSrufaceは不可
             {
                 this.cboNHHoleDepthMethod.Items.Add(Lang.NextSurface);
             }
@@ -870,11 +870,11 @@ namespace Ralvador.Tech.CAF.RefHole
 			this.cboCBHDepthUH.Items.Clear();
 			this.cboCBHDepthUH.Items.Add(Lang.Blind);
 			this.cboCBHDepthUH.Items.Add(Lang.Through);
-            if (Uty.App.CadType != CadType.Inventor)				// CFormではNextSrufaceは不可
+            if (Uty.App.CadType != CadType.Inventor)				// InventorではNextSrufaceは不可
             {
                 this.cboCBHDepthUH.Items.Add(Lang.NextSurface);
                  
-               // Defaults to NextSurface, or to Through for CFORM, where NextSurface is not
+               // Defaults to NextSurface, or to Through for Inventor, where NextSurface is not
                // offered. Either way the depth handler disables the depth field.
                this.cboCBHDepthUH.SelectedIndex = 2; //　RevD9
             }
@@ -1523,7 +1523,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
                         this.nudCBHDiameterUH.Value = current.Diameter;
                         // DepthMethod must be less than the item count built in setup: 2 for
-                        // CFORM, 3 otherwise. Setting it also enables or disables the depth field.
+                        // Inventor, 3 otherwise. Setting it also enables or disables the depth field.
                         this.cboCBHDepthUH.SelectedIndex = current.DepthMethod;
                         this.nudCBHDepthUH.Value = current.Depth;
                         this.nudCBHBottomAngle.Value = current.BottomAngle;

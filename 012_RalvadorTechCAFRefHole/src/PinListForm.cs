@@ -117,7 +117,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     string compName = refs[j].Component.Name;
                     if (Uty.App.CadType == CadConst.CadType.SolidWorks)
                     {
-                        // The "<index>" suffix tells apart ProE instances of the same part. It is
+                        // The "<index>" suffix tells apart SolidWorks instances of the same part. It is
                         // parsed back when the row's button is clicked.
                         compName += "<" + refs[j].Component.Index.ToString() + ">";
                     }
@@ -384,7 +384,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
             holeForm = new PinHoleForm();
             compName = view[(int)TableColumnIndex.Part, e.RowIndex].Value.ToString();
-            // The part name and ProE instance index are read back from the displayed cell text, so
+            // The part name and SolidWorks instance index are read back from the displayed cell text, so
             // the load step must keep writing it as "name<index>".
             nameArray = compName.Split('<', '>');
             holeForm.ComponentName = nameArray[0];
@@ -394,7 +394,7 @@ namespace Ralvador.Tech.CAF.RefHole
             }
             else
             {
-                // For ProE, Split('<', '>') on "Pin<3>" gives {"Pin", "3", ""}, so the index is 3.
+                // For SolidWorks, Split('<', '>') on "Pin<3>" gives {"Pin", "3", ""}, so the index is 3.
                 holeForm.ComponentNameIndex = int.Parse(nameArray[1]);
             }
 
@@ -452,7 +452,7 @@ namespace Ralvador.Tech.CAF.RefHole
             if (undone != string.Empty)
             {
                 undone = Lang.Message4 + "\r\n" + undone;
-                // Lists each unfinished part on its own line, with the ProE index suffix so it
+                // Lists each unfinished part on its own line, with the SolidWorks index suffix so it
                 // matches the table.
                 MessageBox.Show(this, undone, "RALVADOR CAD.CAF");
                 Application.DoEvents();

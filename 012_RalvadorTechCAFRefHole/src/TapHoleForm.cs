@@ -44,7 +44,7 @@ namespace Ralvador.Tech.CAF.RefHole
             lblTHHoleColor.Text = Lang.HoleColor;
             btnTHChangeHoleColor.Text = Lang.Change;
 
-            // AutoCAD gets no thread annotation and no hole-colour choice. The colour shown is
+            // Inventor gets no thread annotation and no hole-colour choice. The colour shown is
             // still the IniFile default, and btnSet_Click still stores it.
             if (App.CadType == CadType.Inventor)
             {
@@ -358,7 +358,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.ConfigureSizeComboBoxByStandardAndTapSize(standard, this._tapSize);
 
             // The item order defines the stored ThreadDepthMethod and DepthMethod: 0 Blind, 1
-            // Through, 2 NextSurface. Index 2 exists only outside AutoCAD.
+            // Through, 2 NextSurface. Index 2 exists only outside Inventor.
             this.cboTHDepth.Items.Clear();
             this.cboTHDepth.Items.Add(Lang.Blind);
             this.cboTHDepth.Items.Add(Lang.Through);
@@ -388,7 +388,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.cboTHThread.Items.Clear();
             this.cboTHThread.Items.Add(Lang.None);
             this.cboTHThread.Items.Add(Lang.Use);
-            // Index 0 ("None") is also what AutoCAD ends up with, because the combo is hidden
+            // Index 0 ("None") is also what Inventor ends up with, because the combo is hidden
             // there and never changed.
             this.cboTHThread.SelectedIndex = 0;
 
