@@ -8,27 +8,25 @@ namespace SelectComp
         {
             get
             {
-                // The connection is prepared on the first access and kept: preparing it again would
-                // start another CAD, without the documents made through the first.
+                // Each access re-reads the INI file and prepares a new connection, so repeated
+                // calls repeat that work.
                 BraraTiaApp app = cadApplication;
                 BraraTiaDocument doc = app.ActiveDocument;
                 return doc;
             }
         }
-        static BraraTiaApp _app;
         public static BraraTiaApp cadApplication
         {
             get
             {
                 // 暫時處理
-                if (_app != null) return _app;
                 string strIniFile = System.Windows.Forms.Application.StartupPath + @"\IMAOMW.INI";
                 string strApp = "";
                 string strClass = "";
                 strApp = INIFile.GetINIString("CADCONNECT", "AppName", strIniFile);
                 strClass = INIFile.GetINIString("CADCONNECT", "ClassName", strIniFile);
-                _app = CadUty.PrepareMW(strApp, strClass);
-                return _app;
+                BraraTiaApp app = CadUty.PrepareMW(strApp, strClass);
+                return app;
             }
         }
     }

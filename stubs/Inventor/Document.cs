@@ -9,21 +9,36 @@ using System.Runtime.InteropServices;
 namespace Inventor
 {
 	/// <summary>
-	/// The running CAD. On creation it opens the documents named in CAD_STANDIN_DOCUMENTS (separated
-	/// by ':', the last one active); documents changed are written back when the process ends.
+	/// The running CAD, one per process: every Application made while it runs shares its state (an apprentice
+	/// server's has its own). On starting it opens the documents named in CAD_STANDIN_DOCUMENTS (separated
+	/// by ':', the last one active); documents changed are written back when the process ends. Quit ends it,
+	/// so the next one starts afresh.
 	/// </summary>
 	[ComVisible(true)]
 	[ProgId("Inventor.Application")]
 	public class Application
 	{
-		internal List<Document> Docs = new List<Document>();
-		internal Document Active;
-		internal object EditObject;
+		/// <summary>A CAD's state.</summary>
+		class Cad
+		{
+			internal List<Document> Docs = new List<Document>();
+			internal Document Active;
+			internal object EditObject;
+			internal bool SilentOperation;
+		}
+		static Cad running;
+		readonly Cad cad;
+		internal List<Document> Docs { get { return cad.Docs; } }
+		internal Document Active { get { return cad.Active; } set { cad.Active = value; } }
+		internal object EditObject { get { return cad.EditObject; } set { cad.EditObject = value; } }
 
 		public Application() : this(Environment.GetEnvironmentVariable("CAD_STANDIN_DOCUMENTS"), true) { }
 
 		internal Application(string documents, bool writeBackAtExit)
 		{
+			if (writeBackAtExit && running != null) { cad = running; return; }
+			cad = new Cad();
+			if (writeBackAtExit) { running = cad; }
 			foreach (string path in (documents ?? "").Split(':').Where(p => p != ""))
 			{
 				Documents.Open(path, true);
@@ -43,10 +58,13 @@ namespace Inventor
 		public View ActiveView { get { return Active == null ? null : Active.Views[1]; } }
 		public CommandManager CommandManager { get { return new CommandManager { App = this }; } }
 		public Documents Documents { get { return new Documents { App = this }; } }
-		public bool SilentOperation { get; set; }
+		public bool SilentOperation { get { return cad.SilentOperation; } set { cad.SilentOperation = value; } }
 		public TransientGeometry TransientGeometry { get { return new TransientGeometry(); } }
 		public TransientObjects TransientObjects { get { return new TransientObjects(); } }
 		public UserInterfaceManager UserInterfaceManager { get { return new UserInterfaceManager { App = this }; } }
+
+		/// <summary>Ends the running CAD; its changed documents are still written back when the process ends.</summary>
+		public void Quit() { running = null; }
 
 		internal static string Key(string path) { return Path.GetFullPath(path.Replace('\\', '/')).ToUpperInvariant(); }
 		internal Document Load(string path)

@@ -9,29 +9,47 @@ using SwConst;
 namespace SldWorks
 {
     /// <summary>
-    /// The running CAD. On creation it opens the documents named in CAD_STANDIN_DOCUMENTS (separated by
-    /// ':', the last one active); documents changed and not saved are written back when the process ends,
-    /// as the real CAD outlives each command. Documents used by an open one stay loaded when closed.
+    /// The running CAD, one per process: every SldWorksClass made while it runs shares its state. On starting it
+    /// opens the documents named in CAD_STANDIN_DOCUMENTS (separated by ':', the last one active); documents
+    /// changed and not saved are written back when the process ends, as the real CAD outlives each command.
+    /// ExitApp ends it, so the next one starts afresh. Documents used by an open one stay loaded when closed.
     /// </summary>
     [ComVisible(true)]
     [ProgId("SldWorks.Application")]
     public class SldWorksClass : SldWorks, ISldWorks, MathUtility
     {
-        internal List<DocObj> Loaded = new List<DocObj>();
-        internal DocObj Active;
-        readonly Dictionary<int, int> integers = new Dictionary<int, int>();
-        readonly Dictionary<int, bool> toggles = new Dictionary<int, bool>();
-        readonly int[] untitled = new int[4];
+        /// <summary>The running CAD's state.</summary>
+        class Cad
+        {
+            internal List<DocObj> Loaded = new List<DocObj>();
+            internal DocObj Active;
+            internal readonly Dictionary<int, int> integers = new Dictionary<int, int>();
+            internal readonly Dictionary<int, bool> toggles = new Dictionary<int, bool>();
+            internal readonly int[] untitled = new int[4];
+            internal readonly List<string[]> MenuItems = new List<string[]>();
+            internal readonly List<string[]> ToolbarCommands = new List<string[]>();
+            internal object AddinCallbacks;
+        }
+        static Cad running;
+        readonly Cad cad;
+
+        internal List<DocObj> Loaded { get { return cad.Loaded; } }
+        internal DocObj Active { get { return cad.Active; } set { cad.Active = value; } }
+        Dictionary<int, int> integers { get { return cad.integers; } }
+        Dictionary<int, bool> toggles { get { return cad.toggles; } }
+        int[] untitled { get { return cad.untitled; } }
 
         /// <summary>Menu items an add-in added: document type, text ("item@menu"), callback, enable method, hint.</summary>
-        public readonly List<string[]> MenuItems = new List<string[]>();
+        public List<string[]> MenuItems { get { return cad.MenuItems; } }
         /// <summary>Toolbar buttons an add-in added: toolbar id, index, callback, enable method, tool tip.</summary>
-        public readonly List<string[]> ToolbarCommands = new List<string[]>();
+        public List<string[]> ToolbarCommands { get { return cad.ToolbarCommands; } }
         /// <summary>The object whose methods the menu callbacks name.</summary>
-        public object AddinCallbacks;
+        public object AddinCallbacks { get { return cad.AddinCallbacks; } set { cad.AddinCallbacks = value; } }
 
         public SldWorksClass()
         {
+            if (running != null) { cad = running; return; }
+            cad = running = new Cad();
             foreach (string path in (Environment.GetEnvironmentVariable("CAD_STANDIN_DOCUMENTS") ?? "").Split(':').Where(p => p != ""))
             {
                 int errors = 0, warnings = 0;
@@ -158,6 +176,8 @@ namespace SldWorks
         public ModelDoc2 IActiveDoc2 { get { return Active; } }
         /// <summary>There are no windows to arrange.</summary>
         public void ArrangeWindows(int style) { }
+        /// <summary>Ends the running CAD; its changed documents are still written back when the process ends.</summary>
+        public void ExitApp() { running = null; }
         /// <summary>Closes the document; unsaved changes are lost unless an open document still uses it.</summary>
         public void CloseDoc(string name)
         {

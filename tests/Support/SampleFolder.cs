@@ -22,12 +22,16 @@ namespace Ralvador.Tech.Tests
         /// <param name="samples">File names or patterns (e.g. "RefHole*") in stubs/samples.</param>
         public SampleFolder(params string[] samples)
         {
+            EndCad();
             Directory.CreateDirectory(dir);
             foreach (string f in samples.SelectMany(s => Directory.GetFiles(Path.Combine(bin, "..", "stubs", "samples"), s)))
                 File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
         }
 
-        public virtual void Dispose() { Directory.Delete(dir, true); }
+        public virtual void Dispose() { EndCad(); Directory.Delete(dir, true); }
+
+        /// <summary>Ends the running CAD stand-ins as a user quits them, so that the next start opens its documents afresh.</summary>
+        static void EndCad() { new SldWorks.SldWorksClass().ExitApp(); new global::Inventor.Application().Quit(); }
 
         protected static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
 
@@ -38,12 +42,14 @@ namespace Ralvador.Tech.Tests
         protected static double[] Mm(CadPoint p) { return new[] { p.X, p.Y, p.Z }.Select(v => Math.Round(v * 1000, 6)).ToArray(); }
         protected static double[] Mm(CadVector v) { return Mm(new CadPoint(v.X, v.Y, v.Z)); }
 
-        /// <summary>Runs start with the CAD stand-in opening the documents (separated by ':', the last one active).</summary>
+        /// <summary>Runs start with a CAD stand-in started afresh opening the documents (separated by ':', the last one
+        /// active), and ends that CAD after it.</summary>
         protected static T WithDocuments<T>(string documents, Func<T> start)
         {
+            EndCad();
             Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", documents);
             try { return start(); }
-            finally { Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null); }
+            finally { Environment.SetEnvironmentVariable("CAD_STANDIN_DOCUMENTS", null); EndCad(); }
         }
 
         /// <summary>Starts the CAD with the document open and the given selection, as a command program does from its INI
