@@ -188,9 +188,10 @@ namespace Ralvador.Tech.MW
         /// Drills holes at the user points of this sketch with the hole wizard; the hole feature
         /// absorbs the sketch. Lengths are in metres and angles in radians. A depth above 0 makes a
         /// blind hole, 0 one through all and -1 one up to the next face (see SwUty.GetHoleEndType);
-        /// the tap depth likewise. The wizard type follows the hole type, and the hole wizard has none
-        /// for a counterbored tap, for which null is returned. The feature name is left to the caller
-        /// to set.
+        /// the tap depth likewise. The wizard type follows the hole type; a counterbored tap is a
+        /// counterbore over the tap drill with the thread data. The hole gets an attribute named
+        /// featureName with its machining parameters (CadUty.AddHoleParams); the feature name is left
+        /// to the caller to set.
         /// </summary>
         public BraraTiaFeature CreateHoles(
             string featureName, CadConst.HoleType holeType, CadConst.StandardType standard, string size,
@@ -210,6 +211,7 @@ namespace Ralvador.Tech.MW
                     wzHole.Type = (int)(thru ? SwConst.swWzdHoleTypes_e.swHoleThru : SwConst.swWzdHoleTypes_e.swHoleBlind);
                     break;
                 case CadConst.HoleType.Counter:
+                case CadConst.HoleType.CounterTap:
                     wzHole.Type = (int)(thru ? SwConst.swWzdHoleTypes_e.swCounterBoreThru : SwConst.swWzdHoleTypes_e.swCounterBoreBlind);
                     wzHole.CounterBoreDiameter = counterDia;
                     wzHole.CounterBoreDepth = counterDepth;
@@ -252,7 +254,12 @@ namespace Ralvador.Tech.MW
             SldWorks.Feature feature = featMgr.CreateFeature(wzHole);
             if (feature == null)
                 return null;
-            return new SwFeature(feature, _mDoc);
+            SwFeature hole = new SwFeature(feature, _mDoc);
+            CadUty.AddHoleParams(hole.AddAttribute(featureName), holeType, standard, size, dia, depth, useTolerance, tolerance, tlMax, tlMin,
+                counterSize, counterDia, counterDepth, useCounterTolerance, counterTolerance, counterTlMax, counterTlMin,
+                tapDiameter, tapDepth, pitch, threadExists, plateEmbed, upperChamferDia, upperChamferAngle,
+                lowerChamferDia, lowerChamferAngle, bottomAngle, beforehandDia);
+            return hole;
         }
 
         /// <summary>

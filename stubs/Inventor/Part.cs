@@ -315,12 +315,12 @@ namespace Inventor
 		public void Delete(bool RetainConsumedSketches, bool RetainDependentFeaturesAndSketches, bool RetainDependentWorkFeatures)
 		{
 			Doc.Remove(this);
-			foreach (Attribute a in Doc.All<Attribute>().Where(a => a.Get("Feature") == ObjName).ToList()) { Doc.Remove(a); }
+			foreach (StandInObject a in Doc.Objects.Where(a => (a is Attribute || a.Kind == "AttributeSet") && a.Get("Feature") == ObjName).ToList()) { Doc.Remove(a); }
 			PlanarSketch s = Doc.Find(Get("Sketch") ?? "") as PlanarSketch;
 			if (!RetainConsumedSketches && s != null) { s.Delete(); }
 		}
 		public Faces Faces { get { return new Faces(Doc.All<Face>().Where(f => f.Get("Feature") == ObjName).Select(See)); } }
-		public string Name { get { return ObjName; } set { ObjName = value; Doc.Changed = true; } }
+		public string Name { get { return ObjName; } set { foreach (StandInObject o in Doc.Objects.Where(o => o.Get("Feature") == ObjName)) { o.Set("Feature", value); } ObjName = value; Doc.Changed = true; } }
 		public object Parent
 		{
 			get { return Doc is AssemblyDocument ? ((AssemblyDocument)Doc).ComponentDefinition : (object)new PartComponentDefinition { Doc = Doc }; }

@@ -113,7 +113,8 @@ namespace SldWorks
             Changed = true;
             foreach (DocObject x in Items.ToList())
             {
-                if (x.Get("Sketch") == o.ObjName || x.Get("View") == o.ObjName || x.Get("Sheet") == o.ObjName || x is RelationObj && x.L("Entities").Contains(o.ObjName))
+                if (x.Get("Sketch") == o.ObjName || x.Get("View") == o.ObjName || x.Get("Sheet") == o.ObjName || x is RelationObj && x.L("Entities").Contains(o.ObjName)
+                    || x is AttributeObj && x.Get("Parent") == o.ObjName)
                 {
                     Delete(x, options);
                 }

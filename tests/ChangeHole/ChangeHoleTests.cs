@@ -20,14 +20,15 @@ namespace Ralvador.Tech.Tests.ChangeHole
     {
         string Part => Path.Combine(dir, "Plate.SLDPRT");
 
-        public ChangeHoleTests() : base("Plate.SLDPRT") { }
+        public ChangeHoleTests() : base("Plate.SLDPRT", "InvPlate.ipt") { }
 
         /// <summary>Runs the program with the hole selected; user acts on the shown form, then it is closed if still open.
         /// Returns the message boxes shown.</summary>
-        string[] Run(string hole, Action<Form> user)
+        string[] Run(string hole, Action<Form> user, string part = null)
         {
-            File.WriteAllText(Part + ".selection", hole + "\n");
-            return Messages(RunProgram(typeof(MainForm).Assembly, Part, f =>
+            part = part ?? Part;
+            File.WriteAllText(part + ".selection", hole + "\n");
+            return Messages(RunProgram(typeof(MainForm).Assembly, part, f =>
             {
                 user(f);
                 if (!f.IsDisposed) f.Close();
@@ -69,6 +70,63 @@ namespace Ralvador.Tech.Tests.ChangeHole
             Run("Hole2", f => simple.AddRange(new object[] { Get<TabControl>(f, "tabHoles").SelectedIndex,
                 Get<NumericUpDown>(f, "nudNHHoleDiameter").Value, Get<NumericUpDown>(f, "nudNHHoleDepth").Value }));
             Assert.Equal(new object[] { 2, 6m, 12m }, simple);
+        }
+
+        [Fact]
+        public void TheHoleAttributeFillsTheTabOfItsKind()
+        {
+            var plain = new List<object>();
+            Run("Hole1", f => plain.AddRange(new object[] { Get<TabControl>(f, "tabHoles").SelectedIndex,
+                Get<ComboBox>(f, "cboNHSize").SelectedItem, Get<NumericUpDown>(f, "nudNHHoleDiameter").Value,
+                Get<ComboBox>(f, "cboNHHoleDepthMethod").SelectedIndex }));
+            Assert.Equal(new object[] { 2, "M6", 6.6m, 1 }, plain);
+
+            // A counterbored tap made here is read back from the attribute its hole gets.
+            var made = new List<object>();
+            Assert.Empty(Run("Hole2", f =>
+            {
+                Get<TabControl>(f, "tabHoles").SelectedIndex = 1;
+                Get<ComboBox>(f, "cboCBTHCBSize").SelectedItem = "M6";
+                Get<ComboBox>(f, "cboCBTHThreadSize").SelectedItem = "M6";
+                Get<NumericUpDown>(f, "nudCBTHThreadDepth").Value = 9;
+                made.AddRange(new object[] { 1, "M6", Get<NumericUpDown>(f, "nudCBTHCBDiameter").Value, "M6",
+                    Get<NumericUpDown>(f, "nudCBTHPitch").Value, 9m });
+                Get<Button>(f, "btnDone").PerformClick();
+            }));
+            string hole = FeatureNames().Last();
+            Uty.ActiveDocument.Save();
+            var read = new List<object>();
+            Run(hole, f => read.AddRange(new object[] { Get<TabControl>(f, "tabHoles").SelectedIndex,
+                Get<ComboBox>(f, "cboCBTHCBSize").SelectedItem, Get<NumericUpDown>(f, "nudCBTHCBDiameter").Value,
+                Get<ComboBox>(f, "cboCBTHThreadSize").SelectedItem, Get<NumericUpDown>(f, "nudCBTHPitch").Value,
+                Get<NumericUpDown>(f, "nudCBTHThreadDepth").Value }));
+            Assert.Equal(made, read);
+        }
+
+        [Fact]
+        public void OnInventorTheNewHoleKeepsItsAttributeUnderItsNewName()
+        {
+            string ini = Path.Combine(bin, "IMAOMW.INI"), shipped = File.ReadAllText(ini), part = Path.Combine(dir, "InvPlate.ipt");
+            File.Copy(Path.Combine(bin, "IMAOMW.Inventor.INI"), ini, true);
+            try
+            {
+                decimal diameter = 0;
+                Assert.Empty(Run("Hole1", f =>
+                {
+                    diameter = Get<NumericUpDown>(f, "nudNHHoleDiameter").Value;
+                    Get<ComboBox>(f, "cboNHSize").SelectedItem = "8";
+                    Get<Button>(f, "btnDone").PerformClick();
+                }, part));
+                Assert.Equal(10m, diameter);
+                Uty.ActiveDocument.Save();
+
+                string hole = FeatureNames().Last();
+                Assert.DoesNotContain("Hole1", FeatureNames());
+                Run(hole, f => diameter = Get<NumericUpDown>(f, "nudNHHoleDiameter").Value, part);
+                Assert.Equal(8m, diameter);
+                Assert.Equal("8", Uty.ActiveDocument.GetFeatures().Single(h => h.Name == hole).GetAttributes().Single().GetParamValueByName("TapSize"));
+            }
+            finally { File.WriteAllText(ini, shipped); }
         }
 
         [Fact]

@@ -74,7 +74,7 @@ namespace Ralvador.Tech.Tests.Inventor
         {
             BraraTiaDocument part = Start().ActiveDocument.AsAssemblyDocument.GetComponentByName("InvPlate:1", 0).SelfDocument;
             BraraTiaFeature hole = (BraraTiaFeature)part.GetObjectByName("Hole1", CadConst.ObjectType.Feature);
-            Assert.Throws<ApplicationException>(() => hole.AddAttribute("Hole"));
+            Assert.Throws<ApplicationException>(() => hole.AddAttribute("IMAOATTRIBUTESET"));
 
             BraraTiaAttribute attr = hole.AddAttribute("Tap");
             attr.AddParam("Tap", "");
@@ -86,7 +86,7 @@ namespace Ralvador.Tech.Tests.Inventor
 
             attr.GetParamByName("CBoreAccuracy").Value = "H9";
             Assert.Equal(new[] { "H8", "H9" }, hole.GetAttributeByName("Tap").GetParams().Skip(1).Select(p => p.Value));
-            Assert.Equal("10", hole.GetAttributeByName("Hole").GetParamValueByName("HoleDia"));
+            Assert.Equal("10", hole.GetAttributeByName("IMAOATTRIBUTESET").GetParamValueByName("HoleDia"));
             part.Close();
         }
     }

@@ -74,14 +74,21 @@ namespace Ralvador.Tech.Tests.RecogFeature
         }
 
         [Fact]
-        public void RecognitionMakesOneHoleFeatureAtTheThreeCirclesNamedAndColoured()
+        public void RecognitionMakesOneHoleFeatureAtTheThreeCirclesNamedWithItsAttributeAndColoured()
         {
-            Assert.Empty(Run(Part, f => Recognise(f, e => { }, PlainThroughM6)));
+            Assert.Empty(Run(Part, f => Recognise(f, e => { }, p =>
+            {
+                Assert.Equal(1, Get<TabControl>(p, "tabHoles").SelectedIndex);
+                Get<ComboBox>(p, "cboCBTHCBSize").SelectedItem = "M6";
+                Get<ComboBox>(p, "cboCBTHThreadSize").SelectedItem = "M6";
+                Click(p, "btnStart");
+            })));
 
             BraraTiaFeature hole = Holes().Single(h => h.Name.StartsWith("3-"));
-            Assert.Equal("3-6.6 C0.5 1", hole.Name);
             Assert.Equal(new double[] { 20, 50, 80 }, PointsX(hole));
-            Assert.Equal(Color.FromArgb(0, 255, 0), hole.Color);
+            Assert.Equal(hole.Name + "HoleAttrib", hole.GetAttributes().Single().Name);
+            Assert.Equal(new[] { "M6", "M6", "1" }, new[] { "BoreSize", "TapSize", "TapPitch" }.Select(hole.GetAttributes()[0].GetParamValueByName));
+            Assert.Equal(Color.FromArgb(255, 255, 0), hole.Color);
         }
 
         [Fact]

@@ -92,11 +92,12 @@ namespace Ralvador.Tech.Tests.SolidWorks
             BraraTiaAttribute attr = Start().OpenDocument(Plate).GetFeatures().First(f => f.Name == "Hole1").GetAttributeByName("HoleAttr");
             Assert.Equal("M6", attr.GetParamValueByName("TapSize"));
 
-            attr.GetParamByName("HoleType").Value = "Tap";
-            Assert.Equal(new[] { "TapSize=M6", "HoleType=Tap" }, attr.GetParams().Select(p => p.Name + "=" + p.Value));
+            attr.GetParamByName("Standard").Value = "AnsiInch";
+            Assert.Equal(new[] { "Hole=", "TapSize=M6", "HoleDia=6.6" }, attr.GetParams().Take(3).Select(p => p.Name + "=" + p.Value));
+            Assert.Equal("Standard=AnsiInch", attr.GetParams().Select(p => p.Name + "=" + p.Value).Last());
             Assert.True(attr.GetParamByName("TapSize").Delete());
-            Assert.Equal(new[] { "HoleType=Tap" }, attr.GetParams().Select(p => p.Name + "=" + p.Value));
-            Assert.Throws<ApplicationException>(() => attr.GetParamByName("HoleType").Value = "a;b");
+            Assert.Equal(new[] { "Hole=", "HoleDia=6.6" }, attr.GetParams().Take(2).Select(p => p.Name + "=" + p.Value));
+            Assert.Throws<ApplicationException>(() => attr.GetParamByName("Standard").Value = "a;b");
         }
 
         [Fact]
