@@ -6,7 +6,7 @@ using Ralvador.Tech.MW;
 
 namespace RegDataComp
 {
-	class AccessDataConnect
+	public class AccessDataConnect
 	{
 		/// <summary>
 		/// Doubles each single quote so a value can sit inside a quoted criteria literal, e.g.
