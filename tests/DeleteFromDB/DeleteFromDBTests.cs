@@ -109,10 +109,10 @@ namespace Ralvador.Tech.Tests.DeleteFromDB
         public void DeletesAStandardPartAfterYesOnly()
         {
             Open();
-            Get<RadioButton>("rdoStandardBase").Checked = true;
+            Get<RadioButton>("rdoStandardPart").Checked = true;
             Get<RadioButton>("rdoOtherSize").Checked = true;
-            // No Other_Sizes folder under Standard_Bases: the category folder is shown.
-            Assert.Equal(Path.Combine(bin, "Library", "Standard_Bases"), Get<Microsoft.VisualBasic.Compatibility.VB6.DirListBox>("dirList").Path);
+            // No Other_Sizes folder under Standard_Parts: the category folder is shown.
+            Assert.Equal(Path.Combine(bin, "Library", "Standard_Parts"), Get<Microsoft.VisualBasic.Compatibility.VB6.DirListBox>("dirList").Path);
 
             Pick("rdoStandardBase", "rdoM12", "SB12 01.SLDPRT");
             Assert.Equal("SB12 01.SLDPRT", ((Control)Get<AxPreviewCADLib.AxPreviewCAD>("axPreviewPart").GetOcx()).Text);
