@@ -480,6 +480,11 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             // Table cells are addressed by the format index ic, not by a running count of used
             // columns. Column ic of the table always belongs to format ic.
+            for (int ic = 0; ic < bomColumnFormats.UsedColumnCount - 1; ic++)
+            {
+                tableAnnotation.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
+            }
+
             ModelView modelView = modelDoc.IActiveView;
             // Redrawing is suspended while cells are filled to avoid a repaint after each change.
             // It is switched back on before the form closes.
@@ -842,11 +847,17 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 tableAnnotation2.SetColumnWidth(0, bomFieldName_PART_NUMBER.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 0, bomFieldName_PART_NUMBER.DisplayName);
 
+                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
+
                 tableAnnotation2.SetColumnWidth(1, bomFieldName_PART_NAME.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 1, bomFieldName_PART_NAME.DisplayName);
 
+                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
+
                 tableAnnotation2.SetColumnWidth(2, bomFieldName_PART_COUNT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 2, bomFieldName_PART_COUNT.DisplayName);
+
+                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
 
                 tableAnnotation2.SetColumnWidth(3, bomFieldName_COMMENT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 3, bomFieldName_COMMENT.DisplayName);

@@ -77,6 +77,7 @@ namespace Ralvador.Tech.CAF.MoveComp
 			this.grpSource.Text = Lang.From;				// 「移動元」
 			this.btnSelectSource.Text = Lang.Select;		// 「選択」ボタン
 			this.grpTarget.Text = Lang.To;					// 「移動先」
+			this.btnSelectTarget.Text = Lang.Select;		// 「選択」ボタン
 			this.btnCancel.Text = Lang.Cancel;				// 「キャンセル」ボタン
 			this.btnApply.Text = Lang.Apply;				// 「適用」ボタン
 			this.btnDone.Text = Lang.Done;					// 「完了」ボタン

@@ -1419,6 +1419,8 @@ namespace NewFileComp
 			// Position and last selection are saved on success as well as on cancel.
 			INIFile.SetINIString("LastSelectBase", "FullName", this.textBox3.Text, iniFilePath);
 			Close();
+
+			System.Windows.Forms.Application.DoEvents();
 		}
 
 		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)

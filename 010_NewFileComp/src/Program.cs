@@ -37,6 +37,10 @@ namespace NewFileComp
             Application.SetCompatibleTextRenderingDefault(false);
 
             applicationContext = new ApplicationContext(new Form2());
+            // Form2's OK handler calls DoEvents after closing the main form. Mono's DoEvents takes the quit message that
+            // the closing posted (.NET's posts it again), so once the loop is idle the quit is posted again, to a window
+            // that still exists.
+            applicationContext.ThreadExit += delegate { Application.Idle += delegate { applicationContext.MainForm = null; applicationContext.ExitThread(); }; };
             Application.Run(applicationContext);
         }
     }

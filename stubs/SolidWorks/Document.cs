@@ -525,7 +525,11 @@ namespace SldWorks
         public View IGetFirstView() { return ActiveSheet; }
         public object InsertTableAnnotation2(bool useAnchorPoint, double x, double y, int anchorType, string tableTemplate, int rows, int columns)
         {
-            return File.Exists(Norm(tableTemplate)) ? AddTable(ActiveSheetName, x, y, tableTemplate, rows, columns) : null;
+            // A template file gives the table its columns (its Columns= field); the columns argument counts only without one.
+            if (string.IsNullOrEmpty(tableTemplate)) { return AddTable(ActiveSheetName, x, y, tableTemplate, rows, columns); }
+            if (!File.Exists(Norm(tableTemplate))) { return null; }
+            string field = File.ReadAllLines(Norm(tableTemplate)).Where(l => !l.StartsWith("#")).SelectMany(l => l.Split('\t')).First(f => f.StartsWith("Columns="));
+            return AddTable(ActiveSheetName, x, y, tableTemplate, rows, int.Parse(field.Substring("Columns=".Length)));
         }
         public Sheet Sheet(string name) { return Find(name) as SheetObj; }
         internal TableObj AddTable(string sheet, double x, double y, string template, int rows, int columns)

@@ -133,6 +133,7 @@ namespace Ralvador.Tech.Tests.MoveComp
         [Fact]
         public void PointsArePickedFromAVertexOrACircleCentreInMm()
         {
+            Assert.Equal("Select", cmd.Get<Button>("btnSelectTarget").Text);
             cmd.Select("Plate-1/Vertex2");
             cmd.Click("btnSelectSource_Click");
             cmd.Select("Block-1/Edge1");
