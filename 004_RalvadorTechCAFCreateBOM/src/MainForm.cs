@@ -857,7 +857,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 tableAnnotation2.SetColumnWidth(2, bomFieldName_PART_COUNT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 2, bomFieldName_PART_COUNT.DisplayName);
 
-                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 1, "");
+                tableAnnotation2.InsertColumn((int)swTableItemInsertPosition_e.swTableItemInsertPosition_After, 2, "");
 
                 tableAnnotation2.SetColumnWidth(3, bomFieldName_COMMENT.Width, (int)swTableRowColSizeChange_e.swTableRowColChange_TableSizeCanChange);
                 tableAnnotation2.set_Text(0, 3, bomFieldName_COMMENT.DisplayName);

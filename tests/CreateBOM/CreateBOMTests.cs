@@ -74,6 +74,7 @@ namespace Ralvador.Tech.Tests.CreateBOM
 
             var total = Table(drawing, "Table2");
             Assert.Equal("0.55,0.2,0", total["Position"]);
+            Assert.Equal(new[] { "Part Number", "Part Name", "Count", "Comment" }, Row(total, 0));
             Assert.Equal(new[] { "Block", "HARDENED BLOCK", "4", "" }, Row(total, 1));
             Assert.Equal(new[] { "Plate", "BASE PLATE", "3", "" }, Row(total, 2));
 
