@@ -1174,6 +1174,7 @@ namespace RegDataComp
 			}
 			ds.Close();
 			DDB.Close();
+			errFlag = true;
 		}
 
 		/// <summary>
@@ -1255,6 +1256,7 @@ namespace RegDataComp
 			ds2.Close();
 			ds.Close();
 			DDB.Close();
+			errFlag = true;
 		}
 
 		/// <summary>

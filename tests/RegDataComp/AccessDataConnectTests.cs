@@ -38,8 +38,10 @@ namespace Ralvador.Tech.Tests.RegDataComp
         {
             bool flag = true;
             AccessDataConnect.setAccountData(db, "RB-100", "RB-100.SLDPRT", 0, @"STANDARD_BASES\M12\", 1, "Base plate 100", "BASE", "B", "1200", "2.5", ref flag);
+            Assert.True(flag);
             AccessDataConnect.setHoleData(db, "RB-100", new CadPoint[] { new CadPoint(0.01, 0.02, 0), null, new CadPoint(0.03, 0.02, 0) },
                 new CadVector[] { new CadVector(0, 0, 1), null, new CadVector(0, 0, 1) }, ref flag);
+            Assert.True(flag);
 
             string comment = "", name = "", cls = "", global = "";
             AccessDataConnect.getNoteData(db, "rb-100.sldprt", ref flag, ref comment, ref name, ref cls, ref global);
