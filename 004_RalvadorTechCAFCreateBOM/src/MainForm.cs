@@ -120,7 +120,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             string cafBomTemplateFullFileName = IniFile.CreateBOM_CAFBomTemplateFullFileName;
 
-            if (string.IsNullOrEmpty(cafBomTemplateFullFileName))
+            if (string.IsNullOrEmpty(cafBomTemplateFullFileName) || !File.Exists(cafBomTemplateFullFileName))
             {
                 MessageBox.Show(this, Lang.Message3);  //テンプレート名が設定されていない場合
                 Application.DoEvents();
@@ -287,6 +287,8 @@ namespace Ralvador.Tech.CAF.CreateBOM
             int strItemNumber = 0;
             int subItemNumber =0;
             int multipleCount = 1;
+            List<int> subLevelRows = new List<int>();
+            List<int> subLevelCounts = new List<int>();
 
             // Rows are grouped per top-level item. Each group collects the parts under one
             // numbered row. When the next numbered row starts, the finished group's counts are
@@ -330,6 +332,8 @@ namespace Ralvador.Tech.CAF.CreateBOM
                         partRows.Times = 1;
                     }
                     multipleCount = 1;
+                    subLevelRows.Clear();
+                    subLevelCounts.Clear();
                     strItemNumber++;
                     subItemNumber = 0;
                     // Item numbers are renumbered from 1 in reading order. The item number text
@@ -383,7 +387,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                         }
                     }
                     //<<-- 部品MV対応のための処理2012/7/24
-                    if (i > 0 && appName.Trim().ToUpper() == origRows[i - 1].PartName.ToUpper())
+                    if (i > 0 && origRows[i].IsSubAssembly == false && appName.Trim().ToUpper() == origRows[i - 1].PartName.ToUpper())
                     {
                         //8.0対応のためのスキップ
                         continue;
@@ -400,21 +404,23 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
                     Int32.TryParse(origRows[i].PartCount, out partRow.PartCount);
 
-                    // When PartNameWhiteSpaceLength drops below the previous row's, the multiplier
-                    // falls back to 1. multipleCount holds only the quantity of the nearest
-                    // subassembly row seen. A later subassembly row replaces it rather than
-                    // multiplying it.
-                    if (origRows[i].PartNameWhiteSpaceLength < origRows[i - 1].PartNameWhiteSpaceLength)
+                    // Subassembly rows whose PartNameWhiteSpaceLength is not below this row's are
+                    // closed. multipleCount is the product of the quantities of the subassembly
+                    // rows that still enclose this row, or 1 when there are none.
+                    while (subLevelRows.Count > 0 && origRows[i].PartNameWhiteSpaceLength <= origRows[subLevelRows[subLevelRows.Count - 1]].PartNameWhiteSpaceLength)
                     {
-                        multipleCount = 1;
+                        subLevelRows.RemoveAt(subLevelRows.Count - 1);
+                        subLevelCounts.RemoveAt(subLevelCounts.Count - 1);
                     }
+                    multipleCount = subLevelCounts.Count > 0 ? subLevelCounts[subLevelCounts.Count - 1] : 1;
                     // A subassembly row only sets the multiplier. Its own row was blanked and is
                     // dropped at the empty-part-number check. Plain parts are scaled by the
                     // current multiplier, and later by the group's Times when the group is
                     // flushed.
                     if (origRows[i].IsSubAssembly == true)
                     {
-                        multipleCount = partRow.PartCount;
+                        subLevelRows.Add(i);
+                        subLevelCounts.Add(multipleCount * partRow.PartCount);
                     }
                     else
                     {
@@ -636,6 +642,10 @@ namespace Ralvador.Tech.CAF.CreateBOM
                 this.toolStripStatusLabel.Text = this.toolStripProgressBar.Value.ToString() + " %";
                 Application.DoEvents();
             }
+
+            // Redrawing resumes before the files are written, so a file that cannot be opened
+            // does not leave it off.
+            modelView.EnableGraphicsUpdate = true;
 
             //CSV出力
             string bomCsvPath = modelDoc.GetPathName();
@@ -884,6 +894,8 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
                 }
 
+
+                modelView.EnableGraphicsUpdate = true;
 
                 //CSV出力
                 if (!string.IsNullOrEmpty(bomCsvPath))
@@ -1288,8 +1300,8 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             string partNumber = partRow.PartNumber;
 
-            // Both database files are opened without an existence check, so a missing file makes
-            // Open throw.
+            // The main database file is opened without an existence check, so a missing file makes
+            // Open throw. The user database is read only when its file exists.
             using (System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(connectString))
             {
                 connection.Open();
@@ -1464,6 +1476,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
             // The user database is read after the main one. Where a part is found in both, its
             // values overwrite those from the main database. A part found in neither keeps the
             // values it already had.
+            if (File.Exists(IniFile.CAFUserDBFullFileName))
             using (System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(connectString))
             {
                 connection.Open();

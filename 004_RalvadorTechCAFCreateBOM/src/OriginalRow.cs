@@ -7,7 +7,28 @@ namespace Ralvador.Tech.CAF.CreateBOM
     {
         public string ItemNumber = "";
 
-        public string PartName = "";
+        private string _partName = "";
+
+        private int _partNameWhiteSpaceLength;
+
+        /// <summary>
+        /// Blanking the name of a subassembly row keeps its indent.
+        /// </summary>
+        public string PartName
+        {
+            get
+            {
+                return _partName;
+            }
+            set
+            {
+                _partName = value;
+                if (value != "")
+                {
+                    _partNameWhiteSpaceLength = value.Length - value.TrimStart().Length;
+                }
+            }
+        }
 
         public string PartCount = "";
 
@@ -23,7 +44,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
         {
             get
             {
-                return PartName.Length - PartName.TrimStart().Length;
+                return _partNameWhiteSpaceLength;
             }
         }
     }

@@ -89,6 +89,24 @@ namespace Ralvador.Tech.Tests.CreateBOM
         }
 
         [Fact]
+        public void CountsTwoSubAssemblyLevelsBelowAnItemAreMultipliedByBoth()
+        {
+            // The view shows Line: one Cell, which holds two Jig, each a plate and two Unit (a plate and two blocks).
+            const string asm = "SolidWorks\tAssembly\tUnits=mm\tConfigurations=Default\tConfiguration=Default\n";
+            File.WriteAllText(Path.Combine(dir, "Line.SLDASM"), asm + "Component\tCell-1\tPath=Cell.SLDASM\tXform=1,0,0,0,1,0,0,0,1,0,0,0,1,0,0,0\n");
+            File.WriteAllText(Path.Combine(dir, "Cell.SLDASM"), asm + "Component\tJig-1\tPath=Jig.SLDASM\tXform=1,0,0,0,1,0,0,0,1,0,0,0,1,0,0,0\n"
+                + "Component\tJig-2\tPath=Jig.SLDASM\tXform=1,0,0,0,1,0,0,0,1,0.2,0,0,1,0,0,0\n");
+            File.WriteAllText(Drawing, File.ReadAllText(Drawing).Replace("Model=Jig.SLDASM", "Model=Line.SLDASM"));
+            string[] drawing;
+            Assert.Empty(Run("0.25,0.2,0", false, out drawing));
+
+            var table = Table(drawing, "Table1");
+            // The plates of the two Jig (2) and of their four Unit (4) are one row; the item keeps the sub-number the plate took.
+            Assert.Equal(new[] { "1-1", "Plate", "BASE PLATE", "6", "" }, Row(table, 1));
+            Assert.Equal(new[] { "1-3", "Block", "HARDENED BLOCK", "8", "" }, Row(table, 2));
+        }
+
+        [Fact]
         public void InsertWithoutAPointOnTheSheetAsksForOneAndChangesNothing()
         {
             string[] drawing;
