@@ -74,10 +74,10 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             string oldName = this.lstRestColumns.SelectedItem.ToString();
 
-            string[] tmpNames = new string[this.lstRestColumns.Items.Count];
+            string[] tmpNames = new string[this._bcfs.Count];
             int i;
-            for (i = 0; i < this.lstRestColumns.Items.Count; i++)
-                tmpNames[i] = this.lstRestColumns.Items[i].ToString();
+            for (i = 0; i < this._bcfs.Count; i++)
+                tmpNames[i] = this._bcfs[i].DisplayName;
 
             BomColumnFormat bcf = this._bcfs[oldName];
             using (EditColumnNameForm frm = new EditColumnNameForm(bcf, tmpNames))
@@ -196,10 +196,10 @@ namespace Ralvador.Tech.CAF.CreateBOM
 
             string oldName = this.lstColumns.SelectedItem.ToString();
 
-            string[] tmpNames = new string[this.lstColumns.Items.Count];
+            string[] tmpNames = new string[this._bcfs.Count];
             int i;
-            for (i = 0; i < this.lstColumns.Items.Count; i++)
-                tmpNames[i] = this.lstColumns.Items[i].ToString();
+            for (i = 0; i < this._bcfs.Count; i++)
+                tmpNames[i] = this._bcfs[i].DisplayName;
 
             BomColumnFormat bcf = this._bcfs[oldName];
             using (EditColumnNameForm frm = new EditColumnNameForm(bcf, tmpNames))

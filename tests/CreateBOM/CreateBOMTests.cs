@@ -189,5 +189,21 @@ namespace Ralvador.Tech.Tests.CreateBOM
             }));
             Assert.Equal(before, IniFile.CreateBOM_BomFormat);
         }
+
+        [Fact]
+        public void ANameInTheOtherListIsRefusedToo()
+        {
+            string[] before = IniFile.CreateBOM_BomFormat;
+            Assert.Equal(new[] { "该栏位名称已被使用。" }, Edit(f =>
+            {
+                Get<ListBox>(f, "lstColumns").SelectedItem = "Comment";
+                Get<Button>(f, "btnEditColumn").PerformClick();
+            }, e =>
+            {
+                Get<TextBox>(e, "txtNewName").Text = "Price";
+                return true;
+            }));
+            Assert.Equal(before, IniFile.CreateBOM_BomFormat);
+        }
     }
 }
