@@ -1918,8 +1918,8 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						}
 						else
 						{
-							// With an end condition, the marker is cleared only for "0". For "-1"
-							// and the default case, the depth is shown as read.
+							// With an end condition, the method follows the condition, and a
+							// marker depth is shown as 0.
 							switch ((string)holeParams["HoleDepthEndCond"])
 							{
 								case "-1":
@@ -1936,6 +1936,10 @@ namespace Ralvador.Tech.CAF.ChangeHole
 									this.cboNHHoleDepthMethod.SelectedIndex = 0;
 									break;
 							}
+						}
+						if (paramValue == 9999999999m)
+						{
+							paramValue = 0;
 						}
 						this.nudNHHoleDepth.Value = paramValue;
 
@@ -1969,11 +1973,10 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						{
 							paramValue = 0;
 						}
-						// A non-positive upper chamfer diameter is replaced by 90 here, in the
-						// same way as the angles.
+						// A negative upper chamfer diameter is shown as 0.
 						if (paramValue <= 0)
 						{
-							paramValue = 90m;
+							paramValue = 0m;
 						}
 						this.nudNHChamferTop.Value = paramValue;
 
@@ -1986,7 +1989,11 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						{
 							paramValue = 0;
 						}
-						// The upper chamfer angle is shown as read, with no default.
+						// A non-positive upper chamfer angle defaults to 90.
+						if (paramValue <= 0)
+						{
+							paramValue = 90m;
+						}
 						this.nudNHChamferTopAngle.Value = paramValue;
 
 						// 面取り下径
@@ -2125,12 +2132,12 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						{
 							paramValue = 0;
 						}
-						// With no hole end condition, the method is chosen from the hole diameter,
-						// not the hole depth, because paramValue still holds "Hole" at this point.
+						// With no hole end condition, the method is chosen from the hole depth.
 						this.nudTHDiameterBT.Value = paramValue;
+						decimal.TryParse(holeParams["HoleDeep"]?.ToString(), out decimal holeDeepTH);
 						if (holeParams["HoleDepthEndCond"] == null)
 						{
-							if (paramValue > 0)
+							if (holeDeepTH > 0)
 							{
 								this.cboTHDepthBT.SelectedIndex = 0;
 							}
@@ -2164,8 +2171,12 @@ namespace Ralvador.Tech.CAF.ChangeHole
 						{
 							paramValue = 0;
 						}
-						// The hole depth is read after the method is chosen and shown with no
-						// marker handling.
+						// The hole depth is read after the method is chosen, and a marker depth
+						// is shown as 0.
+						if (paramValue == 9999999999m)
+						{
+							paramValue = 0;
+						}
 						this.nudTHDepthBT.Value = paramValue;
 
 						// 穴先角度
