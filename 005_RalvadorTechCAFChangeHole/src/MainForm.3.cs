@@ -703,7 +703,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
                 conn.Open();
                 // Standard, size and comment together pick one default row. Parameters are added
                 // in that same order because the binding is positional.
-                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", holeSize ?? string.Empty);
