@@ -109,7 +109,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				// their comment.
 				string temSQLines = "SELECT * FROM PLATE_HOLE_DEFAULT WHERE STANDARD=?"
 										+ " AND HOLE_SIZE=?"
-										+ " AND COMMENT=?";
+										+ " AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand Comm = new OleDbCommand(temSQLines, tempCon);
 				// OLE DB parameters bind by position, so they must be added in the order of the
 				// "?" marks.
@@ -313,6 +313,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				{
 					min = tolList[0][1];
 					max = tolList[0][2];
+					return true;
 				}
 			}
 			return false;
