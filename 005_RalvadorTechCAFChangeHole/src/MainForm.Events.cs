@@ -135,7 +135,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				string sqlText = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE " +
 					"STANDARD=? AND " +
 					"HOLE_SIZE=? AND " +
-					"COMMENT=?";
+					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				// COMMENT is part of the lookup key together with standard and size. A size text
 				// that appears on several rows is told apart by its comment.
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
@@ -271,7 +271,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				string sqlText = "SELECT * FROM TAP_DEFAULT WHERE " +
 					"STANDARD=? AND " +
 					"HOLE_SIZE=? AND " +
-					"COMMENT=?";
+					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
 				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
@@ -477,7 +477,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				string sqlText = "SELECT * FROM HOLE_DEFAULT WHERE " +
 					"STANDARD=? AND " +
 					"HOLE_SIZE=? AND " +
-					"COMMENT=?";
+					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				// The key is the same three columns. Top and bottom chamfers and their angles come
 				// from separate columns, CHAMFER1/CHAMFER_ANGLE1 and CHAMFER2/CHAMFER_ANGLE2.
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
@@ -708,7 +708,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				string sqlText = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE " +
 					"STANDARD=? AND " +
 					"HOLE_SIZE=? AND " +
-					"COMMENT=?";
+					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
 				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
@@ -994,7 +994,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				string sqlText = "SELECT * FROM PIPE_TAP_DEFAULT WHERE " +
 					"STANDARD=? AND " +
 					"HOLE_SIZE=? AND " +
-					"COMMENT=?";
+					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
 				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);

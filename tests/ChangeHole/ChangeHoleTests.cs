@@ -55,6 +55,31 @@ namespace Ralvador.Tech.Tests.ChangeHole
         }
 
         [Fact]
+        public void ASizeWhoseCommentIsNullIsFoundToo()
+        {
+            string ini = Path.Combine(bin, "IMAOCADCAF.INI"), shipped = File.ReadAllText(ini), db = Path.Combine(dir, "RalvadorCadCafUser.mdb");
+            File.Copy(Path.Combine(bin, "RalvadorCadCafUser.mdb"), db);
+            using (var con = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + db))
+            {
+                con.Open();
+                new Mono.Data.Sqlite.SqliteCommand("UPDATE HOLE_DEFAULT SET COMMENT=NULL WHERE HOLE_SIZE='10'", con).ExecuteNonQuery();
+            }
+            File.WriteAllText(ini, shipped.Replace("UDataDir=.", "UDataDir=" + dir));
+            decimal diameter = 0;
+            try
+            {
+                Run("Hole2", f =>
+                {
+                    Get<TabControl>(f, "tabHoles").SelectedIndex = 2;
+                    Get<ComboBox>(f, "cboNHSize").SelectedItem = "10";
+                    diameter = Get<NumericUpDown>(f, "nudNHHoleDiameter").Value;
+                });
+            }
+            finally { File.WriteAllText(ini, shipped); }
+            Assert.Equal(10m, diameter);
+        }
+
+        [Fact]
         public void HoleWizardDataFillsTheTabOfItsKind()
         {
             var tapped = new List<object>();
