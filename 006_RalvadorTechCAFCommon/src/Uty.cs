@@ -99,6 +99,7 @@ namespace Ralvador.Tech.CAF.Common {
             filePath = Path.GetDirectoryName(document.FullFileName);
 
             // サブフォルダにあるファイル名
+            if (!Directory.Exists(Path.Combine(filePath, "Sub"))) { return null; }
             string[] subFiles = Directory.GetFiles(Path.Combine(filePath, "Sub"));
 
             List<string> deleteParts = new List<string>();
