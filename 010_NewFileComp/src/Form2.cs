@@ -187,6 +187,7 @@ namespace NewFileComp
 		{
 			// Selecting the same item in fileListBox1 keeps the two lists in step. Setting
 			// textBox3 then triggers the preview.
+			if (this.listBox1.SelectedItem == null) return;
 			this.fileListBox1.SelectedItem = this.listBox1.SelectedItem.ToString();
 			this.textBox3.Text = this.fileListBox1.Path + "\\" + this.fileListBox1.SelectedItem.ToString();
 		}

@@ -39,9 +39,11 @@ namespace NewFileComp
             applicationContext = new ApplicationContext(new Form2());
             // Form2's OK handler calls DoEvents after closing the main form. Mono's DoEvents takes the quit message that
             // the closing posted (.NET's posts it again), so once the loop is idle the quit is posted again, to a window
-            // that still exists.
-            applicationContext.ThreadExit += delegate { Application.Idle += delegate { applicationContext.MainForm = null; applicationContext.ExitThread(); }; };
+            // that still exists. The handler goes when the loop has ended, so that a later run in the same process keeps its loop.
+            EventHandler exitAgain = delegate { applicationContext.MainForm = null; applicationContext.ExitThread(); };
+            applicationContext.ThreadExit += delegate { Application.Idle -= exitAgain; Application.Idle += exitAgain; };
             Application.Run(applicationContext);
+            Application.Idle -= exitAgain;
         }
     }
 }

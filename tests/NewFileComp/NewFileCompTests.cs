@@ -74,6 +74,21 @@ namespace Ralvador.Tech.Tests.NewFileComp
         }
 
         [Fact]
+        public void AnotherFolderAfterTheBaseIsShownListsItsFiles()
+        {
+            string[] listed = null;
+            Dialogs.Run(() => typeof(Form2).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "A300" } }), form =>
+            {
+                if (!(form is Form2)) return DialogResult.OK;
+                if (NewFileGlobal.selectMode != 3) Call(form, "Form2_Activated");
+                Get<Microsoft.VisualBasic.Compatibility.VB6.FileListBox>(form, "fileListBox1").Path = Path.Combine(dir, "Library", "Special_Bases", "M16");
+                listed = Get<ListBox>(form, "listBox1").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(new[] { "SPECIAL-M16.SLDPRT" }, listed);
+        }
+
+        [Fact]
         public void OkWithoutABaseOnlyTellsToSelectOne()
         {
             NewFileGlobal.assyFullPath = Path.Combine(dir, "Assemblies", "A200");
