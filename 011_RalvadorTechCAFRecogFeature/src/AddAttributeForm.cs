@@ -45,6 +45,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 		private System.Windows.Forms.GroupBox grpProgress;
         private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.Button btnCancel;
+        private bool cancelRequested;
 
 		// メモ : 以下のプロシージャはWindows フォーム デザイナで必要です。
 		// 修正には、Windows フォーム デザイナを使用してください。 
@@ -163,7 +164,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             // Maximum counts all features, holes or not. With zero features the loop does nothing
             // and the method goes straight to the rebuild.
             this.progressBar1.Maximum = features.Length;
-            for (int i = 0; i < features.Length; i++)
+            for (int i = 0; i < features.Length && !cancelRequested; i++)
             {
                 // Non-hole features still advance the bar, so every feature adds at most one step
                 // towards Maximum.
@@ -1743,7 +1744,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             var pltChamDwn = 0.0;
 							if (dwnChamDia > 0)
 							{
-								pltChamDwn = (dwnChamDia - plateTypeMemb_plateDia) * 0.5;
+								pltChamDwn = dwnChamDia;
 							}
 							attrib.AddParam("ChamferDown", CadUty.MmString(pltChamDwn));
                             attrib.AddParam("ChamferAngDown", CadUty.DegreeString(dwnChamAng));
@@ -1832,6 +1833,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					this.progressBar1.Value += 1; Application.DoEvents();
 				}
             }
+			if (cancelRequested) return;
 			// Holes without a sketch never advanced the bar, so it is set to full here whatever
 			// count was reached.
 			this.progressBar1.Value = this.progressBar1.Maximum;
@@ -2028,8 +2030,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					{
 						desc.TapDepth = val31.ToString();
 					}
-					// For TAP this subtracts the drilled hole diameter, while the stored upper
-					// chamfer diameter was built on the tap diameter.
+					// For TAP this subtracts the drilled hole diameter, on which TapParamForm has
+					// stored the upper chamfer diameter.
 					var val32 = CadMath.Val(holeParams.UpperChamferDiameter - holeParams.Diameter) / 2 * 1000;
 					if (val32 < 0) val32 = 0;
 					desc.Chamfer = val32.ToString();
@@ -2057,6 +2059,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
+			cancelRequested = true;
 			this.Close();
 		}
 	}
