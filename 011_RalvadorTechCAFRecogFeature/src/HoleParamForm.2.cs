@@ -100,8 +100,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 conn.Open();
                 // A standard and size can repeat with different comments, so the comment is part
                 // of the key that picks one row; a null comment was stored as an empty string, so
-                // such rows only match when the column holds an empty string rather than NULL.
-                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                // a NULL column is compared here as an empty string.
+                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", holesize ?? string.Empty);
@@ -476,7 +476,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             using (OleDbConnection conn = new OleDbConnection(strConn))
             {
                 conn.Open();
-                string sql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string sql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", holesize ?? string.Empty);
@@ -608,7 +608,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             using (OleDbConnection conn = new OleDbConnection(strConn))
             {
                 conn.Open();
-                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string sql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", holesize ?? string.Empty);
@@ -835,7 +835,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 conn.Open();
                 // Unlike the threaded tables, the plain hole row supplies separate top and bottom
                 // chamfers and their angles.
-                string sql = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string sql = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", holesize ?? string.Empty);
