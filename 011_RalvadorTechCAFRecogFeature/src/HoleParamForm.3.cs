@@ -40,7 +40,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			using(OleDbConnection conn = new OleDbConnection(conStr))
 			{
 				conn.Open();
-				string query = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+				string query = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(query, conn);
 				cmd.Parameters.AddWithValue("STANDARD", sStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("HOLE_SIZE", sHoleSize ?? string.Empty);
@@ -324,7 +324,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			using(OleDbConnection conn = new OleDbConnection(conStr))
 			{
 				conn.Open();
-				string query = "SELECT * FROM PIPE_TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+				string query = "SELECT * FROM PIPE_TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(query, conn);
 				cmd.Parameters.AddWithValue("STANDARD", sStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("HOLE_SIZE", sHoleSize ?? string.Empty);
@@ -487,7 +487,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 			using(OleDbConnection conn = new OleDbConnection(conStr))
 			{
 				conn.Open();
-				string query = "SELECT * FROM PLATE_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+				string query = "SELECT * FROM PLATE_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(query, conn);
 				cmd.Parameters.AddWithValue("STANDARD", sStandard ?? string.Empty);
 				cmd.Parameters.AddWithValue("HOLE_SIZE", sHoleSize ?? string.Empty);
