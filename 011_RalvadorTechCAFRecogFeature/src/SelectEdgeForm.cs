@@ -301,6 +301,14 @@ namespace Ralvador.Tech.CAF.RecogFeature
             cadEdge.GetCircleParams(ref cadPoint, ref cadVector, ref num2);
             // GetCircleParams yields a radius, so it is doubled. A radius of 2.5 gives a diameter
             // of 5.0.
+            if (this.txtSelEdgeDiameter.Text != CadUty.MmString(num2 * 2.0))
+            {
+                this.lstTargetEdges.Items.Clear();
+                this._faceSpecified = false;
+                AppGlobal.SelectedFace = null;
+                AppGlobal.TargetEdgeList = new TargetEdgeList();
+                this.txtSelectFace.Text = string.Empty;
+            }
             this.txtSelEdgeDiameter.Text = CadUty.MmString(num2 * 2.0);
             AppGlobal.SelectedEdge = cadEdge;
             AppGlobal.EdgeDiameter = num2 * 2.0;
