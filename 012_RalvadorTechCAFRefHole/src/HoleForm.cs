@@ -564,6 +564,13 @@ namespace Ralvador.Tech.CAF.RefHole
             //穴
             SetupTabPageNormalHole();
 
+            // With no matching component there is no stored input to restore, so the tabs keep
+            // their setup defaults.
+            if (_refComp == null)
+            {
+                return;
+            }
+
 
             //通常ｺﾝﾎﾟｰﾈﾝﾄ参照穴ｺﾏﾝﾄﾞが実行されたときにﾊﾟﾗﾒｰﾀが設定されていないとき
             if (!_refComp.InputParamFilled)
@@ -1150,7 +1157,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 conn.Open();
                 // The row is picked by standard, size and the comment paired with the chosen item.
                 // With no match, all four values stay 0.
-                string commandText = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string commandText = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(commandText, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", tapSize ?? string.Empty);
@@ -1700,14 +1707,13 @@ namespace Ralvador.Tech.CAF.RefHole
                 }
                 else
                 {
-                    // No row lies below value, so the first row's limits are used. The loop then
-                    // ends and the method returns false even though min and max were set. The
-                    // callers ignore the return value and show these limits. Example: with TO_VAL
-                    // 3, 6 and 10, value 2 gets the limits of the row with 3.
+                    // No row lies below value, so the first row's limits are used. Example: with
+                    // TO_VAL 3, 6 and 10, value 2 gets the limits of the row with 3.
                     if (i == 0)
                     {
                         min = table[0][1];
                         max = table[0][2];
+                        return true;
                     }
                 }
             }
@@ -1826,7 +1832,7 @@ namespace Ralvador.Tech.CAF.RefHole
                 // Unlike the counterbore table, each chamfer has its own size and angle here. With
                 // no matching row, all five values stay 0, which also sets both chamfer angles to
                 // 0.
-                string commandText = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string commandText = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand(commandText, conn);
                 cmd.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
                 cmd.Parameters.AddWithValue("@HOLE_SIZE", tapSize ?? string.Empty);
