@@ -195,7 +195,7 @@ namespace Ralvador.Tech.CAF.RefHole
 
             Int32 depthMethod2 = param.DepthMethod;
 
-            if (depthMethod2 == 0 && param.ThreadDepth > 0m && param.ThreadDepthMethod == 0 && param.Depth < 0m)
+            if (depthMethod2 == 0 && param.ThreadDepth > 0m && param.ThreadDepthMethod == 0 && param.Depth <= 0m)
             {
                 MessageBox.Show(this, Lang.Message15, "RALVADOR CAD.CAF");
                 Application.DoEvents();
@@ -409,7 +409,7 @@ namespace Ralvador.Tech.CAF.RefHole
             this.pnlTH2.BackgroundImage = bitmap;
 
             // Parameters already saved for the component take priority over the database defaults.
-            if (this._refComp.InputParam == null)
+            if (this._refComp == null || this._refComp.InputParam == null)
             {
                 this.DisplayParametersByStandardAndHoleSize(standard, this._tapSize);
             }
@@ -680,7 +680,7 @@ namespace Ralvador.Tech.CAF.RefHole
             {
                 cn.Open();
 
-                string queryString = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string queryString = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 
                 System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(queryString, cn);
                 command.Parameters.AddWithValue("@STANDARD", standard ?? string.Empty);
