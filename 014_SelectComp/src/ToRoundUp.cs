@@ -29,7 +29,7 @@ namespace SelectComp
                 else
                 {
                     //消除数值长度的误差问题
-                    b = Math.Floor(dValue * c - 0.5) / c + 1;
+                    b = (Math.Floor(dValue * c - 0.5) + 1) / c;
                     return b;
                 }
             }
@@ -43,10 +43,10 @@ namespace SelectComp
                     return b;
                 }
                 else if (a == 0)
-                { return 0; }
+                { return dValue; }
                 else
                 {
-                    b = Math.Ceiling(dValue * c + 0.5) / c;
+                    b = (Math.Ceiling(dValue * c + 0.5) - 1) / c;
                     return b;
                 }
             }
