@@ -181,15 +181,15 @@ namespace Ralvador.Tech.MW
 			{
 				aSD = aSC.Open(assemblyFullFileName);
 			}
-			catch { return null; }
+			catch { aSC.Close(); return null; }
 
 			Inventor.ApprenticeServerDocuments document = null;
 			try
 			{
 				document = aSD.AllReferencedDocuments;
 			}
-			catch { return null; }
-			if (document.Count == 0) { return null; }
+			catch { aSD.Close(); aSC.Close(); return null; }
+			if (document.Count == 0) { aSD.Close(); aSC.Close(); return null; }
 
 			List<String> allPartFileList = new List<String>();
 			for(int i = 1 ; i <= document.Count ; i++)
@@ -197,6 +197,8 @@ namespace Ralvador.Tech.MW
 				allPartFileList.Add(document[i].FullFileName);
 			}
 
+			aSD.Close();
+			aSC.Close();
 			return allPartFileList.ToArray();
 		}
 
@@ -240,6 +242,8 @@ namespace Ralvador.Tech.MW
 			Inventor.FileSaveAs fileSaveAs = aSC.FileSaveAs;
 			fileSaveAs.AddFileToSave(aSD, parentFullFileName);
 			fileSaveAs.ExecuteSave();
+			aSD.Close();
+			aSC.Close();
 		}
 
 		public Boolean IsPartFileName(String fileName)

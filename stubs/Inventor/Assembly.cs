@@ -266,12 +266,15 @@ namespace Inventor
 		private Application app = new Application(null, false);
 		public ApprenticeServerDocument Open(string FullFileName) { return new ApprenticeServerDocument { Doc = app.Load(FullFileName) }; }
 		public FileSaveAs FileSaveAs { get { return new FileSaveAs(); } }
+		/// <summary>Closes every document it opened.</summary>
+		public void Close() { app.Docs.Clear(); }
 	}
 
 	public class ApprenticeServerDocument
 	{
 		internal Document Doc;
 		public string FullFileName { get { return Doc.Path; } }
+		public void Close() { Doc.Close(true); }
 		/// <summary>Every document it refers to, directly or through sub-assemblies, once each.</summary>
 		public ApprenticeServerDocuments AllReferencedDocuments
 		{
