@@ -753,8 +753,8 @@ namespace Ralvador.Tech.MW
 		{
 			get
 			{
-				// Reads _occurence without checking _inAssembly, so a document wrapper fails here.
-				if (this._occurence.IsiAssemblyMember == true)
+				// A document wrapper has no occurrence and is treated as a non-member.
+				if (this._inAssembly && this._occurence.IsiAssemblyMember == true)
 				{
 					System.Object objAssemblyComponentDef;
 					Inventor.iAssemblyMember objiAsyMember = null;
