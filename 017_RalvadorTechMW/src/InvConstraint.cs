@@ -230,9 +230,8 @@ namespace Ralvador.Tech.MW
         /// </summary>
         public void Delete()
         {
-            // This cast takes the BraraTiaSketch wrapper returned by Sketch. The value is unused, but
-            // the cast still runs before the delete, so any exception it raises stops the delete.
-            Sketch sk = (Sketch)this.Sketch;
+            // The parent of the constraint is read as an Inventor Sketch. The value is unused.
+            Sketch sk = this._gConstraint.Parent as Sketch;
 
             this._gConstraint.Delete();
         }
