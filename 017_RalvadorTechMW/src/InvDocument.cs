@@ -55,7 +55,7 @@ namespace Ralvador.Tech.MW
                             FullDocumentName;
                     }
                 }
-                else
+                else if (this._doc.DocumentType == DocumentTypeEnum.kPartDocumentObject)
                 {
                     PartComponentDefinition componentDefinition =
                         ((PartDocument)this._doc).ComponentDefinition;
@@ -1149,13 +1149,19 @@ namespace Ralvador.Tech.MW
         }
 
         /// <summary>
-        /// Dialogs are suppressed during the save. Nothing resets SilentOperation if Save throws.
+        /// Dialogs are suppressed during the save. SilentOperation is reset even if Save throws.
         /// </summary>
         public void Save()
         {
             this._doc.Parent.SilentOperation = true;
-            this._doc.Save();
-            this._doc.Parent.SilentOperation = false;
+            try
+            {
+                this._doc.Save();
+            }
+            finally
+            {
+                this._doc.Parent.SilentOperation = false;
+            }
         }
 
         /// <summary>
@@ -1195,8 +1201,14 @@ namespace Ralvador.Tech.MW
                 // save as call
 
                 this._doc.Parent.SilentOperation = true;
-                this._doc.SaveAs(fullFileName, isDerivedFile);
-                this._doc.Parent.SilentOperation = false;
+                try
+                {
+                    this._doc.SaveAs(fullFileName, isDerivedFile);
+                }
+                finally
+                {
+                    this._doc.Parent.SilentOperation = false;
+                }
                 success = true;
             }
             catch (Exception)
@@ -1646,10 +1658,12 @@ namespace Ralvador.Tech.MW
                 }
             }
 
-            // The result of AddFaceToList is ignored, so reaching a face that is already listed
-            // does not stop the walk; the only stops are a missing face, a missing edge or a
-            // planar face turned the other way.
-            this.AddFaceToList(otherFace);
+            // Reaching a face that is already listed stops the walk, as do a missing face, a
+            // missing edge or a planar face turned the other way.
+            if (!this.AddFaceToList(otherFace))
+            {
+                return;
+            }
 
             Inventor.Edge otherEdge = this.GetOtherEdge(otherFace, edge);
             if (otherEdge == null)
@@ -1657,8 +1671,8 @@ namespace Ralvador.Tech.MW
                 return;
             }
 
-            // The recursion depth grows with the number of faces crossed, and nothing here limits
-            // it.
+            // The recursion depth grows with the number of faces crossed, and each face is
+            // crossed at most once.
             this.TraverseFaces(otherEdge, otherFace);
         }
 
