@@ -132,7 +132,7 @@ namespace Ralvador.Tech.MW
                 {
                     case SurfaceTypeEnum.kPlaneSurface: return CadConst.FaceType.Plane;
                     case SurfaceTypeEnum.kCylinderSurface: return CadConst.FaceType.Cylinder;
-                    case SurfaceTypeEnum.kSphereSurface: return CadConst.FaceType.Corn;
+                    case SurfaceTypeEnum.kConeSurface: return CadConst.FaceType.Corn;
                     default: return CadConst.FaceType.Other;
                 }
             }
