@@ -296,8 +296,13 @@ namespace Ralvador.Tech.MW {
 
             // Only the set named IMAOATTRIBUTESET is read, and no attributes returns null, not an
             // empty array. Indexing a set name that does not exist may throw instead of returning
-            // null, since AddAttribute guards the same lookup with try/catch.
-            Inventor.AttributeSet attrSet = _partFeature.AttributeSets["IMAOATTRIBUTESET"];
+            // null, so the lookup is guarded with try/catch as in AddAttribute.
+            Inventor.AttributeSet attrSet = null;
+            try {
+                attrSet = _partFeature.AttributeSets["IMAOATTRIBUTESET"];
+            }
+            catch {
+            }
             if (attrSet == null) {
                 return null;
             }
@@ -405,9 +410,9 @@ namespace Ralvador.Tech.MW {
                 throw new System.Exception("This is not hole feature.");
             }
 
-            // SetEndOfPart(false) moves the end-of-part marker just before this feature, which
+            // SetEndOfPart(true) moves the end-of-part marker just before this feature, which
             // rolls the model back to before the hole. The sketch is then read in that state.
-            _partFeature.SetEndOfPart(false);
+            _partFeature.SetEndOfPart(true);
 
             BraraTiaSketch sketch = this.Sketch;
 
@@ -741,50 +746,51 @@ namespace Ralvador.Tech.MW {
                     dVal = InvUty.CentimeterToMeter(dVal);
                     table.Add("BoreDeep", CadUty.MmString(dVal));
 
-                    // tmptap is dereferenced here without a null check, so a non-HoleTapInfo tap
-                    // reaches this line as null.
-                    string[] tmpArray = tmptap.ThreadDesignation.Split(new char[] { 'x' },
-                        StringSplitOptions.RemoveEmptyEntries);
+                    // The thread values are read only from a HoleTapInfo; a tapered tap leaves them out.
+                    if (tmptap != null) {
+                        string[] tmpArray = tmptap.ThreadDesignation.Split(new char[] { 'x' },
+                            StringSplitOptions.RemoveEmptyEntries);
 
-                    table.Add("TapSize", tmpArray[0]);
+                        table.Add("TapSize", tmpArray[0]);
 
-                    dVal = Convert.ToDouble(tmptap.MajorDiameterMin);
-                    if (!tmptap.Metric) {
-                        dVal *= 25.4;
-                    }
+                        dVal = Convert.ToDouble(tmptap.MajorDiameterMin);
+                        if (!tmptap.Metric) {
+                            dVal *= 25.4;
+                        }
 
-                    dVal = dVal / 10.0;
-                    dVal = InvUty.CentimeterToMeter(dVal);
-                    table.Add("TapDia", CadUty.MmString(dVal));
-
-                    dVal = tmptap.Pitch;
-                    if (!tmptap.Metric) {
-                        dVal *= 25.4;
-                    }
-
-                    dVal = dVal / 10.0;
-                    dVal = InvUty.CentimeterToMeter(dVal);
-                    table.Add("TapPitch", CadUty.MmString(dVal));
-
-                    if (tmptap.FullTapDepth) {
-                        table.Add("TapDepthEndCond", "0");
-                        table.Add("TapDeep", "9999999999");
-                    }
-                    else {
-                        table.Add("TapDepthEndCond", "1");
-                        dVal = tmptap.ThreadDepth.Value;
+                        dVal = dVal / 10.0;
                         dVal = InvUty.CentimeterToMeter(dVal);
-                        table.Add("TapDeep", CadUty.MmString(dVal));
-                    }
+                        table.Add("TapDia", CadUty.MmString(dVal));
 
-                    dVal = (double)tmptap.TapDrillDiameter;
-                    if (!tmptap.Metric) {
-                        dVal *= 25.4;
-                    }
+                        dVal = tmptap.Pitch;
+                        if (!tmptap.Metric) {
+                            dVal *= 25.4;
+                        }
 
-                    dVal = dVal / 10.0;
-                    dVal = InvUty.CentimeterToMeter(dVal);
-                    table.Add("Hole", CadUty.MmString(dVal));
+                        dVal = dVal / 10.0;
+                        dVal = InvUty.CentimeterToMeter(dVal);
+                        table.Add("TapPitch", CadUty.MmString(dVal));
+
+                        if (tmptap.FullTapDepth) {
+                            table.Add("TapDepthEndCond", "0");
+                            table.Add("TapDeep", "9999999999");
+                        }
+                        else {
+                            table.Add("TapDepthEndCond", "1");
+                            dVal = tmptap.ThreadDepth.Value;
+                            dVal = InvUty.CentimeterToMeter(dVal);
+                            table.Add("TapDeep", CadUty.MmString(dVal));
+                        }
+
+                        dVal = (double)tmptap.TapDrillDiameter;
+                        if (!tmptap.Metric) {
+                            dVal *= 25.4;
+                        }
+
+                        dVal = dVal / 10.0;
+                        dVal = InvUty.CentimeterToMeter(dVal);
+                        table.Add("Hole", CadUty.MmString(dVal));
+                    }
 
                     if (hole.ExtentType == Inventor.PartFeatureExtentEnum.kDistanceExtent) {
                         table.Add("HoleDepthEndCond", "1");
@@ -868,8 +874,7 @@ namespace Ralvador.Tech.MW {
 
             // Only the first attribute and the name of its first parameter are read. That name
             // ("Hole", "Tap", "CBore", "PipeHole", ...) selects which group of keys is parsed
-            // below. A name outside the cases leaves every value at its default before the
-            // rebuild.
+            // below. A name outside the cases returns without a rebuild.
             BraraTiaAttributeParam[] attrParams = attributes[0].GetParams();
 
             string attrName = attrParams[0].Name;
@@ -2399,11 +2404,17 @@ namespace Ralvador.Tech.MW {
                 }
                 inuki = d / 1000.0;
                 break;
+
+            default:
+                return;
             }
 
             // Read the sketch before deleting the feature, because Sketch goes through
             // _partFeature and the old feature is gone once Delete has run.
             BraraTiaSketch locSketch2 = Sketch;
+            if (locSketch2 == null) {
+                return;
+            }
 
             this.Delete(false);
             // The hole is rebuilt on the sketch fetched before the delete. Delete(false) passes

@@ -89,5 +89,23 @@ namespace Ralvador.Tech.Tests.Inventor
             Assert.Equal("10", hole.GetAttributeByName("IMAOATTRIBUTESET").GetParamValueByName("HoleDia"));
             part.Close();
         }
+
+        [Fact]
+        public void UpdateLeavesAHoleWhoseAttributeIsNoHoleKind()
+        {
+            string file = Path.Combine(dir, "InvDrilled.ipt");
+            File.WriteAllLines(file, new[]
+            {
+                "Document\t\tUnits=mm", "Sketch\tSketch1\tOrigin=0,0,1\tXAxis=1,0,0\tYAxis=0,1,0",
+                "SketchPoint\tSketchPoint1\tSketch=Sketch1\tPoint=2,3\tHoleCenter=True",
+                "Feature\tHole1\tType=Hole\tHoleType=Drilled\tDiameter=1\tSketch=Sketch1",
+            });
+            BraraTiaDocument part = Start().OpenDocument(file);
+            BraraTiaFeature hole = part.GetFeatures().Single();
+            hole.AddAttribute("Tag").AddParam("Size", "M6");
+            hole.Update();
+            Assert.Equal("10", part.GetFeatures().Single().GetHoleParams()["HoleDia"]);
+            part.Close();
+        }
     }
 }
