@@ -90,10 +90,9 @@ namespace Ralvador.Tech.MW
             const Inventor.ArrowheadTypeEnum noArrowhead = (Inventor.ArrowheadTypeEnum)71948;
             const Inventor.ArrowheadTypeEnum openArrowhead = (Inventor.ArrowheadTypeEnum)71938;
 
-            // This overload places the note on the document's active sheet, which may not be this
-            // sheet.
+            // This overload places the note on this sheet.
             Inventor.DrawingDocument doc = _document as Inventor.DrawingDocument;
-            Inventor.Sheet s = doc.ActiveSheet;
+            Inventor.Sheet s = _sheet;
             Inventor.Application app = doc.Parent;
             Inventor.TransientGeometry tg = app.TransientGeometry;
 
