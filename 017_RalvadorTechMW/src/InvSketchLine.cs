@@ -192,9 +192,10 @@ namespace Ralvador.Tech.MW
 			origin.X = InvUty.MeterToCentimeter(tmporigin.X);
 			origin.Y = InvUty.MeterToCentimeter(tmporigin.Y);
 			origin.Z = InvUty.MeterToCentimeter(tmporigin.Z);
-			// Type checks below read _sketchEntity, which is set only for 2D lines.
+			// Type checks below read the entity field that matches _is3D.
 			if (CurveType!=CadConst.CurveType.Circle) return false;
-			if (_sketchEntity.Type==Inventor.ObjectTypeEnum.kSketchArcObject)
+			if (_is3D ? _sketchEntity3D.Type==Inventor.ObjectTypeEnum.kSketchArc3DObject
+					: _sketchEntity.Type==Inventor.ObjectTypeEnum.kSketchArcObject)
 			{
 				if (!_is3D)
 				{
@@ -244,7 +245,8 @@ namespace Ralvador.Tech.MW
 					return true;
 				}
 			}
-			else if (_sketchEntity.Type==Inventor.ObjectTypeEnum.kSketchCircleObject)
+			else if (_is3D ? _sketchEntity3D.Type==Inventor.ObjectTypeEnum.kSketchCircle3DObject
+					: _sketchEntity.Type==Inventor.ObjectTypeEnum.kSketchCircleObject)
 			{
 				if (_is3D)
 				{
@@ -327,24 +329,26 @@ namespace Ralvador.Tech.MW
 			InvSketch iSketch = null;
 			if (_is3D)
 			{
-				iSketch = (InvSketch)_sketch3D;
+				iSketch = new InvSketch(_sketch3D, _document);
 				Inventor.GeometricConstraints3D s3dc = _sketch3D.GeometricConstraints3D;
 			}
 			else
-				iSketch = (InvSketch)_sketch;
+				iSketch = new InvSketch(_sketch, _document);
 			// The sketch is put into edit mode before anything is selected or constrained.
 			iSketch.DoEdit();
 
-			// This line is selected first and cadObject second; the document selection set is then
-			// cast to a sketch entity to act as the first constraint operand.
+			// This line is selected first and cadObject second; this line's own sketch entity then
+			// acts as the first constraint operand.
 			Selected = true;
 			if (cadObject!=null)
 				CadUty.SelectObject(cadObject);
 
 			if (_is3D == false)
 			{
-				Inventor.SketchEntity tmpObject = (Inventor.SketchEntity)_document.SelectSet;
-				Inventor.SketchEntity sehObj = (Inventor.SketchEntity)cadObject;
+				Inventor.SketchEntity tmpObject = _sketchEntity;
+				Inventor.SketchEntity sehObj = cadObject is InvSketchLine
+					? ((InvSketchLine)cadObject)._sketchEntity : cadObject is InvSketchPoint
+					? (Inventor.SketchEntity)((InvSketchPoint)cadObject)._sketchPoint : (Inventor.SketchEntity)cadObject;
 				Inventor.GeometricConstraints sGC = _sketch.GeometricConstraints;
 				switch (type)
 				{
@@ -364,8 +368,8 @@ namespace Ralvador.Tech.MW
 						sGC.AddHorizontal(tmpObject, false);
 						break;
 					case CadConst.ConstraintType.Parallel:
-						// Parallel is sent to the same call as Horizontal.
-						sGC.AddHorizontal(tmpObject, false);
+						// Parallel uses cadObject as the second line.
+						sGC.AddParallel(tmpObject, sehObj, false, false);
 						break;
 					case CadConst.ConstraintType.Vertical:
 						sGC.AddVertical(tmpObject, false);
@@ -382,8 +386,8 @@ namespace Ralvador.Tech.MW
 			}
 			else
 			{
-				Inventor.SketchEntity3D obj = (Inventor.SketchEntity3D)_document.SelectSet;
-				iSketch = (InvSketch)_sketch3D;
+				Inventor.SketchEntity3D obj = _sketchEntity3D;
+				iSketch = new InvSketch(_sketch3D, _document);
 				object tmpObject = obj;
 				Inventor.GeometricConstraints3D s3dc = _sketch3D.GeometricConstraints3D;
 				// In 3D only Colinear and Fixed add a constraint; every other type does nothing.
@@ -392,7 +396,8 @@ namespace Ralvador.Tech.MW
 					case CadConst.ConstraintType.Coincident:
 						break;
 					case CadConst.ConstraintType.Colinear:
-						s3dc.AddCollinear(tmpObject, cadObject, false, false);
+						s3dc.AddCollinear(tmpObject, cadObject is InvSketchLine
+							? (object)((InvSketchLine)cadObject)._sketchEntity3D : cadObject, false, false);
 						break;
 					case CadConst.ConstraintType.Concentric:
 						break;
@@ -414,6 +419,8 @@ namespace Ralvador.Tech.MW
 				BraraTiaSketchPoint[] myPoints = GetSketchPoints();
 				BraraTiaSketchPoint[] otherPoints = line.GetSketchPoints();
 				// Endpoint order is ignored, so a line matches the same line drawn in reverse.
+				if (myPoints == null || otherPoints == null)
+					return false;
 				ret =	(myPoints[0].Equals(otherPoints[0]) &&
 						 myPoints[1].Equals(otherPoints[1])) ||
 						(myPoints[0].Equals(otherPoints[1]) &&

@@ -226,6 +226,7 @@ namespace Inventor
 		public object AddConcentric(object EntityOne, object EntityTwo) { return Add("Concentric", EntityOne, EntityTwo); }
 		public object AddGround(object Entity) { return Add("Fix", Entity); }
 		public object AddHorizontal(object Entity, bool a) { return Add("Horizontal", Entity); }
+		public object AddParallel(object LineOne, object LineTwo, bool a, bool b) { return Add("Parallel", LineOne, LineTwo); }
 		public object AddVertical(object Entity, bool a) { return Add("Vertical", Entity); }
 	}
 
