@@ -824,7 +824,8 @@ namespace Ralvador.Tech.MW
 		{
 			get
 			{
-				return _component.ReferencedConfiguration;
+				// A document wrapper has no component and is treated as a non-member.
+				return _inAssembly ? _component.ReferencedConfiguration : "";
 			}
 			set
 			{
@@ -844,7 +845,7 @@ namespace Ralvador.Tech.MW
 			{
 				Array bodies = (Array)_component.GetBodies2(
 					(int)swconst.swBodyType_e.swSolidBody);
-				for (int i = 0; i < bodies.Length; i++)
+				for (int i = 0; bodies != null && i < bodies.Length; i++)
 				{
 					list.Add((Sw.Body2)bodies.GetValue(i));
 				}
@@ -853,7 +854,7 @@ namespace Ralvador.Tech.MW
 			{
 				Array bodies = (Array)((Sw.PartDoc)_doc.GetSwModelDoc()).GetBodies(
 					(int)swconst.swBodyType_e.swSolidBody);
-				for (int i = 0; i < bodies.Length; i++)
+				for (int i = 0; bodies != null && i < bodies.Length; i++)
 				{
 					list.Add((Sw.Body2)bodies.GetValue(i));
 				}
@@ -867,7 +868,7 @@ namespace Ralvador.Tech.MW
 				{
 					Array bodies = (Array)component.GetSwComponent2().GetBodies2(
 						(int)swconst.swBodyType_e.swSolidBody);
-					for (int i = 0; i < bodies.Length; i++)
+					for (int i = 0; bodies != null && i < bodies.Length; i++)
 					{
 						list.Add((Sw.Body2)bodies.GetValue(i));
 					}
