@@ -144,10 +144,8 @@ namespace Ralvador.Tech.MW {
 						//原点である点は正常に取れない
 						SketchPoint sp;
 						sp = sEnts[0] as SketchPoint;
-						if (sp != null) {
-							if (sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
-								attaches[0] = sEnts[0];
-							}
+						if (sp != null && sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
+							attaches[0] = sEnts[0];
 						} else {
 							sp = sEnts[1] as SketchPoint;
 							if (sp != null && sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
@@ -160,10 +158,8 @@ namespace Ralvador.Tech.MW {
 						//原点である点は正常に取れない
 						SketchPoint sp;
 						sp = sEnts[0] as SketchPoint;
-						if (sp != null) {
-							if (sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
-								attaches[1] = sEnts[0];
-							}
+						if (sp != null && sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
+							attaches[1] = sEnts[0];
 						} else {
 							sp = sEnts[1] as SketchPoint;
 							if (sp != null && sp.X == 0 && sp.Y == 0 && sp.Z == 0) {
@@ -206,8 +202,8 @@ namespace Ralvador.Tech.MW {
 		}
 
 		/// <summary>
-		/// Only faces and sketch points are compared by identity; any other pair of the same kind
-		/// counts as equal.
+		/// Entities of a handled kind are compared by identity; two entities of no handled kind
+		/// count as equal.
 		/// </summary>
 		private bool EqualEntities(object entity1, object entity2) {
 			int type1 = GetEntityType(entity1);
@@ -225,7 +221,8 @@ namespace Ralvador.Tech.MW {
 				SldWorks.SketchPoint pt2 = entity2 as SldWorks.SketchPoint; 
 				return pt1.Equals(pt2);
 			}
-			return true;
+			if (type1 == -1) return true;
+			return entity1.Equals(entity2);
 		}
 
 		/// <summary>
