@@ -716,8 +716,8 @@ namespace Ralvador.Tech.MW
                     SldWorks.Face2 f2 = faces.GetValue(1) as SldWorks.Face2;
 
                     // Non-planar neighbours such as cylindrical walls are always kept. Planar ones
-                    // are kept only if parallel to the source face (cos of ±1 with exact float
-                    // equality) and not facing exactly against it.
+                    // are kept only if parallel to the source face (cos of ±1 within a small
+                    // tolerance) and not facing against it.
                     if (!f1.IsSame(sourceFace))
                     {
                         SldWorks.Surface srfc = f1.IGetSurface();
@@ -726,10 +726,10 @@ namespace Ralvador.Tech.MW
                         else
                         {
                             double[] nv = f1.Normal as double[];
-                            if (!(nv[0] == -normal.X && nv[1] == -normal.Y && nv[2] == -normal.Z))
+                            if (!(Math.Abs(nv[0] + normal.X) < 1e-6 && Math.Abs(nv[1] + normal.Y) < 1e-6 && Math.Abs(nv[2] + normal.Z) < 1e-6))
                             { // incude contrary face
                                 double cos = normal.X * nv[0] + normal.Y * nv[1] + normal.Z * nv[2];
-                                if (cos == 1 || cos == -1)
+                                if (Math.Abs(Math.Abs(cos) - 1) < 1e-6)
                                     targets.Add(f1);
                             }
                         }
@@ -743,10 +743,10 @@ namespace Ralvador.Tech.MW
                         else
                         {
                             double[] nv = f2.Normal as double[];
-                            if (!(nv[0] == -normal.X && nv[1] == -normal.Y && nv[2] == -normal.Z))
+                            if (!(Math.Abs(nv[0] + normal.X) < 1e-6 && Math.Abs(nv[1] + normal.Y) < 1e-6 && Math.Abs(nv[2] + normal.Z) < 1e-6))
                             {
                                 double cos = normal.X * nv[0] + normal.Y * nv[1] + normal.Z * nv[2];
-                                if (cos == 1 || cos == -1)
+                                if (Math.Abs(Math.Abs(cos) - 1) < 1e-6)
                                     targets.Add(f2);
                             }
                         }
