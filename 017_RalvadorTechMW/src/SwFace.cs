@@ -120,7 +120,7 @@ namespace Ralvador.Tech.MW {
 			if (Type == CadConst.FaceType.Plane) return Normal;
 
 			//面上の最寄りの点を求める
-			CadPoint nearestPoint = GetNearestPoint(point);
+			CadPoint nearestPoint = GetNearestPoint(point).Convert(this.Component.Transform.Invert());
 
 			//その点での法線方向を求める
 			Surface surface = (Surface)_face.GetSurface();
@@ -129,7 +129,7 @@ namespace Ralvador.Tech.MW {
 
 			// When the face runs against its surface's sense the surface normal is flipped to
 			// point out of the face.
-			if (_face.FaceInSurfaceSense()) {
+			if (!_face.FaceInSurfaceSense()) {
 				normal = normal.Reverse();
 			}
 

@@ -15,7 +15,7 @@ namespace SldWorks
         string Type { get { return Get("Surface") ?? "Plane"; } }
         double[] Origin { get { return P("Origin") ?? new double[3]; } }
 
-        public bool FaceInSurfaceSense() { return B("Reversed"); }
+        public bool FaceInSurfaceSense() { return !B("Reversed"); }
         public double GetArea() { return D("Area"); }
         public object GetClosestPointOn(double x, double y, double z) { return Closest(new[] { x, y, z }); }
         public object GetEdges() { return N.Doc.Items.OfType<EdgeObj>().Where(e => e.L("Faces").Contains(N.ObjName)).Select(e => See(e)).ToArray(); }

@@ -118,5 +118,12 @@ namespace Ralvador.Tech.Tests.SolidWorks
             Assert.Equal("Block2", edge.Component.Name + edge.Component.Index);
             Assert.Equal(new double[] { 65, 40, 25 }, Mm(doc.GetPoints()[0]));
         }
+
+        [Fact]
+        public void HoleWallNormalOfATurnedBlockPointsIntoTheHoleAtTheGivenPoint()
+        {
+            BraraTiaFace wall = (BraraTiaFace)Start("Block-2/Face3").ActiveDocument.GetSelectedObjects()[0];
+            Assert.Equal(new double[] { 0, -1000, 0 }, Mm(wall.GetNormalAtPoint(new CadPoint(0.065, 0.0445, 0.0175))));
+        }
     }
 }
