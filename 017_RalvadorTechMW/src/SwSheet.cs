@@ -96,17 +96,33 @@ namespace Ralvador.Tech.MW
         public BraraTiaDrawingView[] GetDrawingViews()
         {
             List<BraraTiaDrawingView> views = new List<BraraTiaDrawingView>();
-            // The first view returned is skipped; only the views after it in the chain are
-            // wrapped.
-            SW.View vw = _drawingDoc.IGetFirstView();
-            // If the first view is null this line throws before the loop.
-            vw = vw.IGetNextView();
-            while (vw != null)
+            // The views come from this sheet, whether or not it is the active one; the sheet's own
+            // view, first in its array, is skipped.
+            object[] sheetViews = GetSheetViews();
+            if (sheetViews != null)
             {
-                views.Add(new SwDrawingView(_drawingDoc, vw));
-                vw = vw.IGetNextView();
+                for (int i = 1; i < sheetViews.Length; i++)
+                    views.Add(new SwDrawingView(_drawingDoc, (SW.View)sheetViews[i]));
             }
             return views.ToArray();
+        }
+
+        /// <summary>
+        /// Get this sheet's views, the sheet view first
+        /// </summary>
+        private object[] GetSheetViews()
+        {
+            object[] sheets = (object[])_drawingDoc.GetViews();
+            if (sheets == null)
+                return null;
+            string sheetName = Name;
+            foreach (object s in sheets)
+            {
+                object[] vws = s as object[];
+                if (vws != null && vws.Length > 0 && ((SW.View)vws[0]).GetName2() == sheetName)
+                    return vws;
+            }
+            return null;
         }
 
         /// <summary>
@@ -134,6 +150,8 @@ namespace Ralvador.Tech.MW
             if (string.IsNullOrEmpty(text))
                 throw new ArgumentException();
 
+            // The note goes on the active sheet, so this sheet is made active first.
+            Activate();
             SW.ModelDocExtension extension = (_drawingDoc as SW.ModelDoc2).Extension;
             // Selects at the arrow point with an empty name and type; if nothing is hit there, no
             // note is created and null is returned.
@@ -232,18 +250,18 @@ namespace Ralvador.Tech.MW
         public BraraTiaNote[] GetNotes()
         {
             // Unlike GetDrawingViews, this walks from the first view, so notes attached to it are
-            // included as well. Views across the whole document are walked, not only this sheet.
-            SW.View vw = _drawingDoc.IGetFirstView();
+            // included as well. Only the views of this sheet are walked.
+            object[] sheetViews = GetSheetViews();
             List<BraraTiaNote> notes = new List<BraraTiaNote>();
-            while (vw != null)
-            {                
+            for (int i = 0; sheetViews != null && i < sheetViews.Length; i++)
+            {
+                SW.View vw = (SW.View)sheetViews[i];
                 SW.Note note = vw.IGetFirstNote();
                 while (note != null)
                 {
                     notes.Add(new SwNote(note, _drawingDoc as SW.ModelDoc2));
                     note = note.IGetNext();
                 }
-                vw = vw.IGetNextView();
             }
 
             // Returns null rather than an empty array, so callers must check for null.

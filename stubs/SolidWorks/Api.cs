@@ -121,6 +121,7 @@ namespace SldWorks
         bool Create3rdAngleViews2(string modelName);
         object GetCurrentSheet();
         object GetSheetNames();
+        object GetViews();
         Feature IFeatureByName(string name);
         View IGetFirstView();
         object InsertTableAnnotation2(bool useAnchorPoint, double x, double y, int anchorType, string tableTemplate, int rows, int columns);

@@ -125,5 +125,20 @@ namespace Ralvador.Tech.Tests.SolidWorks
             BraraTiaFace wall = (BraraTiaFace)Start("Block-2/Face3").ActiveDocument.GetSelectedObjects()[0];
             Assert.Equal(new double[] { 0, -1000, 0 }, Mm(wall.GetNormalAtPoint(new CadPoint(0.065, 0.0445, 0.0175))));
         }
+
+        [Fact]
+        public void ASheetThatIsNotActiveGivesItsOwnViewsAndNotes()
+        {
+            string drawing = Path.Combine(dir, "Two.SLDDRW");
+            File.WriteAllLines(drawing, new[]
+            {
+                "SolidWorks\tDrawing\tSheet=Sheet1", "Sheet\tSheet1", "Sheet\tSheet2",
+                "View\tDrawing View1\tSheet=Sheet1\tModel=Unit.SLDASM", "View\tDrawing View2\tSheet=Sheet2\tModel=Unit.SLDASM",
+                "Note\tNote1\tSheet=Sheet1\tText=ONE", "Note\tNote2\tSheet=Sheet2\tText=TWO",
+            });
+            BraraTiaSheet sheet = Start().OpenDocument(drawing).AsDrawingDocument.GetSheetByName("Sheet2");
+            Assert.Equal(new[] { "Drawing View2" }, sheet.GetDrawingViews().Select(v => v.Name));
+            Assert.Equal(new[] { "TWO" }, sheet.GetNotes().Select(n => n.Text));
+        }
     }
 }
