@@ -110,7 +110,7 @@ namespace Ralvador.Tech.MW {
 							Selected = true;
 							CadUty.SelectObject(cadObjects[j]);
 							DisplayDimension dispDim = _mDoc.IAddDimension2(Point.X, Point.Y, Point.Z);
-							dispDim.CenterText = true;
+							if (dispDim != null) dispDim.CenterText = true;
 						}
 					}
 				}
