@@ -765,7 +765,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 conn.Open();
                 // The comment is part of the key because the same size can appear more than once
                 // with different comments. Only the first matching row is read.
-                string strSql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string strSql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand (strSql, conn);
                 cmd.Parameters.AddWithValue ("@STANDARD", selectedStandard ?? string.Empty);
                 cmd.Parameters.AddWithValue ("@HOLE_SIZE", selectedSize ?? string.Empty);
@@ -954,7 +954,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             using (OleDbConnection conn = new OleDbConnection (strOleDb)) {
                 conn.Open();
                 // Same key as the counterbore lookup: standard, size and comment.
-                string strSql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+                string strSql = "SELECT * FROM TAP_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
                 OleDbCommand cmd = new OleDbCommand (strSql, conn);
                 cmd.Parameters.AddWithValue ("@STANDARD", selectedStandard ?? string.Empty);
                 cmd.Parameters.AddWithValue ("@HOLE_SIZE", selectedSize ?? string.Empty);

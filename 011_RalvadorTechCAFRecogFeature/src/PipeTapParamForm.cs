@@ -538,7 +538,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 				// different comments. Only the first matching row is read.
 				string commandString = @"SELECT * FROM PIPE_TAP_DEFAULT WHERE STANDARD=?"
 					+ @" AND HOLE_SIZE=?"
-					+ @" AND COMMENT=?";
+					+ @" AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand command = new OleDbCommand( commandString, connection);
 				command.Parameters.AddWithValue( "@STANDARD", ( object)standard ?? string.Empty);
 				command.Parameters.AddWithValue( "@HOLE_SIZE", ( object)size ?? string.Empty);

@@ -1032,7 +1032,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         String sql = "SELECT * FROM TAP_DEFAULT WHERE "
                    + "STANDARD=? AND "
                    + "HOLE_SIZE=? AND "
-                   + "COMMENT=?";
+                   + "IIF(COMMENT IS NULL, '', COMMENT)=?";
         //SQLとコネクションを指定してOleDbCommandの初期化
         OleDbCommand command = new OleDbCommand(sql, connection);
         // OLE DB binds "?" placeholders by position and ignores the parameter names. These three

@@ -1036,7 +1036,7 @@ namespace Ralvador.Tech.CAF.RefHole
 				cn.Open();
 
 				// Standard,Size,Commentで決まり
-				string sql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+				string sql = "SELECT * FROM COUNTER_HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand cm = new OleDbCommand(sql, cn);
 				cm.Parameters.AddWithValue("@STANDARD", tempStandard ?? string.Empty);
 				cm.Parameters.AddWithValue("@HOLE_SIZE", tempSize ?? string.Empty);
@@ -1478,10 +1478,10 @@ namespace Ralvador.Tech.CAF.RefHole
                 else if (i == 0)	// 最小寸法以下
                 {
                     // Reached only when the value is not above the smallest TO_VAL, for example 2
-                    // with the rows above. The first row's limits are used, but the loop then ends
-                    // and false is returned.
+                    // with the rows above. The first row's limits are used.
                     min = list[0][1];
                     max = list[0][2];
+                    return true;
                 }
 
             }
@@ -1634,7 +1634,7 @@ namespace Ralvador.Tech.CAF.RefHole
 				cn.Open();
 
 				// Standard,Size,Commentで決まり
-				string sql = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND COMMENT=?";
+				string sql = "SELECT * FROM HOLE_DEFAULT WHERE STANDARD=? AND HOLE_SIZE=? AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand cm = new OleDbCommand(sql, cn);
 				cm.Parameters.AddWithValue("@STANDARD", tempStandard ?? string.Empty);
 				cm.Parameters.AddWithValue("@HOLE_SIZE", tempSize ?? string.Empty);
