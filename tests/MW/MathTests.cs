@@ -79,7 +79,7 @@ namespace Ralvador.Tech.Tests.MW
         [Fact]
         public void MmAndDegreeStringsParseBack()
         {
-            // The readers use decimal.TryParse (005 MainForm.2) and double.TryParse (012).
+            // The readers use decimal.TryParse (005 MainForm.Load) and double.TryParse (012).
             Assert.Equal("12", CadUty.MmString(0.012));
             Assert.True(decimal.TryParse(CadUty.MmString(0.0000125), out decimal small));
             Assert.Equal(0.0125m, small);
