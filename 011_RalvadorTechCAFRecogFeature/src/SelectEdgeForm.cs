@@ -268,26 +268,26 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 Application.DoEvents();
                 return;
             }
-            int num = -1;
-            bool flag = false;
+            int edgeIndex = -1;
+            bool edgeFound = false;
             // Only the first edge in the selection is used, and any other selected objects are
             // ignored.
             for (int i = 0; i < selectedObjects.Length; i++)
             {
                 if (selectedObjects[i].ObjectType == CadConst.ObjectType.Edge)
                 {
-                    flag = true;
-                    num = i;
+                    edgeFound = true;
+                    edgeIndex = i;
                     break;
                 }
             }
-            if (!flag)
+            if (!edgeFound)
             {
                 MessageBox.Show(this, Lang.Message20, "RALVADOR CAD.CAF");
                 Application.DoEvents();
                 return;
             }
-            BraraTiaEdge cadEdge = selectedObjects[num] as BraraTiaEdge;
+            BraraTiaEdge cadEdge = selectedObjects[edgeIndex] as BraraTiaEdge;
             if (cadEdge.CurveType != CadConst.CurveType.Circle)
             {
                 MessageBox.Show(this, Lang.Message20, "RALVADOR CAD.CAF");
@@ -297,11 +297,11 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.txtSelectEdge.Text = "<" + Lang.Edge + ">";
             CadPoint cadPoint = new CadPoint(0.0, 0.0, 0.0);
             CadVector cadVector = new CadVector(0.0, 0.0, 0.0);
-            double num2 = 0.0;
-            cadEdge.GetCircleParams(ref cadPoint, ref cadVector, ref num2);
+            double radius = 0.0;
+            cadEdge.GetCircleParams(ref cadPoint, ref cadVector, ref radius);
             // GetCircleParams yields a radius, so it is doubled. A radius of 2.5 gives a diameter
             // of 5.0.
-            if (this.txtSelEdgeDiameter.Text != CadUty.MmString(num2 * 2.0))
+            if (this.txtSelEdgeDiameter.Text != CadUty.MmString(radius * 2.0))
             {
                 this.lstTargetEdges.Items.Clear();
                 this._faceSpecified = false;
@@ -309,9 +309,9 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 AppGlobal.TargetEdgeList = new TargetEdgeList();
                 this.txtSelectFace.Text = string.Empty;
             }
-            this.txtSelEdgeDiameter.Text = CadUty.MmString(num2 * 2.0);
+            this.txtSelEdgeDiameter.Text = CadUty.MmString(radius * 2.0);
             AppGlobal.SelectedEdge = cadEdge;
-            AppGlobal.EdgeDiameter = num2 * 2.0;
+            AppGlobal.EdgeDiameter = radius * 2.0;
             this._edgeSpecified = true;
             this.UpdateNextButtonEnableStatus();
         }
@@ -330,25 +330,25 @@ namespace Ralvador.Tech.CAF.RecogFeature
                 Application.DoEvents();
                 return;
             }
-            int num = -1;
-            bool flag = false;
+            int faceIndex = -1;
+            bool faceFound = false;
             for (int i = 0; i < selectedObjects.Length; i++)
             {
                 if (selectedObjects[i].ObjectType == CadConst.ObjectType.Face)
                 {
-                    flag = true;
-                    num = i;
+                    faceFound = true;
+                    faceIndex = i;
                     break;
                 }
             }
-            if (!flag)
+            if (!faceFound)
             {
                 MessageBox.Show(this, Lang.Message21, "RALVADOR CAD.CAF");
                 Application.DoEvents();
                 return;
             }
             // Only the first face in the selection is used.
-            BraraTiaFace cadFace = selectedObjects[num] as BraraTiaFace;
+            BraraTiaFace cadFace = selectedObjects[faceIndex] as BraraTiaFace;
             if (cadFace.Type != CadConst.FaceType.Plane)
             {
                 MessageBox.Show(this, Lang.Message22, "RALVADOR CAD.CAF");
@@ -358,20 +358,20 @@ namespace Ralvador.Tech.CAF.RecogFeature
             this.txtSelectFace.Text = "<" + Lang.Face + ">";
             // The diameter text shown for the reference edge is the value that face edges are
             // matched against.
-            string text = this.txtSelEdgeDiameter.Text;
+            string edgeDiameterText = this.txtSelEdgeDiameter.Text;
             BraraTiaEdge[] edges = cadFace.GetEdges();
             TargetEdgeList targetEdgeList = new TargetEdgeList();
             for (int i = 0; i < edges.Length; i++)
             {
                 CadPoint cadPoint = new CadPoint(0.0, 0.0, 0.0);
                 CadVector cadVector = new CadVector(0.0, 0.0, 0.0);
-                double num2 = 0.0;
-                edges[i].GetCircleParams(ref cadPoint, ref cadVector, ref num2);
+                double radius = 0.0;
+                edges[i].GetCircleParams(ref cadPoint, ref cadVector, ref radius);
                 // Matching compares the formatted diameter strings rather than the raw doubles, so
                 // face edges whose diameter formats to the same text as the reference edge count
                 // as equal. For example, a radius of 5.0 gives a diameter of 10.0, and any edge
                 // whose doubled radius formats to that same text is listed.
-                if (CadUty.MmString(num2 * 2.0) == text)
+                if (CadUty.MmString(radius * 2.0) == edgeDiameterText)
                 {
                     TargetEdge targetEdge = new TargetEdge(edges[i], true);
                     targetEdgeList.Add(targetEdge);

@@ -62,12 +62,12 @@ namespace Ralvador.Tech.MW {
 		/// check for null.
 		/// </summary>
 		public BraraTiaConstraint[] GetConstraints() {
-			int num = _sketchPoint.GetRelationsCount();
-			if (num == 0) return null;
+			int relationCount = _sketchPoint.GetRelationsCount();
+			if (relationCount == 0) return null;
 
 			object[] relations = (object[])_sketchPoint.GetRelations();
-			SwConstraint[] ret = new SwConstraint[num];
-			for (int i = 0; i < num; i++) {
+			SwConstraint[] ret = new SwConstraint[relationCount];
+			for (int i = 0; i < relationCount; i++) {
 				ret[i] = new SwConstraint((SketchRelation)relations[i], _mDoc);
 			}
 			return ret;
