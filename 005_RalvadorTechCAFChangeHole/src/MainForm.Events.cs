@@ -40,7 +40,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				// OleDb binds "?" placeholders by position, not by name, so parameters must be
 				// added in placeholder order. With no standard selected, an empty string is sent
 				// instead of null.
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					while (r.Read())
@@ -69,7 +69,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"WHERE STANDARD = ? " +
 					"ORDER BY DIA";
 				cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					while (r.Read())
@@ -139,9 +139,9 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				// COMMENT is part of the lookup key together with standard and size. A size text
 				// that appears on several rows is told apart by its comment.
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
-				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
-				cmd.Parameters.AddWithValue("@COMMENT", (object)strComment ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@HOLE_SIZE", strSize ?? string.Empty);
+				cmd.Parameters.AddWithValue("@COMMENT", strComment ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					// Only the first matching row is used. With no match every value stays 0, and
@@ -273,9 +273,9 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"HOLE_SIZE=? AND " +
 					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
-				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
-				cmd.Parameters.AddWithValue("@COMMENT", (object)strComment ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@HOLE_SIZE", strSize ?? string.Empty);
+				cmd.Parameters.AddWithValue("@COMMENT", strComment ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					if (r.Read())
@@ -417,7 +417,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"WHERE STANDARD = ? " +
 					"ORDER BY DIA";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					while (r.Read())
@@ -481,9 +481,9 @@ namespace Ralvador.Tech.CAF.ChangeHole
 				// The key is the same three columns. Top and bottom chamfers and their angles come
 				// from separate columns, CHAMFER1/CHAMFER_ANGLE1 and CHAMFER2/CHAMFER_ANGLE2.
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
-				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
-				cmd.Parameters.AddWithValue("@COMMENT", (object)strComment ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@HOLE_SIZE", strSize ?? string.Empty);
+				cmd.Parameters.AddWithValue("@COMMENT", strComment ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					if (r.Read())
@@ -649,7 +649,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"WHERE STANDARD = ? " +
 					"ORDER BY DIA";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					while (r.Read())
@@ -710,9 +710,9 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"HOLE_SIZE=? AND " +
 					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
-				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
-				cmd.Parameters.AddWithValue("@COMMENT", (object)strComment ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@HOLE_SIZE", strSize ?? string.Empty);
+				cmd.Parameters.AddWithValue("@COMMENT", strComment ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					if (r.Read())
@@ -933,7 +933,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"WHERE STANDARD = ? " +
 					"ORDER BY DIA";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					while (r.Read())
@@ -996,9 +996,9 @@ namespace Ralvador.Tech.CAF.ChangeHole
 					"HOLE_SIZE=? AND " +
 					"IIF(COMMENT IS NULL,'',COMMENT)=?";
 				OleDbCommand cmd = new OleDbCommand(sqlText, conn);
-				cmd.Parameters.AddWithValue("@STANDARD", (object)strStandard ?? string.Empty);
-				cmd.Parameters.AddWithValue("@HOLE_SIZE", (object)strSize ?? string.Empty);
-				cmd.Parameters.AddWithValue("@COMMENT", (object)strComment ?? string.Empty);
+				cmd.Parameters.AddWithValue("@STANDARD", strStandard ?? string.Empty);
+				cmd.Parameters.AddWithValue("@HOLE_SIZE", strSize ?? string.Empty);
+				cmd.Parameters.AddWithValue("@COMMENT", strComment ?? string.Empty);
 				using (OleDbDataReader r = cmd.ExecuteReader())
 				{
 					if (r.Read())

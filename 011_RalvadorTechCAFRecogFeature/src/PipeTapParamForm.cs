@@ -469,7 +469,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 				// that both share the same index.
 				string commandString = @"SELECT HOLE_SIZE,COMMENT FROM PIPE_TAP_DEFAULT WHERE STANDARD = ? ORDER BY DIA";
 				OleDbCommand command = new OleDbCommand( commandString, connection);
-				command.Parameters.AddWithValue( "@STANDARD", ( object)standard ?? string.Empty);
+				command.Parameters.AddWithValue( "@STANDARD", standard ?? string.Empty);
 				using( OleDbDataReader reader = command.ExecuteReader() )
 				{
 					while( reader.Read() )
@@ -540,9 +540,9 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					+ @" AND HOLE_SIZE=?"
 					+ @" AND IIF(COMMENT IS NULL, '', COMMENT)=?";
 				OleDbCommand command = new OleDbCommand( commandString, connection);
-				command.Parameters.AddWithValue( "@STANDARD", ( object)standard ?? string.Empty);
-				command.Parameters.AddWithValue( "@HOLE_SIZE", ( object)size ?? string.Empty);
-				command.Parameters.AddWithValue( "@COMMENT", ( object)comment ?? string.Empty);
+				command.Parameters.AddWithValue( "@STANDARD", standard ?? string.Empty);
+				command.Parameters.AddWithValue( "@HOLE_SIZE", size ?? string.Empty);
+				command.Parameters.AddWithValue( "@COMMENT", comment ?? string.Empty);
 				using( OleDbDataReader reader = command.ExecuteReader() )
 				{
 					if( reader.Read() )
