@@ -1,6 +1,6 @@
 -- Default sizes of the six hole kinds (005 ChangeHole's tabs; mm and degrees). The tabs preselect the "ISO"
 -- standard; the counterbored tapped tab reads COUNTER_HOLE_DEFAULT and TAP_DEFAULT with the same standard.
--- COMMENT is never NULL: a size's row is found again by STANDARD, HOLE_SIZE and COMMENT.
+-- A size's row is found again by STANDARD, HOLE_SIZE and COMMENT (a NULL COMMENT counting as an empty one).
 INSERT INTO HOLE_DEFAULT (STANDARD, HOLE_SIZE, COMMENT, DIA, CHAMFER1, CHAMFER_ANGLE1, CHAMFER2, CHAMFER_ANGLE2) VALUES
     ('ISO', '4', 'Drill', 4, 0.3, 90, 0, 90),
     ('ISO', '6', 'Drill', 6, 0.5, 90, 0, 90),
