@@ -523,8 +523,16 @@ namespace SldWorks
         }
         public object GetCurrentSheet() { return ActiveSheet; }
         public object GetSheetNames() { return Items.OfType<SheetObj>().Select(s => s.ObjName).ToArray(); }
-        /// <summary>One array per sheet: the sheet's own view first, then its drawing views.</summary>
-        public object GetViews() { return Items.OfType<SheetObj>().Select(s => (object)new object[] { s }.Concat(Items.OfType<ViewObj>().Where(v => !(v is SheetObj) && v.Get("Sheet") == s.ObjName)).ToArray()).ToArray(); }
+        /// <summary>One array per sheet: the sheet's own view first, then its drawing views, as IGetNextView chains them.</summary>
+        public object GetViews()
+        {
+            return Items.OfType<SheetObj>().Select(s =>
+            {
+                var views = new List<object>();
+                for (View v = s; v != null; v = v.IGetNextView()) { views.Add(v); }
+                return (object)views.ToArray();
+            }).ToArray();
+        }
         public View IGetFirstView() { return ActiveSheet; }
         public object InsertTableAnnotation2(bool useAnchorPoint, double x, double y, int anchorType, string tableTemplate, int rows, int columns)
         {
