@@ -287,7 +287,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
             int strItemNumber = 0;
             int subItemNumber =0;
             int multipleCount = 1;
-            List<int> subLevelRows = new List<int>();
+            List<int> subLevelIndents = new List<int>();
             List<int> subLevelCounts = new List<int>();
 
             // Rows are grouped per top-level item. Each group collects the parts under one
@@ -332,7 +332,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                         partRows.Times = 1;
                     }
                     multipleCount = 1;
-                    subLevelRows.Clear();
+                    subLevelIndents.Clear();
                     subLevelCounts.Clear();
                     strItemNumber++;
                     subItemNumber = 0;
@@ -407,9 +407,9 @@ namespace Ralvador.Tech.CAF.CreateBOM
                     // Subassembly rows whose PartNameWhiteSpaceLength is not below this row's are
                     // closed. multipleCount is the product of the quantities of the subassembly
                     // rows that still enclose this row, or 1 when there are none.
-                    while (subLevelRows.Count > 0 && origRows[i].PartNameWhiteSpaceLength <= origRows[subLevelRows[subLevelRows.Count - 1]].PartNameWhiteSpaceLength)
+                    while (subLevelIndents.Count > 0 && origRows[i].PartNameWhiteSpaceLength <= subLevelIndents[subLevelIndents.Count - 1])
                     {
-                        subLevelRows.RemoveAt(subLevelRows.Count - 1);
+                        subLevelIndents.RemoveAt(subLevelIndents.Count - 1);
                         subLevelCounts.RemoveAt(subLevelCounts.Count - 1);
                     }
                     multipleCount = subLevelCounts.Count > 0 ? subLevelCounts[subLevelCounts.Count - 1] : 1;
@@ -419,7 +419,7 @@ namespace Ralvador.Tech.CAF.CreateBOM
                     // flushed.
                     if (origRows[i].IsSubAssembly == true)
                     {
-                        subLevelRows.Add(i);
+                        subLevelIndents.Add(origRows[i].PartNameWhiteSpaceLength);
                         subLevelCounts.Add(multipleCount * partRow.PartCount);
                     }
                     else
