@@ -693,15 +693,16 @@ namespace Ralvador.Tech.CAF.ChangeHole
 			// The sketch is taken from the selected feature before Delete is called on it, so this
 			// call must stay first.
 			BraraTiaSketch sketch = AppGlobal.Feature.CreateSketchByHole();
-			AppGlobal.Feature.Delete(false);
 			BraraTiaFeature hole = sketch.CreateHoles("IMAOCADCAFHOLE", hParam.HoleType, hParam.StandardType, hParam.Size,
 				hParam.Diameter, hParam.Depth, hParam.UseTolerance, hParam.Tolerance, hParam.TolMax, hParam.TolMin, hParam.CounterSize, hParam.CounterDiameter, hParam.CounterDepth, hParam.UseCounterTolerance,
 				hParam.CounterTolerance, hParam.CounterTolMax, hParam.CounterTolMin, hParam.TapDiameter, hParam.TapDepth, hParam.Pitch, hParam.ThreadExists, hParam.PlateEmbed, hParam.UpperChamferDiameter, hParam.UpperChamferAngle,
 				hParam.LowerChamferDiameter, hParam.LowerChamferAngle, hParam.BottomAngle, hParam.BeforehandDiameter, true);
 
 			// 連続穴を作成した場合には、個々の穴に名称をつける
+			// The old hole is deleted only once its replacement exists, so a failed creation keeps it.
 			if (hole != null)
 			{
+				AppGlobal.Feature.Delete(false);
 				BraraTiaSketchPoint[] points = hole.Sketch.GetUserPoints();
 				int ctPoints = points.Length;
 				// The base name is built from the number of user points in the new hole's sketch.
@@ -747,8 +748,8 @@ namespace Ralvador.Tech.CAF.ChangeHole
                 }
 			}
 
-            // These calls run even when CreateHoles returned null, because only the naming,
-            // attribute and colour steps depend on the hole.
+            // These calls run even when CreateHoles returned null, because only the delete,
+            // naming, attribute and colour steps depend on the hole.
             doc.Rebuild();
             doc.UpdateScreen();
             this.Close();
