@@ -593,7 +593,7 @@ namespace Ralvador.Tech.CAF.RefHole
                     holeDescription.TapDepth = dep.ToString();
 
                     // 座くり
-                    double chamfer = MW.CadMath.Val(holeParams.UpperChamferDiameter - holeParams.Diameter) / 2 * 1000;
+                    double chamfer = MW.CadMath.Val(holeParams.UpperChamferDiameter - holeParams.TapDiameter) / 2 * 1000;
                     holeDescription.Chamfer = chamfer.ToString();
 
                     break;

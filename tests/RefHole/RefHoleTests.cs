@@ -69,7 +69,7 @@ namespace Ralvador.Tech.Tests.RefHole
             Assert.Empty(Messages(seen));
             Assert.Equal(new[] { "RefHoleScrew<1>", "RefHoleScrew<2>" }, rows);
             BraraTiaFeature[] holes = Holes();
-            Assert.Equal(new[] { "M5x0.8 tap depth 10, drill 4.2 depth 14 C0.9 1", "M5x0.8 tap depth 10, drill 4.2 depth 14 C0.9 2" }, holes.Select(h => h.Name));
+            Assert.Equal(new[] { "M5x0.8 tap depth 10, drill 4.2 depth 14 C0.5 1", "M5x0.8 tap depth 10, drill 4.2 depth 14 C0.5 2" }, holes.Select(h => h.Name));
             Assert.Equal(new[] { 0.02, 0.08 }, holes.Select(h => Math.Round(h.Sketch.GetUserPoints().Single().Point.X, 9)));
             Assert.All(holes, h => Assert.Equal(0.02, h.Sketch.GetUserPoints()[0].Point.Y, 9));
             Assert.All(holes, h => Assert.Equal(IniFile.RefHole_TappedHoleColor.ToArgb(), h.Color.ToArgb()));
