@@ -128,7 +128,7 @@ namespace Ralvador.Tech.MW {
                 Feature swFeat = (Feature)_feature.GetFirstSubFeature();
 
                 while (swFeat != null) {
-                    Sketch swSketch = (Sketch)swFeat.GetSpecificFeature2();
+                    Sketch swSketch = swFeat.GetSpecificFeature2() as Sketch;
                     if (swSketch != null) {
                         return new SwSketch(swSketch, _mDoc);
                     }

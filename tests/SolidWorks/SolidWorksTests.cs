@@ -73,6 +73,24 @@ namespace Ralvador.Tech.Tests.SolidWorks
         }
 
         [Fact]
+        public void SketchOfAFeatureSkipsAnAttributeBeforeItAndIsNullWithoutOne()
+        {
+            string part = Path.Combine(dir, "Attr.SLDPRT");
+            File.WriteAllLines(part, new[]
+            {
+                "SolidWorks\tPart",
+                "Feature\tHole1\tTypeName=HoleWzd\tHoleType=swHoleThru",
+                "Attribute\tA1\tDef=RalvadorAttrib\tParent=Hole1\tParamString1=Hole=;",
+                "Sketch\tSketch1\tParent=Hole1",
+                "Feature\tChamfer1\tTypeName=Chamfer",
+                "Attribute\tA2\tDef=RalvadorAttrib\tParent=Chamfer1\tParamString1=Hole=;",
+            });
+            BraraTiaFeature[] features = Start().OpenDocument(part).GetFeatures();
+            Assert.NotNull(features.First(f => f.Name == "Hole1").Sketch);
+            Assert.Null(features.First(f => f.Name == "Chamfer1").Sketch);
+        }
+
+        [Fact]
         public void AttributeAddedToAFeatureIsReadBackAfterSaveAndReopen()
         {
             BraraTiaDocument plate = Start().OpenDocument(Plate);
