@@ -368,9 +368,9 @@ namespace Ralvador.Tech.MW
 			{
 				_sketch3D.Edit();
 				Inventor.TransientGeometry tr = _sketch3D.Application.TransientGeometry;
-				// The circle normal is built from the centre coordinates themselves. A centre at
-				// the origin gives a zero vector, which cannot be made into a unit vector.
-				Inventor.UnitVector uVec = tr.CreateUnitVector(p.X, p.Y, p.Z);
+				// As in a 2D sketch, which places the circle by X and Y, the circle lies in the
+				// model's X-Y plane, so its normal is the Z axis whatever the centre.
+				Inventor.UnitVector uVec = tr.CreateUnitVector(0, 0, 1);
 				Inventor.Point p3d = tr.CreatePoint(p.X, p.Y, p.Z);
 				Inventor.SketchCircle3D circle = _sketch3D.SketchCircles3D.AddByCenterRadius(p3d, uVec, r) as Inventor.SketchCircle3D;
 				Inventor.SketchEntity3D skE3d = (Inventor.SketchEntity3D)circle;

@@ -218,9 +218,8 @@ namespace Ralvador.Tech.MW
 					tmporigin.Z = InvUty.CentimeterToMeter(origin.Z);
 					vector = new CadVector((double)Direction.GetValue(0),
 											(double)Direction.GetValue(1), 0.0);
-					// The radius is passed through unconverted, so it stays in Inventor's internal
-					// length unit, unlike the origin.
-					radius = arcGeom.Radius;
+					// The radius goes back in meters too.
+					radius = InvUty.CentimeterToMeter(arcGeom.Radius);
 					return true;
 				}
 				else
@@ -241,7 +240,7 @@ namespace Ralvador.Tech.MW
 					vector = new CadVector((double)Direction.GetValue(0),
 											(double)Direction.GetValue(1),
 											(double)Direction.GetValue(2));
-					radius = arcGeom.Radius;
+					radius = InvUty.CentimeterToMeter(arcGeom.Radius);
 					return true;
 				}
 			}
@@ -289,7 +288,7 @@ namespace Ralvador.Tech.MW
 					tmporigin.Z = InvUty.CentimeterToMeter(origin.Z);
 					vector = new CadVector((double)Direction.GetValue(0),
 											(double)Direction.GetValue(1), 0.0);
-					radius = circle.Radius;
+					radius = InvUty.CentimeterToMeter(circle.Radius);
 					return true;
 				}
 			}
