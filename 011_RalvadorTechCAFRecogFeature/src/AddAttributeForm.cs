@@ -433,8 +433,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             s_standard =  hash["Standard"].ToString().ToUpper();
                         }
                         // Unlike the other branches, an empty Standard is not replaced by "ISO"
-                        // here. It maps to JIS, and the attribute below receives an empty
-                        // Standard.
+                        // here. It maps to Other, and the attribute below receives the standard
+                        // confirmed in the dialog.
                         if (s_standard == "ISO")
                         {
                             holeParams.StandardType = CadConst.StandardType.Iso;
@@ -623,6 +623,22 @@ namespace Ralvador.Tech.CAF.RecogFeature
                             Application.DoEvents();
                             holeParams = AppGlobal.holeParams;
                         }
+                        // The attribute below is written from these locals, so they take the
+                        // values confirmed in the dialog. No chamfer (0) gives a width of 0 there.
+                        s_standard = holeParams.StandardType.ToString().ToUpper();
+                        s_tapSize = holeParams.Size;
+                        holeDia = holeParams.Diameter;
+                        holeDeep = holeParams.Depth;
+                        normalTapTypeMemb_tapDia = holeParams.TapDiameter;
+                        normalTapTypeMemb_tapDepth = holeParams.TapDepth;
+                        normalTapTypeMemb_pitch = holeParams.Pitch;
+                        normalTapTypeMemb_regTapHole = holeParams.ThreadExists;
+                        upChamDia = holeParams.UpperChamferDiameter > 0 ? holeParams.UpperChamferDiameter : normalTapTypeMemb_tapDia;
+                        upChamAng = holeParams.UpperChamferAngle;
+                        dwnChamDia = holeParams.LowerChamferDiameter > 0 ? holeParams.LowerChamferDiameter : holeDia;
+                        dwnChamAng = holeParams.LowerChamferAngle;
+                        btmAngle = holeParams.BottomAngle;
+                        befoDia = holeParams.BeforehandDiameter;
                     }else if (hash["HoleType"].ToString() == "Counter"){
                         p_type = CadConst.HoleType.Counter;
                         holeParams.HoleType = p_type;
@@ -1026,14 +1042,34 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         // 穴情報ﾌｫｰﾑに穴ﾊﾟﾗﾒｰﾀ情報を入力する。
                         AppGlobal.holeParams = holeParams;
                         // The same exchange happens through AppGlobal.holeParams as for tapped
-                        // holes. After this dialog only MakeHoleName and the colour read
-                        // holeParams; the CounterTap attribute reads the locals set above.
+                        // holes.
                         using (CounterTapParamForm f = new CounterTapParamForm())
                         {
                             f.ShowDialog(this);
                             Application.DoEvents();
                             holeParams = AppGlobal.holeParams;
                         }
+                        // As for tapped holes, the attribute takes the values confirmed in the dialog.
+                        s_standard = holeParams.StandardType.ToString().ToUpper();
+                        s_tapSize = holeParams.TapSize;
+                        holeDia = holeParams.Diameter;
+                        holeDeep = holeParams.Depth;
+                        cBoreGlafTapTypeMemb_s_tapName = holeParams.CounterSize;
+                        cBoreGlafTapTypeMemb_cboreDia = holeParams.CounterDiameter;
+                        cBoreGlafTapTypeMemb_cboreDeep = holeParams.CounterDepth;
+                        cBoreGlafTapTypeMemb_regCBoreTol = holeParams.UseCounterTolerance;
+                        cBoreGlafTapTypeMemb_s_cboreTol = holeParams.CounterTolerance;
+                        cBoreGlafTapTypeMemb_cboreMax = holeParams.CounterTolMax;
+                        cBoreGlafTapTypeMemb_cboreMin = holeParams.CounterTolMin;
+                        cBoreGlafTapTypeMemb_tapDia = holeParams.TapDiameter;
+                        cBoreGlafTapTypeMemb_tapDepth = holeParams.TapDepth;
+                        cBoreGlafTapTypeMemb_pitch = holeParams.Pitch;
+                        upChamDia = holeParams.UpperChamferDiameter > 0 ? holeParams.UpperChamferDiameter : cBoreGlafTapTypeMemb_cboreDia;
+                        upChamAng = holeParams.UpperChamferAngle;
+                        dwnChamDia = holeParams.LowerChamferDiameter > 0 ? holeParams.LowerChamferDiameter : holeDia;
+                        dwnChamAng = holeParams.LowerChamferAngle;
+                        btmAngle = holeParams.BottomAngle;
+                        befoDia = holeParams.BeforehandDiameter;
                     }else if (hash["HoleType"].ToString() == "Plate")
                     {
                         p_type = CadConst.HoleType.Plate;
@@ -1363,15 +1399,29 @@ namespace Ralvador.Tech.CAF.RecogFeature
                         holeParams.Color = IniFile.CreateHole_PipeTappedHoleColor;
 						// 穴情報ﾌｫｰﾑに穴ﾊﾟﾗﾒｰﾀ情報を入力する。
 						AppGlobal.holeParams = holeParams;
-						// The same exchange happens through AppGlobal.holeParams. The PIPE
-						// attribute case reads the locals filled above, so dialog edits reach only
-						// the name and the colour.
+						// The same exchange happens through AppGlobal.holeParams.
 						using (PipeTapParamForm f = new PipeTapParamForm())
 						{
 							f.ShowDialog(this);
 							Application.DoEvents();
 							holeParams = AppGlobal.holeParams;
 						}
+						// The attribute takes the values confirmed in the dialog; its chamfers are
+						// the doubled widths, as above.
+						s_standard = holeParams.StandardType.ToString().ToUpper();
+						s_tapSize = holeParams.TapSize;
+						holeDia = holeParams.Diameter;
+						holeDeep = holeParams.Depth;
+						normalTapTypeMemb_tapDia = holeParams.TapDiameter;
+						normalTapTypeMemb_tapDepth = holeParams.TapDepth;
+						normalTapTypeMemb_pitch = holeParams.Pitch;
+						normalTapTypeMemb_regTapHole = holeParams.ThreadExists;
+						upChamDia = holeParams.UpperChamferDiameter > 0 ? holeParams.UpperChamferDiameter - normalTapTypeMemb_tapDia : 0;
+						upChamAng = holeParams.UpperChamferAngle;
+						dwnChamDia = holeParams.LowerChamferDiameter > 0 ? holeParams.LowerChamferDiameter - holeDia : 0;
+						dwnChamAng = holeParams.LowerChamferAngle;
+						btmAngle = holeParams.BottomAngle;
+						befoDia = holeParams.BeforehandDiameter;
                     }
 
                     #region 穴の属性情報を追加する

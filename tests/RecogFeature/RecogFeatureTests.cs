@@ -152,19 +152,22 @@ namespace Ralvador.Tech.Tests.RecogFeature
                 else
                 {
                     if (f is TapParamForm)
+                    {
                         tapDialogs.Add(Get<ComboBox>(f, "cboTHStandard").SelectedItem + " " + Get<ComboBox>(f, "cboTHSize").SelectedItem);
+                        Get<NumericUpDown>(f, "nudTHDepth").Value = 7;
+                    }
                     Click(f, "btnOK");
                 }
             }));
 
             Assert.Equal(new[] { "ISO M8", "ANSI 1/4-20" }, tapDialogs);
             BraraTiaFeature[] holes = Holes();
-            Assert.Equal(new[] { "M8x1.25 tap depth 6, drill 6.8 depth 8 C0.6 1", "Rc1/8 tap depth 6, drill 8.4 depth 8 1",
-                "1/4-20x1.27 tap depth 6, drill 5.1 depth 8 C0.625 1", "5 depth 6 1" }, holes.Select(h => h.Name));
+            Assert.Equal(new[] { "M8x1.25 tap depth 7, drill 6.8 depth 8 C0.6 1", "Rc1/8 tap depth 6, drill 8.4 depth 8 1",
+                "1/4-20x1.27 tap depth 7, drill 5.1 depth 8 C0.625 1", "5 depth 6 1" }, holes.Select(h => h.Name));
             foreach (BraraTiaFeature hole in holes)
                 Assert.Equal(hole.Name + "HoleAttrib", hole.GetAttributes().Single().Name);
             BraraTiaAttribute tap = holes[0].GetAttributes()[0], pipe = holes[1].GetAttributes()[0];
-            Assert.Equal(new[] { "1.25", "8" }, new[] { tap.GetParamValueByName("TapPitch"), tap.GetParamValueByName("HoleDeep") });
+            Assert.Equal(new[] { "1.25", "8", "7" }, new[] { "TapPitch", "HoleDeep", "TapDeep" }.Select(tap.GetParamValueByName));
             Assert.Equal("0.907", pipe.GetParamValueByName("PipePitch"));
             Assert.Equal("6", holes[3].GetAttributes()[0].GetParamValueByName("HoleDeep"));
             Assert.Equal(new[] { Color.Red, Color.Cyan, Color.Red, Color.Lime }.Select(c => c.ToArgb()), holes.Select(h => h.Color.ToArgb()));
