@@ -268,12 +268,11 @@ namespace Ralvador.Tech.CAF.ChangeHole
 
         #region 下穴角度の制御
         /// <summary>
-        /// Checks the bottom angle as shown in the box on every key press, including arrow and
-        /// navigation keys. KeyDown fires before the pressed key is applied, so the text checked is
-        /// the text before this key. A positive number passes silently. Zero or a negative number
+        /// Checks the bottom angle as shown in the box each time its text changes, so the text
+        /// checked is the one the key has just made. A positive number passes silently. Zero or a negative number
         /// shows Message18. Text that does not parse shows Message17.
         /// </summary>
-        private void nudTHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             // Text is read instead of Value because Text still holds the typed entry, which the
             // control has not yet validated or clamped.
@@ -304,7 +303,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
         /// Same check as the tapped hole's bottom angle, applied to the counterbored tap. Positive
         /// passes, zero or below shows Message18, and unparsable text shows Message17.
         /// </summary>
-        private void nudCBTHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             string msg = ((NumericUpDown)sender).Text;
             double dLimit = 0;
@@ -326,7 +325,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
         /// <summary>
         /// Same bottom angle check, applied to the plain hole.
         /// </summary>
-        private void nudNHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudNHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             string msg = ((NumericUpDown)sender).Text;
             double dLimit = 0;
@@ -348,7 +347,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
         /// <summary>
         /// Same bottom angle check, applied to the counterbored hole.
         /// </summary>
-        private void nudCBHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             string msg = ((NumericUpDown)sender).Text;
             double dLimit = 0;
@@ -370,7 +369,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
         /// <summary>
         /// Same bottom angle check, applied to the tapping plate.
         /// </summary>
-        private void nudPTBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudPTBottomAngle_TextChanged(object sender, EventArgs e)
         {
             string msg = ((NumericUpDown)sender).Text;
             double dLimit = 0;
@@ -392,7 +391,7 @@ namespace Ralvador.Tech.CAF.ChangeHole
         /// <summary>
         /// Same bottom angle check, applied to the PH field group.
         /// </summary>
-        private void nudPHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudPHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             string msg = ((NumericUpDown)sender).Text;
             double dLimit = 0;

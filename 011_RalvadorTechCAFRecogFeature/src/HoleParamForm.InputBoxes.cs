@@ -7,16 +7,14 @@ namespace Ralvador.Tech.CAF.RecogFeature
 {
     public partial class HoleParamForm : Form
     {
-        #region 各NumericUpDown的KeyDown事件
+        #region 各NumericUpDown的TextChanged事件
         /// <summary>
-        /// KeyDown is raised before the pressed key is applied, so Text here holds the field's
-        /// content as it stood before this keystroke, not the value that will result from it. Every
-        /// key press in the field runs this check, so while the text stays invalid each further key
-        /// shows the message again. The handler never sets e.Handled or e.SuppressKeyPress, so the
-        /// key still reaches the control whatever the check finds, and the field's text is left as
-        /// it is after a warning.
+        /// TextChanged is raised once the pressed key is applied, so Text here holds the value that
+        /// results from this keystroke. Every change of the field's text runs this check, so while
+        /// the text stays invalid each further key shows the message again. The field's text is
+        /// left as it is after a warning.
         /// </summary>
-        private void nudTHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             // The cast throws InvalidCastException if this handler is wired to anything other than
             // a NumericUpDown. The same holds for every handler below that casts sender.
@@ -56,7 +54,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// Same check as the tapped-hole handler, applied to the counterbored tapped-hole bottom
         /// angle: text that does not parse gives Message17, and zero or less gives Message18.
         /// </summary>
-        private void nudCBTHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             NumericUpDown numUpDown = (NumericUpDown)sender;
             string value = numUpDown.Text;
@@ -83,7 +81,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// Same check for the plain-hole bottom angle. It reads the text before the current key is
         /// applied, as above.
         /// </summary>
-        private void nudNHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudNHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             NumericUpDown numUpDown = (NumericUpDown)sender;
             string value = numUpDown.Text;
@@ -110,7 +108,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// Same check for the counterbored-hole bottom angle. It uses the same two messages and the
         /// same positive-only rule.
         /// </summary>
-        private void nudCBHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             NumericUpDown numUpDown = (NumericUpDown)sender;
             string value = numUpDown.Text;
@@ -136,7 +134,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// <summary>
         /// Same check for the pipe-thread bottom angle.
         /// </summary>
-        private void nudPTBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudPTBottomAngle_TextChanged(object sender, EventArgs e)
         {
             NumericUpDown numUpDown = (NumericUpDown)sender;
             string value = numUpDown.Text;
@@ -164,7 +162,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
         /// nudPHAngle and nudPHChamferAngle, only get whole-text selection further down, not this
         /// check.
         /// </summary>
-        private void nudPHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudPHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             NumericUpDown numUpDown = (NumericUpDown)sender;
             string value = numUpDown.Text;
@@ -257,9 +255,8 @@ namespace Ralvador.Tech.CAF.RecogFeature
         }
 
         /// <summary>
-        /// This bottom-angle field also has the KeyDown check above. The selection made here means
-        /// the first typed key replaces the whole value, but that check still runs against the old
-        /// text.
+        /// This bottom-angle field also has the TextChanged check above. The selection made here
+        /// means the first typed key replaces the whole value, which that check then reads.
         /// </summary>
         private void nudTHBottomAngle_Click(object sender, EventArgs e)
         {

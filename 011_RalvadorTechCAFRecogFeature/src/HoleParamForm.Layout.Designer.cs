@@ -529,7 +529,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudPTBottomAngle.Click += new System.EventHandler(this.nudPTBottomAngle_Click);
             this.nudPTBottomAngle.Enter += new System.EventHandler(this.nudPTBottomAngle_Enter);
-            this.nudPTBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudPTBottomAngle_KeyDown);
+            this.nudPTBottomAngle.TextChanged += new System.EventHandler(this.nudPTBottomAngle_TextChanged);
             // 
             // nudPTBTDepth
             // 
@@ -1183,7 +1183,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudCBHBottomAngle.Click += new System.EventHandler(this.nudCBHBottomAngle_Click);
             this.nudCBHBottomAngle.Enter += new System.EventHandler(this.nudCBHBottomAngle_Enter);
-            this.nudCBHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudCBHBottomAngle_KeyDown);
+            this.nudCBHBottomAngle.TextChanged += new System.EventHandler(this.nudCBHBottomAngle_TextChanged);
             // 
             // nudCBHDepthUH
             // 
@@ -1497,7 +1497,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudPHBottomAngle.Click += new System.EventHandler(this.nudPHBottomAngle_Click);
             this.nudPHBottomAngle.Enter += new System.EventHandler(this.nudPHBottomAngle_Enter);
-            this.nudPHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudPHBottomAngle_KeyDown);
+            this.nudPHBottomAngle.TextChanged += new System.EventHandler(this.nudPHBottomAngle_TextChanged);
             // 
             // nudPHDepth
             // 
@@ -1802,7 +1802,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudTHBottomAngle.Click += new System.EventHandler(this.nudTHBottomAngle_Click);
             this.nudTHBottomAngle.Enter += new System.EventHandler(this.nudTHBottomAngle_Enter);
-            this.nudTHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTHBottomAngle_KeyDown);
+            this.nudTHBottomAngle.TextChanged += new System.EventHandler(this.nudTHBottomAngle_TextChanged);
             // 
             // nudTHDepthBT
             // 
@@ -2402,7 +2402,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudCBTHBottomAngle.Click += new System.EventHandler(this.nudCBTHBottomAngle_Click);
             this.nudCBTHBottomAngle.Enter += new System.EventHandler(this.nudCBTHBottomAngle_Enter);
-            this.nudCBTHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudCBTHBottomAngle_KeyDown);
+            this.nudCBTHBottomAngle.TextChanged += new System.EventHandler(this.nudCBTHBottomAngle_TextChanged);
             // 
             // nudCBTHBTDepth
             // 
@@ -2953,7 +2953,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
             this.nudNHBottomAngle.Click += new System.EventHandler(this.nudNHBottomAngle_Click);
             this.nudNHBottomAngle.Enter += new System.EventHandler(this.nudNHBottomAngle_Enter);
-            this.nudNHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudNHBottomAngle_KeyDown);
+            this.nudNHBottomAngle.TextChanged += new System.EventHandler(this.nudNHBottomAngle_TextChanged);
             // 
             // nudNHHoleDepth
             // 

@@ -665,12 +665,12 @@ namespace Ralvador.Tech.CAF.RecogFeature
 		#endregion TabPagePipeTapHole
 
 
-		private void nudPTBottomAngle_KeyDown(object sender, KeyEventArgs e)
+		private void nudPTBottomAngle_TextChanged(object sender, EventArgs e)
 		{
 			string text = ( ( NumericUpDown)sender).Text;
 			double value = 0;
-			// KeyDown fires before the pressed key changes the text, so this checks the previous
-			// text. It only warns and does not block the key.
+			// This runs once the key has changed the text, so the new text is checked. It only
+			// warns and does not block the key.
 			if( ! double.TryParse( text, out value ) )
 			{
 				MessageBox.Show( this, Lang.Message17, "RALVADOR CAD.CAF");
@@ -1095,7 +1095,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
 			this.nudPTBottomAngle.Click += new System.EventHandler(this.nudPTBottomAngle_Click);
 			this.nudPTBottomAngle.Enter += new System.EventHandler(this.nudPTBottomAngle_Enter);
-			this.nudPTBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudPTBottomAngle_KeyDown);
+			this.nudPTBottomAngle.TextChanged += new System.EventHandler(this.nudPTBottomAngle_TextChanged);
 			// 
 			// nudPTBTDepth
 			// 

@@ -330,7 +330,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
             0});
       this.nudTHBottomAngle.Click += new System.EventHandler(this.nudTHBottomAngle_Click);
       this.nudTHBottomAngle.Enter += new System.EventHandler(this.nudTHBottomAngle_Enter);
-      this.nudTHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTHBottomAngle_KeyDown);
+      this.nudTHBottomAngle.TextChanged += new System.EventHandler(this.nudTHBottomAngle_TextChanged);
       // 
       // nudTHDepthBT
       // 
@@ -1340,10 +1340,10 @@ namespace Ralvador.Tech.CAF.RecogFeature
     /// <summary>
     /// 底面の角度タイピング時処理
     /// </summary>
-    private void nudTHBottomAngle_KeyDown(Object sender, KeyEventArgs e)
+    private void nudTHBottomAngle_TextChanged(Object sender, EventArgs e)
     {
-      // KeyDown fires before the pressed key changes the text, so this checks the text as it was.
-      // It only warns; the key is not suppressed.
+      // This runs once the key has changed the text, so the new text is checked. It only warns;
+      // the key is not suppressed.
       String buf = ((System.Windows.Forms.UpDownBase)sender).Text;
       Double d;
       if (!Double.TryParse(buf, out d))

@@ -427,7 +427,7 @@ namespace Ralvador.Tech.CAF.RefHole
             0});
             this.nudCBHBottomAngle.Click += new System.EventHandler(this.nudCBHBottomAngle_Click);
             this.nudCBHBottomAngle.Enter += new System.EventHandler(this.nudCBHBottomAngle_Enter);
-            this.nudCBHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudCBHBottomAngle_KeyDown);
+            this.nudCBHBottomAngle.TextChanged += new System.EventHandler(this.nudCBHBottomAngle_TextChanged);
             // 
             // nudCBHDepthUH
             // 
@@ -913,7 +913,7 @@ namespace Ralvador.Tech.CAF.RefHole
             0});
             this.nudNHBottomAngle.Click += new System.EventHandler(this.nudNHBottomAngle_Click);
             this.nudNHBottomAngle.Enter += new System.EventHandler(this.nudNHBottomAngle_Enter);
-            this.nudNHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudNHBottomAngle_KeyDown);
+            this.nudNHBottomAngle.TextChanged += new System.EventHandler(this.nudNHBottomAngle_TextChanged);
             // 
             // nudNHHoleDepth
             // 

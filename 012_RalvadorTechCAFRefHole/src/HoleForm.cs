@@ -1915,10 +1915,10 @@ namespace Ralvador.Tech.CAF.RefHole
         /// <summary>
         /// [座繰り穴底面の角度NumericUpDown]のｺﾝﾄﾛｰﾙがﾌｫｰｶｽ状態でｷｰﾎﾞｰﾄﾞからｿﾌﾄｷｰが入力されたとき
         /// </summary>
-        private void nudCBHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBHBottomAngle_TextChanged(object sender, EventArgs e)
         {
-            // KeyDown fires before the pressed key is applied, so Text holds the content as it was
-            // before this key. The key itself is not suppressed; the messages only warn.
+            // This runs once the key has changed the text, so Text holds the new content. The key
+            // itself is not suppressed; the messages only warn.
             string str = ((NumericUpDown)sender).Text;
             double tmp = 0.0;
             // TryParse uses the current culture's number format.
@@ -1940,9 +1940,9 @@ namespace Ralvador.Tech.CAF.RefHole
         /// <summary>
         /// [通し穴底面の角度NumericUpDown]のｺﾝﾄﾛｰﾙがﾌｫｰｶｽ状態でｷｰﾎﾞｰﾄﾞからｿﾌﾄｷｰが入力されたとき
         /// </summary>
-        private void nudNHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudNHBottomAngle_TextChanged(object sender, EventArgs e)
         {
-            // Same check as nudCBHBottomAngle_KeyDown, with the same timing.
+            // Same check as nudCBHBottomAngle_TextChanged, with the same timing.
             string str = ((NumericUpDown)sender).Text;
             double tmp = 0.0;
             if (!double.TryParse(str, out tmp))

@@ -364,7 +364,7 @@ namespace Ralvador.Tech.CAF.RefHole
 			this.nudCBHBottomAngle.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			this.nudCBHBottomAngle.Click += new System.EventHandler(this.nudCBHBottomAngle_Click);
 			this.nudCBHBottomAngle.Enter += new System.EventHandler(this.nudCBHBottomAngle_Enter);
-			this.nudCBHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudCBHBottomAngle_KeyDown);
+			this.nudCBHBottomAngle.TextChanged += new System.EventHandler(this.nudCBHBottomAngle_TextChanged);
 			// 
 			// nudCBHDepthUH
 			// 

@@ -1725,11 +1725,11 @@ namespace Ralvador.Tech.CAF.RefHole
 #region Bottom Angle KeyEvent(Just to evoid crash)
 
         /// <summary>
-        /// KeyDown runs before the key is applied, so this checks the text as it stood before the
-        /// keystroke. An empty or non-numeric text shows Message17. The key itself is never
-        /// suppressed, and only nudCBHBottomAngle has this handler attached.
+        /// This runs once the key has changed the text, so the new text is checked. An empty or
+        /// non-numeric text shows Message17. The key itself is never suppressed, and only
+        /// nudCBHBottomAngle has this handler attached.
         /// </summary>
-        private void nudCBHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudCBHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             
             string tmp = ((NumericUpDown)sender).Text;

@@ -276,7 +276,7 @@ namespace Ralvador.Tech.CAF.RefHole
             0});
             this.nudTHBottomAngle.Click += new System.EventHandler(this.nudTHBottomAngle_Click);
             this.nudTHBottomAngle.Enter += new System.EventHandler(this.nudTHBottomAngle_Enter);
-            this.nudTHBottomAngle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.nudTHBottomAngle_KeyDown);
+            this.nudTHBottomAngle.TextChanged += new System.EventHandler(this.nudTHBottomAngle_TextChanged);
             // 
             // nudTHDepthBT
             // 

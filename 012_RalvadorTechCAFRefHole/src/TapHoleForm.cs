@@ -770,10 +770,10 @@ namespace Ralvador.Tech.CAF.RefHole
         }
 
         /// <summary>
-        /// KeyDown fires before the pressed key changes the text, so this checks the text as it
-        /// was. It only warns. The key is not suppressed and the value is not changed.
+        /// This runs once the key has changed the text, so the new text is checked. It only warns.
+        /// The key is not suppressed and the value is not changed.
         /// </summary>
-        private void nudTHBottomAngle_KeyDown(object sender, KeyEventArgs e)
+        private void nudTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
             String value = ((NumericUpDown)sender).Text;
 

@@ -81,7 +81,7 @@ namespace Ralvador.Tech.Tests.RefHole
             string burying = null;
             decimal depth = -1;
             int tab = -1;
-            Run(Asm, f =>
+            Dialogs.Seen[] seen = Run(Asm, f =>
             {
                 if (f is SelectForm)
                 {
@@ -92,6 +92,9 @@ namespace Ralvador.Tech.Tests.RefHole
                 {
                     depth = Get<NumericUpDown>(f, "nudCBHDepth").Value;
                     tab = Get<TabControl>(f, "tabHoles").SelectedIndex;
+                    // The bottom angle cleared, then a digit typed: only the empty field is warned of.
+                    Get<NumericUpDown>(f, "nudCBHBottomAngle").Text = "";
+                    Get<NumericUpDown>(f, "nudCBHBottomAngle").Text = "9";
                     Click(f, "btnCancel");
                 }
                 if (!(f is PinListForm)) return;
@@ -104,6 +107,7 @@ namespace Ralvador.Tech.Tests.RefHole
             Assert.Equal("4", burying);
             Assert.Equal(0, tab);
             Assert.Equal(20m - 6m + 4m, depth);
+            Assert.Equal(new[] { LangText("Message17") }, Messages(seen));
         }
 
         [Fact]
