@@ -854,7 +854,7 @@ namespace Ralvador.Tech.CAF.RecogFeature
 					{
 						sHole.TapDepth = thread3.ToString();
 					}
-					double size3 = CadMath.Val(holeParams.UpperChamferDiameter - holeParams.Diameter) / 2.0 * 1000.0;
+					double size3 = CadMath.Val(holeParams.UpperChamferDiameter - holeParams.TapDiameter) / 2.0 * 1000.0;
 					sHole.Chamfer = size3.ToString();
 					break;
 			}

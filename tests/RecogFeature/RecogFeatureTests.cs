@@ -92,6 +92,20 @@ namespace Ralvador.Tech.Tests.RecogFeature
         }
 
         [Fact]
+        public void TappedHoleIsNamedWithTheChamferWidthEntered()
+        {
+            Assert.Empty(Run(Part, f => Recognise(f, e => { }, p =>
+            {
+                Get<TabControl>(p, "tabHoles").SelectedIndex = 0;
+                Get<ComboBox>(p, "cboTHSize").SelectedItem = "M6";
+                Get<NumericUpDown>(p, "nudTHChamferTop").Value = 0.5m;
+                Click(p, "btnStart");
+            })));
+
+            Assert.EndsWith(" C0.5 1", Holes().Single(h => h.Name.StartsWith("3-")).Name);
+        }
+
+        [Fact]
         public void WrongEdgeAndFaceAreRefusedAndATargetTakenOffTheListIsNotRecognised()
         {
             string[] shown = Run(Part, f => Recognise(f, e =>
