@@ -269,8 +269,8 @@ namespace Ralvador.Tech.CAF.ChangeHole
         #region 下穴角度の制御
         /// <summary>
         /// Checks the bottom angle as shown in the box each time its text changes, so the text
-        /// checked is the one the key has just made. A positive number passes silently. Zero or a negative number
-        /// shows Message18. Text that does not parse shows Message17.
+        /// checked is the one the key has just made. A positive number passes silently. Zero or a
+        /// negative number shows Message18. Text that does not parse shows Message17.
         /// </summary>
         private void nudTHBottomAngle_TextChanged(object sender, EventArgs e)
         {
